@@ -1,0 +1,6 @@
+namespace App.Storage.Files{using App.Storage.Items;
+public interface IStorageFile:IStorageItem{
+/// <summary>
+/// Size is a long, so sizes above the int range fit.
+/// </summary>
+long Size{get;}}}

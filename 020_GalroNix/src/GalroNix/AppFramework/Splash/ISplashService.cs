@@ -1,0 +1,7 @@
+namespace GalroNix.AppFramework.Splash
+{
+    public interface ISplashService
+    {
+        void CloseSplash();
+    }
+}

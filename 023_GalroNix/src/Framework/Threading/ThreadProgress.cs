@@ -1,0 +1,7 @@
+namespace GalroNix.Framework.Threading
+{
+    /// <summary>
+    /// Signals progress from a running thread to its listeners.
+    /// </summary>
+    public delegate void ThreadProgress(object sender);
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+
+namespace ImageFrameTools
+{
+    public static class ImageFrameHelper
+    {
+        public static int GetFrameCount(string path)
+        {
+            try
+            {
+                using (Image image = Image.FromFile(path))
+                {
+                    return image.GetFrameCount(FrameDimension.Page);
+                }
+            }
+            catch (Exception)
+            {
+                // Any failure, such as a missing or unreadable file, gives -1 instead of throwing.
+                return -1;
+            }
+        }
+
+        public static Image GetFrame(Image image, int frameIndex)
+        {
+            // This uses the first dimension, which is not necessarily Page.
+            var dimensionId = image.FrameDimensionsList[0];
+
+            var dimension = new FrameDimension(dimensionId);
+
+            image.SelectActiveFrame(dimension, frameIndex);
+
+            // The stream is deliberately left open because GDI+ needs it for the lifetime of the
+            // returned image.
+            var stream = new MemoryStream();
+            image.Save(stream, ImageFormat.Tiff);
+            return Image.FromStream(stream);
+        }
+
+        public static Image GetFrameFromFile(string path, int frameIndex)
+        {
+            using (Image image = Image.FromFile(path))
+            {
+                return GetFrame(image, frameIndex);
+            }
+        }
+    }
+}

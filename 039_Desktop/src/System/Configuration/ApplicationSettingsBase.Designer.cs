@@ -1,0 +1,8 @@
+namespace System.Configuration {
+    
+    internal class ApplicationSettingsBase : GalroNix.Windows.Configuration.ApplicationSettingsBaseCommon {
+
+        public ApplicationSettingsBase() : base() {
+        }
+    }
+}   

@@ -1,0 +1,6 @@
+namespace System.Configuration {
+    internal class ApplicationSettingsBase : GalroNix.Windows.Configuration.ApplicationSettingsBaseCommon {
+        public ApplicationSettingsBase() {
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Caching;
+using StartupManagement;
+using GalroNix.Windows.Forms.Ribbons;
+
+namespace MainForms
+{
+    partial class MainWindow
+    {
+        private IContainer components = null;
+
+        private RibbonTab startupManagerTab;
+        private RibbonGroup startupManagerGroup;
+        private RibbonButton showStartupManagerButton;
+        private RibbonButton placeholderButton1;
+        private RibbonButton placeholderButton2;
+        private RibbonControlItem controlItem;
+
+        /// <summary>
+        /// Releases the resources used by the form.
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            var resources = new ComponentResourceManager(typeof(MainWindow));
+            this.startupManagerTab = new RibbonTab();
+            this.startupManagerGroup = new RibbonGroup();
+            this.showStartupManagerButton = new RibbonButton();
+            this.placeholderButton1 = new RibbonButton();
+            this.placeholderButton2 = new RibbonButton();
+            this.controlItem = new RibbonControlItem();
+            ((ISupportInitialize)this.commandManager).BeginInit();
+            ((ISupportInitialize)this.viewModelBindingSource).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ribbonControl
+            // 
+            this.ribbonControl.GetOrbItem().GetDropDown().Location = new Point(0, 0);
+            this.ribbonControl.GetOrbItem().GetDropDown().Name = EncodedStringCache.GetCachedString14();
+            this.ribbonControl.GetOrbItem().GetDropDown().Size = new Size(527, 79);
+            this.ribbonControl.GetOrbItem().GetDropDown().TabIndex = 0;
+            this.ribbonControl.GetOrbItem().Text = EncodedStringCache.GetCachedString15();
+            this.ribbonControl.GetQuickAccessToolbar().Position = RibbonQuickAccessToolbarPosition.Bottom;
+            this.ribbonControl.GetQuickAccessToolbar().Visible = false;
+            this.ribbonControl.Tabs.Add(this.startupManagerTab);
+            // 
+            // viewModelBindingSource
+            // 
+            this.viewModelBindingSource.DataSource = typeof(StartupCommands);
+            // 
+            // startupManagerTab
+            // 
+            this.startupManagerTab.Groups.Add(this.startupManagerGroup);
+            this.startupManagerTab.Key = EncodedStringCache.GetCachedString16();
+            this.startupManagerTab.Name = EncodedStringCache.GetCachedString16();
+            this.startupManagerTab.Text = EncodedStringCache.GetCachedString17();
+            // 
+            // startupManagerGroup
+            // 
+            this.startupManagerGroup.Items.Add(this.showStartupManagerButton);
+            this.startupManagerGroup.Items.Add(this.placeholderButton1);
+            this.startupManagerGroup.Items.Add(this.placeholderButton2);
+            this.startupManagerGroup.Items.Add(this.controlItem);
+            this.startupManagerGroup.Key = EncodedStringCache.GetCachedString18();
+            this.startupManagerGroup.Name = EncodedStringCache.GetCachedString18();
+            this.startupManagerGroup.Text = EncodedStringCache.GetCachedString19();
+            // 
+            // showStartupManagerButton
+            // 
+            this.commandManager.SetCommandBinding(this.showStartupManagerButton, new CommandBinding(this.viewModelBindingSource, EncodedStringCache.GetCachedString20()));
+            this.showStartupManagerButton.Image = GalroNix.WeUninstaller.Presentation.Properties.Resources.StartupManager_32;
+            this.showStartupManagerButton.Key = EncodedStringCache.GetCachedString21();
+            this.showStartupManagerButton.SetMaxSizeMode(RibbonElementSizeMode.Large);
+            this.showStartupManagerButton.SetMinSizeMode(RibbonElementSizeMode.Medium);
+            this.showStartupManagerButton.Name = EncodedStringCache.GetCachedString21();
+            this.showStartupManagerButton.SetSmallImage(GalroNix.WeUninstaller.Presentation.Properties.Resources.StartupManager_16);
+            this.showStartupManagerButton.Text = EncodedStringCache.GetCachedString22();
+            // 
+            // placeholderButton1
+            // 
+            this.placeholderButton1.Key = EncodedStringCache.GetCachedString23();
+            this.placeholderButton1.SetMaxSizeMode(RibbonElementSizeMode.Large);
+            this.placeholderButton1.SetMinSizeMode(RibbonElementSizeMode.Medium);
+            this.placeholderButton1.Name = EncodedStringCache.GetCachedString23();
+            this.placeholderButton1.Text = EncodedStringCache.GetCachedString23();
+            this.placeholderButton1.Visible = false;
+            // 
+            // placeholderButton2
+            // 
+            this.placeholderButton2.Key = EncodedStringCache.GetCachedString24();
+            this.placeholderButton2.SetMaxSizeMode(RibbonElementSizeMode.Large);
+            this.placeholderButton2.SetMinSizeMode(RibbonElementSizeMode.Medium);
+            this.placeholderButton2.Name = EncodedStringCache.GetCachedString24();
+            this.placeholderButton2.Text = EncodedStringCache.GetCachedString24();
+            this.placeholderButton2.Visible = false;
+            // 
+            // controlItem
+            // 
+            this.controlItem.Key = EncodedStringCache.GetCachedString25();
+            this.controlItem.Name = EncodedStringCache.GetCachedString25();
+            this.controlItem.Text = EncodedStringCache.GetCachedString26();
+            // 
+            // MainWindow
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(800, 600);
+            this.Icon = (Icon)resources.GetObject(EncodedStringCache.GetCachedString27());
+            this.Name = EncodedStringCache.GetCachedString28();
+            ((ISupportInitialize)this.commandManager).EndInit();
+            ((ISupportInitialize)this.viewModelBindingSource).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,590 @@
+using System.IO;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GalroNix.Framework;
+using GalroNix.Windows.Forms.Widgets;
+using GalroNix.Windows.Input;
+using GalroNix.AppFramework;
+using GalroNix.WeZipEasy.Domain;
+using Localization;
+using App.Setup.FileAssociation;
+using App.Setup.FileTypes;
+using Compression;
+using FolderBrowser;
+using App.Files;
+using Properties = GalroNix.WeZipEasy.Presentation.Properties;
+
+namespace Shell
+{
+  /// <summary>
+  /// View model of the main screen. It holds the output folder and output-location mode, mirrors
+  /// both into the application settings, and exposes the lazily created commands.
+  /// </summary>
+  public class MainWindow : ViewModelBase
+  {
+    private RelayCommand _CommandExit;
+    private OutputLocationMode _OutputLocationMode;
+    private string _OutputFolder;
+    private RelayCommand _CommandBrowseOutputFolder;
+    private RelayCommand _CommandOpenOutputFolder;
+    private RelayCommand _CommandResetToDefaultOutput;
+    private RelayCommand _CommandFileAssociation;
+    private RelayCommand _CommandHelp;
+    private RelayCommand _CommandZipFile;
+    private RelayCommand _CommandZipFolder;
+    private RelayCommand _CommandZipEmail;
+    private RelayCommand _CommandZipFolderEmail;
+    private RelayCommand _CommandTestArchive;
+    private RelayCommand _CommandUnzip;
+    private RelayCommand _CommandExtractArchive;
+    private RelayCommand _CommandRepairExplorerMenu;
+
+    public MainWindow()
+    {
+      // A missing or empty saved folder falls back to today's folder under the user profile. A
+      // saved folder is used as it is, even if it no longer exists.
+      if(string.IsNullOrEmpty(Properties.Settings.Default.OutputFolder))
+      {
+        OutputFolder = DefaultPaths.GetTodayUserProfileFolder();
+      }
+      else
+      {
+        OutputFolder = Properties.Settings.Default.OutputFolder;
+      }
+      // The stored int is cast without a range check. The value goes through the property, but
+      // when it equals the field's current value the setter returns early, so nothing is notified
+      // or written back.
+      OutputLocationMode = (OutputLocationMode)Properties.Settings.Default.OutputLocationMode;
+    }
+
+    #region Command: CommandExit
+
+    public RelayCommand CommandExit
+    {
+      get
+      {
+        // Each command is created on first read and cached, so later reads return the same
+        // instance.
+        if(_CommandExit == null)
+        {
+          _CommandExit = NewCommand(
+              StringTable.GetString230(),
+              // execute
+              () =>
+              {
+                Close();
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandExit;
+      }
+    }
+
+    #endregion // Command: CommandExit
+
+
+    #region Property: OutputLocationMode
+
+    public OutputLocationMode OutputLocationMode
+    {
+      get { return _OutputLocationMode; }
+      set
+      {
+        // An unchanged value raises no change notice and leaves the settings untouched.
+        if(_OutputLocationMode == value)
+        {
+          return;
+        }
+        _OutputLocationMode = value;
+        RaisePropertyChanged(StringTable.GetString100());
+        // This only updates the in-memory settings object. The value reaches disk only when the
+        // settings are saved.
+        Properties.Settings.Default.OutputLocationMode = (int)OutputLocationMode;
+      }
+    }
+
+    #endregion // Property: OutputLocationMode
+
+
+    #region Property: OutputFolder
+
+    public string OutputFolder
+    {
+      get { return _OutputFolder; }
+      set
+      {
+        // The setting is written only when SetProperty reports a change, so assigning the same
+        // path does nothing.
+        if(SetProperty<string>(StringTable.GetString101(), ref _OutputFolder, value))
+        {
+          Properties.Settings.Default.OutputFolder = OutputFolder;
+        }
+      }
+    }
+    #endregion // Property: OutputFolder
+
+    #region Command: CommandBrowseOutputFolder
+
+    public RelayCommand CommandBrowseOutputFolder
+    {
+      get
+      {
+        if(_CommandBrowseOutputFolder == null)
+        {
+          _CommandBrowseOutputFolder = NewCommand(
+              StringTable.GetString231(),
+              // execute
+              () =>
+              {
+                // The using block disposes the dialog whether it is confirmed or cancelled.
+                using(FolderBrowserDialog2 dialog = DialogFactory.CreateFolderBrowserDialog(this))
+                {
+                  // The dialog opens at the current output folder.
+                  dialog.SelectedPath = OutputFolder;
+                  var result = dialog.ShowDialog(this);
+                  // A null dialog result counts as cancel, and the current output folder stays as
+                  // it is.
+                  if(!result.GetValueOrDefault())
+                  {
+                    return;
+                  }
+                  OutputFolder = dialog.SelectedPath;
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandBrowseOutputFolder;
+      }
+    }
+
+    #endregion // Command: CommandBrowseOutputFolder
+
+
+    #region Command: CommandOpenOutputFolder
+
+    public RelayCommand CommandOpenOutputFolder
+    {
+      get
+      {
+        if(_CommandOpenOutputFolder == null)
+        {
+          _CommandOpenOutputFolder = NewCommand(
+              StringTable.GetString232(),
+              // execute
+              () =>
+              {
+                // The folder can be deleted or renamed after it was chosen, so an error is
+                // reported instead of running a missing path.
+                if(!PathValidator.DirectoryExists(OutputFolder))
+                {
+                  EventPublisher.Error(StringTable.GetString233(), null, null);
+                  return;
+                }
+                FileHelper.Run(OutputFolder);
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandOpenOutputFolder;
+      }
+    }
+
+    #endregion // Command: CommandOpenOutputFolder
+
+    #region Command: CommandResetToDefaultOutput
+
+    public RelayCommand CommandResetToDefaultOutput
+    {
+      get
+      {
+        if(_CommandResetToDefaultOutput == null)
+        {
+          _CommandResetToDefaultOutput = NewCommand(
+              StringTable.GetString234(),
+              // execute
+              () =>
+              {
+                // Both setters persist their value, so the reset outlives a restart once the
+                // settings are saved.
+                OutputLocationMode = OutputLocationMode.SourceFolder;
+                OutputFolder = DefaultPaths.GetTodayUserProfileFolder();
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandResetToDefaultOutput;
+      }
+    }
+
+    #endregion // Command: CommandResetToDefaultOutput
+
+
+    #region Command: CommandFileAssociation
+
+    public RelayCommand CommandFileAssociation
+    {
+      get
+      {
+        if(_CommandFileAssociation == null)
+        {
+          _CommandFileAssociation = NewCommand(
+              StringTable.GetString235(),
+              // execute
+              () =>
+              {
+                using(FileAssociationForm form = new FileAssociationForm())
+                {
+                  FormService.ShowDialog(form, this);
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandFileAssociation;
+      }
+    }
+
+    #endregion // Command: CommandFileAssociation
+
+    #region Command: CommandHelp
+
+    public RelayCommand CommandHelp
+    {
+      get
+      {
+        if(_CommandHelp == null)
+        {
+          _CommandHelp = NewCommand(
+              StringTable.GetString236(),
+              // execute
+              () =>
+              {
+                ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).Help();
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandHelp;
+      }
+    }
+
+    #endregion // Command: CommandHelp
+
+    #region Command: CommandZipFile
+
+    public RelayCommand CommandZipFile
+    {
+      get
+      {
+        if(_CommandZipFile == null)
+        {
+          _CommandZipFile = NewCommand(
+              StringTable.GetString237(),
+              // execute
+              () =>
+              {
+                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                {
+                  dialog.Multiselect = true;
+                  var result = dialog.ShowDialog(this);
+                  // Cancel, a null result or no returned names all end the command without
+                  // compressing.
+                  if( 
+                    !result.GetValueOrDefault() ||
+                    dialog.FileNames == null)
+                  {
+                    return;
+                  }
+                  ZipFilesWithSaveDialog(dialog.FileNames);
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandZipFile;
+      }
+    }
+
+    public void ZipFilesWithSaveDialog(string[] files)
+    {
+      using(var dialog = DialogFactory.CreateSaveFileDialog(this))
+      {
+        // files must hold at least one path, since the first one names the suggested archive and
+        // an empty array fails here. Path.ChangeExtension keeps the folder and base name and swaps
+        // only the last extension, so C:\docs\report.v2.txt keeps C:\docs\report.v2 as its base.
+        var planFileName = Path.ChangeExtension(files[0], StringTable.GetString191()) ;
+        dialog.FileName = planFileName;
+        // The save filter is built from the selected files.
+        dialog.Filter = FileTypeAssociations.GetTypeDescription(files);
+        var result = dialog.ShowDialog(this);
+        if( 
+          !result.GetValueOrDefault() )
+        {
+          return;
+        }
+        DefaultObject<ArchiveController>.Default.CompressToArchive(dialog.FileName, files, false);
+      }
+    }
+    #endregion // Command: CommandZipFile
+
+    #region Command: CommandZipFolder
+
+    public RelayCommand CommandZipFolder
+    {
+      get
+      {
+        if(_CommandZipFolder == null)
+        {
+          _CommandZipFolder = NewCommand(
+              StringTable.GetString238(),
+              // execute
+              () =>
+              {
+                using(FolderBrowserDialog2 dialog = DialogFactory.CreateFolderBrowserDialog(this))
+                {
+                  dialog.Description = StringTable.GetString120();
+                  var result = dialog.ShowDialog(this);
+                  if(!result.GetValueOrDefault())
+                  {
+                    return;
+                  }
+                  var foldername = dialog.SelectedPath;
+                  DefaultObject<ArchiveController>.Default.CompressDirectory(foldername);
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandZipFolder;
+      }
+    }
+
+    #endregion // Command: CommandZipFolder
+
+    #region Command: CommandZipEmail
+
+    public RelayCommand CommandZipEmail
+    {
+      get
+      {
+        if(_CommandZipEmail == null)
+        {
+          _CommandZipEmail = NewCommand(
+              StringTable.GetString239(),
+              // execute
+              () =>
+              {
+                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                {
+                  dialog.Multiselect = true;
+                  var result = dialog.ShowDialog(this);
+                  if( 
+                    !result.GetValueOrDefault() ||
+                    dialog.FileNames == null)
+                  {
+                    return;
+                  }
+                  // Unlike the plain file command, no save dialog is shown, and null is passed for
+                  // both of those arguments.
+                  DefaultObject<ArchiveController>.Default.CompressSelection(
+                    dialog.FileNames, null, null, true, true
+                    );
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandZipEmail;
+      }
+    }
+
+    #endregion // Command: CommandZipEmail
+
+    #region Command: CommandZipFolderEmail
+
+    public RelayCommand CommandZipFolderEmail
+    {
+      get
+      {
+        if(_CommandZipFolderEmail == null)
+        {
+          _CommandZipFolderEmail = NewCommand(
+              StringTable.GetString240(),
+              // execute
+              () =>
+              {
+                using(FolderBrowserDialog2 dialog = DialogFactory.CreateFolderBrowserDialog(this))
+                {
+                  dialog.Description = StringTable.GetString120();
+                  var result = dialog.ShowDialog(this);
+                  if(!result.GetValueOrDefault())
+                  {
+                    return;
+                  }
+                  var folder = dialog.SelectedPath;
+                  // The single folder is wrapped in an array so it takes the same selection path
+                  // as the e-mail file command.
+                  DefaultObject<ArchiveController>.Default.CompressSelection(new string[] { folder }, null, null, true, true);
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandZipFolderEmail;
+      }
+    }
+
+    #endregion // Command: CommandZipFolderEmail
+
+    #region Command: CommandTestArchive
+
+    public RelayCommand CommandTestArchive
+    {
+      get
+      {
+        if(_CommandTestArchive == null)
+        {
+          _CommandTestArchive = NewCommand(
+              StringTable.GetString241(),
+              // execute
+              () =>
+              {
+                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                {
+                  // The filter lists every archive type the program knows. Only the single
+                  // FileName is used.
+                  dialog.Filter = FileFilterBuilder.GetFilter(FileTypeAssociations.AllFileTypes, true, null);
+                  var result = dialog.ShowDialog(this);
+                  if(!result.GetValueOrDefault())
+                  {
+                    return;
+                  }
+                  var file = dialog.FileName;
+                  DefaultObject<ArchiveService>.Default.TestArchive(file, false);
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandTestArchive;
+      }
+    }
+
+    #endregion // Command: CommandTestArchive
+
+    #region Command: CommandUnzip
+
+    public RelayCommand CommandUnzip
+    {
+      get
+      {
+        if(_CommandUnzip == null)
+        {
+          _CommandUnzip = NewCommand(
+              StringTable.GetString242(),
+              // execute
+              () =>
+              {
+                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                {
+                  dialog.Filter = FileFilterBuilder.GetFilter(FileTypeAssociations.AllFileTypes, true, null);
+                  var result = dialog.ShowDialog(this);
+                  if(!result.GetValueOrDefault())
+                  {
+                    return;
+                  }
+                  var file = dialog.FileName;
+                  using(FolderBrowserView form = new FolderBrowserView())
+                  {
+                    // The archive is handed to the view before it is shown, so the view starts
+                    // with it already set.
+                    form.ViewModel.SetFileName(file);
+                    form.ShowDialog();
+                  }
+                }
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandUnzip;
+      }
+    }
+
+    #endregion // Command: CommandUnzip
+
+    #region Command: CommandExtractArchive
+
+    /// <summary>
+    /// This is a method, not a property, but it caches its command the same way, so every call
+    /// returns the same instance.
+    /// </summary>
+    public RelayCommand CommandExtractArchive()
+    {
+      if(_CommandExtractArchive == null)
+      {
+        _CommandExtractArchive = NewCommand(
+            StringTable.GetString243(),
+            // execute
+            () =>
+            {
+              using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+              {
+                dialog.Filter = FileFilterBuilder.GetFilter(FileTypeAssociations.AllFileTypes, true, null);
+                var result = dialog.ShowDialog(this);
+                if(!result.GetValueOrDefault())
+                {
+                  return;
+                }
+                var file = dialog.FileName;
+                DefaultObject<ArchiveService>.Default.ExtractArchive(file, null);
+              }
+            }
+            // canexecute
+            );
+        ;
+      }
+      return _CommandExtractArchive;
+    }
+
+    #endregion // Command: CommandExtractArchive
+
+    #region Command: CommandRepairExplorerMenu
+
+    public RelayCommand CommandRepairExplorerMenu
+    {
+      get
+      {
+        if(_CommandRepairExplorerMenu == null)
+        {
+          _CommandRepairExplorerMenu = NewCommand(
+              StringTable.GetString244(),
+              // execute
+              () =>
+              {
+                AppDefaultSettings.Default.RepairExplorerMenu(null);
+              }
+              // canexecute
+              );
+          ;
+        }
+        return _CommandRepairExplorerMenu;
+      }
+    }
+
+    #endregion // Command: CommandRepairExplorerMenu
+  }
+}

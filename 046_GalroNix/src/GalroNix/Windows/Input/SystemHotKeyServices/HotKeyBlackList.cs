@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using GalroNix.Framework.Collections;
+using GalroNix.Framework.Models;
+namespace GalroNix.Windows.Input.SystemHotKeyServices
+{
+	/// <summary>
+	/// Only the default constructor is defined; it holds no state.
+	/// </summary>
+	public class HotKeyBlackList
+	{
+		public HotKeyBlackList()
+		{
+			
+		}
+    }
+}

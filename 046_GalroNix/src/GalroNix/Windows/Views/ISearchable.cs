@@ -1,0 +1,10 @@
+namespace GalroNix.Windows.Views
+{
+  /// <summary>
+  /// Filters content by text.
+  /// </summary>
+  public interface ISearchable
+  {
+    void Search(string text);
+  }
+}

@@ -1,0 +1,10 @@
+namespace ViewModels
+{
+    /// <summary>
+    /// Dialog view model with nothing of its own beyond ViewModelBase.
+    /// </summary>
+    public class DialogViewModel:ViewModelBase{
+        public DialogViewModel(){
+        }
+    }
+}

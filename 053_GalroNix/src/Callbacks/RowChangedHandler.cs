@@ -1,0 +1,9 @@
+using cx;
+
+namespace Callbacks
+{
+    /// <summary>
+    /// Signature for row-change notifications.
+    /// </summary>
+    public delegate void RowChangedHandler(object sender, RowChangeEventArgs e);
+}
