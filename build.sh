@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Installs what the suite needs and is missing (Mono, Xvfb, Mono.Addins), then builds every
+# assembly into out/ and the stand-in for the Windows calls (stubs/win32) beside them.
+set -euo pipefail
+cd "$(dirname "$0")"
+need=""
+command -v mono >/dev/null || need="$need mono-devel"
+command -v xvfb-run >/dev/null || need="$need xvfb"
+command -v xauth >/dev/null || need="$need xauth"
+command -v gcc >/dev/null || need="$need gcc"
+[ -f /usr/lib/cli/Mono.Addins-0.2/Mono.Addins.dll ] || need="$need libmono-addins-cil-dev"
+if [ -n "$need" ]; then
+    sudo=""; [ "$(id -u)" = 0 ] || sudo=sudo
+    $sudo apt-get update -q
+    DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y -q $need
+fi
+mkdir -p out
+gcc -shared -fPIC -O2 -o out/libgalronixwin32.so stubs/win32/win32.c
+dotnet build GalroNix.sln -nologo -v:q "$@"

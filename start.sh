@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Starts one program of the suite by name, e.g. ./start.sh ScreenBrightness (under Xvfb where there is no display).
+set -euo pipefail
+cd "$(dirname "$0")"
+name=${1:?usage: ./start.sh PROGRAM [arguments]}; shift
+[ -f "out/$name.exe" ] || ./build.sh
+export MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then exec mono "out/$name.exe" "$@"; fi
+exec xvfb-run -a mono "out/$name.exe" "$@"

@@ -1,0 +1,81 @@
+/*
+ * Stand-in for the Windows display calls (user32, gdi32, dxva2) that the suite's own code
+ * P/Invokes and that Mono on Linux has no counterpart for. It plays a display whose gamma
+ * ramp and brightness can be set: it keeps them for the life of the process, starting from the
+ * linear ramp and full brightness, and answers as Windows would. Built by the project's
+ * scripts into out/libgalronixwin32.so; each calling assembly maps the DLL names to it
+ * with <dllmap> in its .dll.config / .exe.config.
+ */
+#include <stdint.h>
+#include <string.h>
+
+typedef int BOOL;
+typedef uint32_t DWORD;
+typedef uint16_t WORD;
+typedef void *HANDLE;
+
+/* ---- user32: the screen's device context and its monitor ---- */
+static char screen_dc, primary_monitor;
+
+HANDLE GetDC(HANDLE hwnd) { (void)hwnd; return &screen_dc; }
+int ReleaseDC(HANDLE hwnd, HANDLE hdc) { (void)hwnd; return hdc == &screen_dc; }
+HANDLE MonitorFromWindow(HANDLE hwnd, DWORD flags) { (void)hwnd; (void)flags; return &primary_monitor; }
+
+/* ---- gdi32: the gamma ramp, 3 x 256 words ---- */
+static WORD ramp[3][256];
+static int ramp_set;
+
+BOOL GetDeviceGammaRamp(HANDLE hdc, void *out)
+{
+    if (hdc != &screen_dc) return 0;
+    if (!ramp_set) {
+        for (int c = 0; c < 3; c++)
+            for (int i = 0; i < 256; i++) ramp[c][i] = (WORD)(i * 257);
+        ramp_set = 1;
+    }
+    memcpy(out, ramp, sizeof ramp);
+    return 1;
+}
+
+BOOL SetDeviceGammaRamp(HANDLE hdc, const void *in)
+{
+    if (hdc != &screen_dc) return 0;
+    memcpy(ramp, in, sizeof ramp);
+    ramp_set = 1;
+    return 1;
+}
+
+/* ---- dxva2: one physical monitor with brightness 0..100 ---- */
+typedef struct { HANDLE handle; uint16_t description[128]; } PHYSICAL_MONITOR;
+static char physical_monitor;
+static DWORD brightness = 100;
+
+BOOL GetNumberOfPhysicalMonitorsFromHMONITOR(HANDLE mon, DWORD *count)
+{
+    *count = mon == &primary_monitor ? 1 : 0;
+    return mon == &primary_monitor;
+}
+
+BOOL GetPhysicalMonitorsFromHMONITOR(HANDLE mon, DWORD size, PHYSICAL_MONITOR *out)
+{
+    if (mon != &primary_monitor || size < 1) return 0;
+    memset(out, 0, sizeof *out);
+    out->handle = &physical_monitor;
+    return 1;
+}
+
+BOOL DestroyPhysicalMonitors(DWORD size, PHYSICAL_MONITOR *monitors) { (void)size; (void)monitors; return 1; }
+
+BOOL GetMonitorBrightness(HANDLE mon, DWORD *min, DWORD *cur, DWORD *max)
+{
+    if (mon != &physical_monitor) return 0;
+    *min = 0; *cur = brightness; *max = 100;
+    return 1;
+}
+
+BOOL SetMonitorBrightness(HANDLE mon, DWORD value)
+{
+    if (mon != &physical_monitor || value > 100) return 0;
+    brightness = value;
+    return 1;
+}
