@@ -266,7 +266,7 @@ namespace GalroNix.Drawing
             return new Rectangle(0, 0, image.Width, image.Height);
         }
 
-        public static Bitmap GetInnerImage(Bitmap image, PaddingF padding)
+        public static Bitmap GetInnerImage(this Bitmap image, PaddingF padding)
         {
             // With no padding the input itself is returned, not a copy.
             if (0 == padding.All)

@@ -189,7 +189,7 @@ namespace GalroNix.Drawing
         ///  p0---------------->p1
         ///p0p1 vector를 기준으로 회전하고 이동시킨다.
         /// </summary>
-        public static Matrix GenerateMatrixToTranslateRotate(PointF p0, PointF p1)
+        public static Matrix GenerateMatrixToTranslateRotate(this PointF p0, PointF p1)
         {
             return GenerateMatrixToTranslateRotate(p0.X, p0.Y, p1.X, p1.Y);
         }

@@ -248,5 +248,37 @@ namespace GalroNix.Drawing
             target.Inflate(x, y);
             return target;
         }
+
+        /// <summary>
+        /// Whether the rectangle has room to draw in: a positive width and height.
+        /// </summary>
+        public static bool IsBoundsValid(this Rectangle bounds)
+        {
+            return bounds.Width > 0 && bounds.Height > 0;
+        }
+
+        /// <summary>
+        /// A rectangle of the size placed in these bounds by the alignment.
+        /// </summary>
+        public static Rectangle GetBounds(this Rectangle container, Size size, ContentAlignment alignment)
+        {
+            return RectangleUtils.GetBounds(container, size, alignment);
+        }
+
+        /// <summary>
+        /// The centre point of the rectangle.
+        /// </summary>
+        public static Point GetCenter(this Rectangle bounds)
+        {
+            return RectangleUtils.GetCenter(bounds);
+        }
+
+        /// <summary>
+        /// Where a box of the size goes in these bounds by the alignment.
+        /// </summary>
+        public static Point GetLocation(this Rectangle container, Size size, ContentAlignment alignment)
+        {
+            return RectangleUtils.GetBounds(container, size, alignment).Location;
+        }
     }
 }

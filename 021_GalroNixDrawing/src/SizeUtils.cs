@@ -47,7 +47,7 @@ namespace GalroNix.Drawing
             return Zoom(size, proportion);
         }
 
-        public static Size ZoomByWidth(Size size, Size boundsSize)
+        public static Size ZoomByWidth(this Size size, Size boundsSize)
         {
             var proportion = (float)boundsSize.Width / (float)size.Width;
             return Zoom(size, proportion);

@@ -1,13 +1,17 @@
 /*
  * Stand-in for the Windows display calls (user32, gdi32, dxva2) that the suite's own code
  * P/Invokes and that Mono on Linux has no counterpart for. It plays a display whose gamma
- * ramp and brightness can be set: it keeps them for the life of the process, starting from the
- * linear ramp and full brightness, and answers as Windows would. Built by the project's
+ * ramp and brightness can be set (and, for the ribbon, a window without a window menu whose
+ * drawing may be held back): it keeps them for the life of the process, starting from the
+ * linear ramp and full brightness, and answers as Windows would. For shell32's ShellExecuteEx
+ * (the "properties" sheet of a file) it names the verb and the file on stderr, as the shell's
+ * answer where there is no property sheet to show. Built by the project's
  * scripts into out/libgalronixwin32.so; each calling assembly maps the DLL names to it
  * with <dllmap> in its .dll.config / .exe.config.
  */
 #include <stdint.h>
 #include <string.h>
+#include <stdio.h>
 
 typedef int BOOL;
 typedef uint32_t DWORD;
@@ -20,6 +24,13 @@ static char screen_dc, primary_monitor;
 HANDLE GetDC(HANDLE hwnd) { (void)hwnd; return &screen_dc; }
 int ReleaseDC(HANDLE hwnd, HANDLE hdc) { (void)hwnd; return hdc == &screen_dc; }
 HANDLE MonitorFromWindow(HANDLE hwnd, DWORD flags) { (void)hwnd; (void)flags; return &primary_monitor; }
+
+/* ---- user32: window drawing and the window menu ---- */
+BOOL LockWindowUpdate(HANDLE hwnd) { (void)hwnd; return 1; }
+/* No window menu: a window has none to show, and so no command is picked from it. */
+HANDLE GetSystemMenu(HANDLE hwnd, BOOL revert) { (void)hwnd; (void)revert; return NULL; }
+int TrackPopupMenu(HANDLE menu, DWORD flags, int x, int y, int reserved, HANDLE hwnd, const void *rect)
+{ (void)menu; (void)flags; (void)x; (void)y; (void)reserved; (void)hwnd; (void)rect; return 0; }
 
 /* ---- gdi32: the gamma ramp, 3 x 256 words ---- */
 static WORD ramp[3][256];
@@ -77,5 +88,35 @@ BOOL SetMonitorBrightness(HANDLE mon, DWORD value)
 {
     if (mon != &physical_monitor || value > 100) return 0;
     brightness = value;
+    return 1;
+}
+
+/* ---- shell32: ShellExecuteExW, reported on stderr ---- */
+typedef struct {
+    DWORD cbSize; DWORD fMask; HANDLE hwnd;
+    const uint16_t *lpVerb; const uint16_t *lpFile; const uint16_t *lpParameters; const uint16_t *lpDirectory;
+    int nShow; HANDLE hInstApp; void *lpIDList; const uint16_t *lpClass; HANDLE hkeyClass;
+    DWORD dwHotKey; HANDLE hIcon; HANDLE hProcess;
+} SHELLEXECUTEINFOW;
+
+static void put_utf16(const uint16_t *s)
+{
+    for (; s && *s; s++) {
+        unsigned c = *s;
+        if (c >= 0xD800 && c < 0xDC00 && s[1] >= 0xDC00 && s[1] < 0xE000) { c = 0x10000 + ((c - 0xD800) << 10) + (s[1] - 0xDC00); s++; }
+        if (c < 0x80) fputc(c, stderr);
+        else if (c < 0x800) fprintf(stderr, "%c%c", 0xC0 | c >> 6, 0x80 | (c & 0x3F));
+        else if (c < 0x10000) fprintf(stderr, "%c%c%c", 0xE0 | c >> 12, 0x80 | (c >> 6 & 0x3F), 0x80 | (c & 0x3F));
+        else fprintf(stderr, "%c%c%c%c", 0xF0 | c >> 18, 0x80 | (c >> 12 & 0x3F), 0x80 | (c >> 6 & 0x3F), 0x80 | (c & 0x3F));
+    }
+}
+
+BOOL ShellExecuteExW(SHELLEXECUTEINFOW *info)
+{
+    fputs("shell32 stand-in: ", stderr);
+    put_utf16(info->lpVerb);
+    fputs(" of ", stderr);
+    put_utf16(info->lpFile);
+    fputc('\n', stderr);
     return 1;
 }

@@ -6,7 +6,6 @@ using OAuthSigning;
 using Parameters;
 using Requests;
 using Resources;
-using i;
 using OAuthAccess;
 
 namespace Extensions
@@ -36,11 +35,11 @@ namespace Extensions
         }
 
         /// <summary>
-        /// None is refused here and again in Build, which checks before signing.
+        /// UnKnown is refused here and again in Build, which checks before signing.
         /// </summary>
         public static IOAuthRequest WithHttpMethod(this IOAuthRequest self, HttpMethodType httpMethodType)
         {
-            if (httpMethodType == HttpMethodType.None)
+            if (httpMethodType == HttpMethodType.UnKnown)
                 throw new ArgumentException(ResourceStrings.GetResourceString10());
 
             OAuthRequest request = self as OAuthRequest;
@@ -148,7 +147,7 @@ namespace Extensions
             OAuthRequest request = self as OAuthRequest;
 
 
-            if (request.GetHttpMethod() == HttpMethodType.None || string.IsNullOrEmpty(request.GetRequestUrl()))
+            if (request.GetHttpMethod() == HttpMethodType.UnKnown || string.IsNullOrEmpty(request.GetRequestUrl()))
                 throw new ArgumentException(ResourceStrings.GetResourceString11());
 
             OAuthRequest cloned = request.Clone();

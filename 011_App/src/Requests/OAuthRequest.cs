@@ -6,8 +6,7 @@ using Authentication;
 using Consumers;
 using Parameters;
 using Resources;
-using i;
-using o;
+using App.Messaging;
 using OAuthAccess;
 
 namespace Requests

@@ -6,15 +6,14 @@ using Tokens;
 using Responses;
 using Clients;
 using Parameters;
-using g;
+using App.Settings;
 using Consumers;
-using i;
 using Authentication;
 using Requests;
 using Extensions;
 using Execution;
 using OAuthSigning;
-using o;
+using App.Messaging;
 using Requests2;
 using Resources;
 

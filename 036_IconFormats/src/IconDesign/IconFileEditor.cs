@@ -6,7 +6,7 @@ using System.IO;
 using Icon = GalroNix.Drawing.IconEncoder.Icon;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
-using c;
+using IconFormats;
 
 namespace IconDesign
 {

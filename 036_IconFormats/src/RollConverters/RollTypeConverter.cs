@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Reflection;
 using Angle = GalroNix.Drawing.Drawing3D.Angle;
 using Roll = GalroNix.Drawing.Drawing3D.Roll;
-using c;
+using IconFormats;
 
 namespace RollConverters
 {

@@ -1,3 +1,5 @@
+using GalroNix.Windows.Views;
+
 namespace ViewModels
 {
     /// <summary>

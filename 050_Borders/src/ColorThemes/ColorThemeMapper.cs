@@ -1,4 +1,5 @@
 using System.Drawing;
+using Colors;
 using GalroNix.Windows.Forms.Metro;
 
 namespace ColorThemes

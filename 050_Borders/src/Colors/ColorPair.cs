@@ -48,5 +48,18 @@ namespace Colors
 		{
 			secondColor = value;
 		}
+
+		/// <summary>
+		/// The theme names for the two colours: the back colour is the start, the fore colour the end.
+		/// </summary>
+		public void SetBackColor(Color value)
+		{
+			SetStartColor(value);
+		}
+
+		public void SetForeColor(Color value)
+		{
+			SetEndColor(value);
+		}
 	}
 }

@@ -140,7 +140,7 @@ namespace RibbonSerialization {
                 case GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Below:
                     s = @"Below";
                     break;
-                case GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Hidden:
+                case GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.TabStrip:
                     s = @"Hidden";
                     break;
                 // Only the three named positions can be written. A value cast from any other

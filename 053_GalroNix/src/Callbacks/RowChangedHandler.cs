@@ -1,4 +1,4 @@
-using cx;
+using GalroNix.Windows.Forms.Tree;
 
 namespace Callbacks
 {

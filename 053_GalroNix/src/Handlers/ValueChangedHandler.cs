@@ -1,4 +1,4 @@
-using au;
+using GalroNix.Windows.Forms.Tree;
 
 namespace Handlers
 {

@@ -17,8 +17,8 @@ namespace Persistence
         protected override void DoSave(TreeViewAdv ctrl)
         {
             base.DoSave(ctrl);
-            ia = ctrl.bsx;
-            hz = ctrl.aaf();
+            ia = ctrl.RowHeight;
+            hz = ctrl.ColumnHeaderHeight();
             Font = ctrl.Font;
         }
 
@@ -28,8 +28,8 @@ namespace Persistence
         protected override void DoRestore(TreeViewAdv ctrl)
         {
             base.DoRestore(ctrl);
-            ctrl.bsx = ia;
-            ctrl.aag(hz);
+            ctrl.RowHeight = ia;
+            ctrl.SetColumnHeaderHeight(hz);
             ctrl.Font = Font;
         }
     }

@@ -99,7 +99,7 @@ namespace GalroNix.AppFramework
             // ShowTrialForm is true.
             if (forceShow || (ShowTrialForm && !isTrialFormShowned))
             {
-                using (MetroTrialForm trial = new MetroTrialForm())
+                using (MetroLimitTrialForm trial = new MetroLimitTrialForm())
                 {
                     trial.ShowDialog(FormDispatchService.GetDefaultForm());
                     // Re-checked after the dialog closes, because the dialog may have changed
@@ -153,7 +153,7 @@ namespace GalroNix.AppFramework
         {
             ProcessViewService.LaunchWebsite(
                 PurchaseUrl,
-                Resources.Purchase);
+                Properties.Resources.Purchase);
         }
 
         public void Website()
@@ -385,7 +385,7 @@ namespace GalroNix.AppFramework
                 return "";
             }
 
-            return " ( " + Resources.Unlicensed + " )";
+            return " ( " + Properties.Resources.Unlicensed + " )";
 
         }
 
@@ -480,17 +480,17 @@ namespace GalroNix.AppFramework
                 if (HasOnlineHelp)
                 {
                     
-                    if (MessageService.Confirm(Resources.OnlineHelpVisit))
+                    if (MessageService.Confirm(Properties.Resources.OnlineHelpVisit))
                     {
                         ProcessViewService.LaunchWebsite(
                             OnlineHelpUrl,
-                            Resources.OnlineHelp);
+                            Properties.Resources.OnlineHelp);
                     }
                     
                 }
                 else
                 {
-                    MessageService.Info(Resources.NoHelp);
+                    MessageService.Info(Properties.Resources.NoHelp);
                 }
             }
             else
@@ -498,22 +498,22 @@ namespace GalroNix.AppFramework
                 string helpFilename = HelpFileFullPath;
                 if (File.Exists(helpFilename))
                 {
-                    ProcessViewService.LaunchFile(helpFilename, Resources.Help);
+                    ProcessViewService.LaunchFile(helpFilename, Properties.Resources.Help);
                 }
                 else
                 {
                     if (HasOnlineHelp)
                     {
-                        if (MessageService.Confirm(Resources.HelpUnvailableOnlineVisit))
+                        if (MessageService.Confirm(Properties.Resources.HelpUnvailableOnlineVisit))
                         {
                             ProcessViewService.LaunchWebsite(
                                 OnlineHelpUrl,
-                                Resources.OnlineHelp);
+                                Properties.Resources.OnlineHelp);
                         }
                     }
                     else
                     {
-                        MessageService.Info(Resources.HelpUnvailable);                        
+                        MessageService.Info(Properties.Resources.HelpUnvailable);                        
                     }
                 }
             }

@@ -1,10 +1,7 @@
-using Core;
-using Updating;
-
 namespace GalroNix.AppFramework
 {
-    public class AppContextCommonGeneric<T> : UpdatableAppContext
-        where T : UpdatableAppContext, new()
+    public class AppContextCommonGeneric<T> : AppContextCommonBase
+        where T : AppContextCommonBase, new()
     {
         private static T m_Default;
 
@@ -12,13 +9,13 @@ namespace GalroNix.AppFramework
         {
             get
             {
-                // First access runs T's constructor, and with it the UpdatableAppContext setup,
-                // then makes it AppContext.Current.
+                // First access runs T's constructor, and with it the AppContextCommonBase setup,
+                // then makes it AppContextBase.Current.
                 if (m_Default == null)
                 {
                     T context = new T();
                     m_Default = context;
-                    AppContext.Current = context;
+                    AppContextBase.Current = context;
                 }
                 return m_Default;
             }

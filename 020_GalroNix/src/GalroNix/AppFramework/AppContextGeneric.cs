@@ -1,9 +1,7 @@
-using Core;
-
 namespace GalroNix.AppFramework
 {
-    public class AppContextGeneric<T> : AppContext
-        where T : AppContext, new()
+    public class AppContextGeneric<T> : AppContextBase
+        where T : AppContextBase, new()
     {
         private static T m_Default;
 
@@ -11,12 +9,12 @@ namespace GalroNix.AppFramework
         {
             get
             {
-                // First access creates the single T and also makes it AppContext.Current.
+                // First access creates the single T and also makes it AppContextBase.Current.
                 if (m_Default == null)
                 {
                     T context = new T();
                     m_Default = context;
-                    AppContext.Current = context;
+                    AppContextBase.Current = context;
                 }
                 return m_Default;
             }

@@ -1,8 +1,6 @@
 using GaltaLia.SystemFormServices;
 using GalroNix.AppFramework;
-using GalroNix.AppFramework.Web;
 using GalroNix.Framework;
-using GalroNix.Framework.Serialization;
 using GalroNix.Framework.Services;
 
 namespace GalroNix.AppFramework

@@ -2,14 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using c;
-using cb;
-using ct;
-using cd;
-using cu;
-using d;
-using dc;
-using f;
 
 namespace IconFormats.Indexed
 {

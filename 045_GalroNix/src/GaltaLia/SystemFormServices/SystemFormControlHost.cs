@@ -1,4 +1,4 @@
-using GaltaLia.GalroNix.Framework;
+using GalroNix.Framework;
 
 namespace GaltaLia.SystemFormServices
 {

@@ -5,7 +5,6 @@ namespace GalroNix.Windows {
 	using GalroNix.Framework;
 	using GalroNix.Framework.Collections;
 	using GalroNix.Framework.ComponentModel;
-	using GalroNix.Framework.Logging;
 	
 	public static class ApplicationDump {
 		public static WeakList<IDisposable> Items = new WeakList<IDisposable>();

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GalroNix.Framework.Services;
 using GalroNix.Framework.IO;
-using Resources = GalroNix.Windows.Properties.Resources;
 namespace GalroNix.Windows
 {
+    using Resources = GalroNix.Windows.Properties.Resources;
     /// <summary>
     /// A static class used for the SystemDialog Service
     /// </summary>
@@ -279,34 +279,6 @@ namespace GalroNix.Windows
 
     #region Interfaces
 
-    #region ISystemDialogService
-
-    /// <summary>
-    /// An interface used for the SystemDialog Service
-    /// </summary>
-    public interface ISystemDialogService
-    {
-        /// <summary>
-        /// Returns a ISaveFileView that allows the user to choose a file to save
-        /// </summary>
-        /// <returns>An ISaveFileView object</returns>
-        ISaveFileView SaveFileDialog();
-
-        /// <summary>
-        /// Returns an IOpenFileView that allows the user to specify a file to open
-        /// </summary>
-        /// <returns>An IOpenFileView object</returns>
-        IOpenFileView OpenFileDialog();
-
-        /// <summary>
-        /// Returns an IFolderBrowserView that allows the user to select a folder
-        /// </summary>
-        /// <returns>An IFolderBrowserView object</returns>
-        IFolderBrowserView FolderBrowserDialog();
-    }
-
-
-    #endregion // ISystemDialogService
 
     #region ISaveFileView
 
@@ -456,54 +428,5 @@ namespace GalroNix.Windows
 
     #endregion IOpenFileView
 
-    #region IFolderBrowserView
-
-    /// <summary>
-    /// An interface for a FolderBrowserDialog
-    /// </summary>
-    public interface IFolderBrowserView : IDisposable
-    {
-        #region Properties
-
-        /// <summary>
-        /// Gets or sets the descriptive text displayed above the tree view control in the dialog box. 
-        /// </summary>
-        string Description { get; set; }
-
-        /// <summary>
-        /// Gets or sets the path selected by the user.
-        /// </summary>
-        string SelectedPath { get; set; }
-
-        bool ShowNewFolderButton { get; set;
-        }
-
-        #endregion Properties
-
-        #region Methods
-
-        /// <summary>
-        /// Runs the dialog box (modal dialog box)
-        /// without specifying an owner window.
-        /// </summary>
-        /// <returns>
-        /// Returns true if the user clicks OK, or false otherwise.
-        /// </returns>
-        bool? ShowDialog();
-
-
-        /// <summary>
-        /// Runs the dialog box (modal dialog box)
-        /// whilst being owned by the view specified
-        /// </summary>
-        /// <param name="owner">The form owning the dialog box</param>
-        /// <returns>
-        /// Returns true if the user clicks OK, or false otherwise.
-        /// </returns>
-        bool? ShowDialog(object owner);
-
-        #endregion Methods
-    }
-    #endregion IFolderBrowserView
     #endregion Interfaces
 }

@@ -1,7 +1,6 @@
 using System;
 using GalroNix.Framework;
 using GalroNix.Framework.Collections;
-using GalroNix.Framework.TaskControl;
 namespace GalroNix.Windows
 {
 	public class TouchModeItem

@@ -420,9 +420,9 @@ namespace RibbonSettings.Serialization {
         /// </summary>
         global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition Read35_RibbonQuickAccessToolbarPosition(string s) {
             if (s != null) {
-                if (s == XmlNames.XmlNameStrings.XmlNameEntry11()) return global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.TopLeft;
-                if (s == XmlNames.XmlNameStrings.XmlNameEntry12()) return global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.None;
-                if (s == XmlNames.XmlNameStrings.XmlNameEntry13()) return global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Center;
+                if (s == XmlNames.XmlNameStrings.XmlNameEntry11()) return global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Top;
+                if (s == XmlNames.XmlNameStrings.XmlNameEntry12()) return global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Bottom;
+                if (s == XmlNames.XmlNameStrings.XmlNameEntry13()) return global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.TabStrip;
             }
             throw this.CreateUnknownConstantException(s, typeof(global::GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition));
         }

@@ -17,8 +17,8 @@ namespace GalroNix.Addins.Presentation
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddinDirectoryManagerForm));
             this.m_TreeView = new global::GalroNix.Windows.Forms.Tree.TreeViewAdv();
-            this.m_NameColumn = new global::TreeColumn();
-            this.m_DescriptionColumn = new global::TreeColumn();
+            this.m_NameColumn = new global::GalroNix.Windows.Forms.Tree.TreeColumn();
+            this.m_DescriptionColumn = new global::GalroNix.Windows.Forms.Tree.TreeColumn();
             this.m_FolderNode = new global::FolderNode();
             this.m_AddinNode = new global::AddinNode();
             this.m_DescriptionNode = new global::DescriptionNode();
@@ -222,8 +222,8 @@ namespace GalroNix.Addins.Presentation
         }
 
         private global::GalroNix.Windows.Forms.Tree.TreeViewAdv m_TreeView;
-        private global::TreeColumn m_NameColumn;
-        private global::TreeColumn m_DescriptionColumn;
+        private global::GalroNix.Windows.Forms.Tree.TreeColumn m_NameColumn;
+        private global::GalroNix.Windows.Forms.Tree.TreeColumn m_DescriptionColumn;
         private global::FolderNode m_FolderNode;
         private global::AddinNode m_AddinNode;
         private global::DescriptionNode m_DescriptionNode;

@@ -54,6 +54,25 @@ namespace GalroNix.Addins.Presentation
         public Boolean CheckedOnFormVisible { get; set; }
 
         private Form activeForm = null;
+
+        // Debian's Mono.Addins (1.0) keeps the instance of GetInstance with no ClearCache to drop
+        // it, so the node keeps it here.
+        private object instance;
+
+        private new object GetInstance()
+        {
+            if (instance == null)
+            {
+                instance = CreateInstance();
+            }
+            return instance;
+        }
+
+        private void ClearCache()
+        {
+            instance = null;
+        }
+
         public void Execute(object parameter)
         {
             var inst = GetInstance();

@@ -48,7 +48,7 @@ namespace GalroNix.AppFramework.Licensing
             }
             catch (UnauthorizedAccessException)
             {
-                MessageService.Error(Resources.RegistryUnauthorizedAccess);
+                MessageService.Error(Properties.Resources.RegistryUnauthorizedAccess);
             }
         }
 

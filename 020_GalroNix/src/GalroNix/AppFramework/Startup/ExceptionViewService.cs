@@ -7,6 +7,7 @@ namespace GalroNix.AppFramework.Startup
 
     using GalroNix.Framework.Services;
     using GalroNix.Framework.ComponentModel;
+    using GalroNix.Windows.Forms.Widgets;
     using System.Security.Permissions;
     using System.Security;
 

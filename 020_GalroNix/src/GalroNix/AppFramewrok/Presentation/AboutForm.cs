@@ -11,7 +11,7 @@ using GalroNix.Drawing;
 using GalroNix.Framework;
 using GalroNix.Framework.Services;
 
-namespace GalroNix.AppFramewrok.Presentation
+namespace GalroNix.AppFramework.Presentation
 {
     /// <summary>
     /// 关于窗口

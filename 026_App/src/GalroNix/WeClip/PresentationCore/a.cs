@@ -38,19 +38,6 @@ namespace GalroNix.WeClip.PresentationCore
         DrawText
     }
 
-    /// <summary>
-    /// Defines the Corner Rounding
-    /// </summary>
-    public enum RoundStyle
-    {
-        None,
-        All,
-        Left,
-        Right,
-        Top,
-        Bottom
-    }
-
 	/// <summary>
 	/// Defines the Corner/Edge of the Rounding
 	/// </summary>

@@ -3,7 +3,6 @@ namespace GalroNix.Drawing.Drawing3D
 	using System;
 	using System.Drawing;
 	using System.ComponentModel;
-	using GalroNix.Framework.Base;
 	using RollConverters;
 
 	/// <summary>

@@ -12,7 +12,7 @@ namespace GalroNix.WePDFMerger.Presentation
     using GalroNix.WePDFMerger.Presentation.Properties;
 
     [ViewSupport(typeof(MainViewModel))]
-    public class MainForm : AppMainRibbonForm
+    public partial class MainForm : AppMainRibbonForm
     {
         /// <summary>
         /// Required designer variable.
@@ -732,12 +732,12 @@ namespace GalroNix.WePDFMerger.Presentation
             // 
             // treeViewAdvItems
             // 
-            this.treeViewAdvItems.AllowColumnReorder = true;
+            this.treeViewAdvItems.AllowDropColumns = true;
             this.treeViewAdvItems.AllowDrop = true;
-            this.treeViewAdvItems.AutoFixRowHeight = true;
+            this.treeViewAdvItems.UseCustomRenderer = true;
             this.treeViewAdvItems.BackColor = System.Drawing.SystemColors.Window;
             this.treeViewAdvItems.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.treeViewAdvItems.ColumnHeaderHeight = 23;
+            this.treeViewAdvItems.SetColumnHeaderHeight(23);
             this.treeViewAdvItems.Columns.Add(this.treeColumnName);
             this.treeViewAdvItems.Columns.Add(this.treeColumnTotalPages);
             this.treeViewAdvItems.Columns.Add(this.treeColumnStartPage);
@@ -755,11 +755,11 @@ namespace GalroNix.WePDFMerger.Presentation
             this.treeViewAdvItems.DataBindings.Add(new System.Windows.Forms.Binding("SelectedObjectsView", this.viewModelBindingSource, "SelectedItems", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.treeViewAdvItems.DataBindings.Add(new System.Windows.Forms.Binding("SelectedObject", this.viewModelBindingSource, "SelectedItem", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.treeViewAdvItems.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.treeViewAdvItems.DragDropMarkColor = System.Drawing.Color.Black;
-            this.treeViewAdvItems.EmptyHintControl = (System.Windows.Forms.Control) this.plainButtonEmptyHint;
+            this.treeViewAdvItems.DropLineColor = System.Drawing.Color.Black;
+            this.treeViewAdvItems.EmptyPlaceholder = (System.Windows.Forms.Control) this.plainButtonEmptyHint;
             this.treeViewAdvItems.FullRowSelect = true;
             this.treeViewAdvItems.GridLineStyle = GridLineStyle.Horizontal;
-            this.treeViewAdvItems.LineColor = System.Drawing.SystemColors.ControlDark;
+            this.treeViewAdvItems.GridLineColor = System.Drawing.SystemColors.ControlDark;
             this.treeViewAdvItems.Location = new System.Drawing.Point(0, 115);
             this.treeViewAdvItems.Name = "treeViewAdvItems";
             this.treeViewAdvItems.NodeControls.Add(this.nodeCheckBoxSelected);
@@ -775,10 +775,10 @@ namespace GalroNix.WePDFMerger.Presentation
             this.treeViewAdvItems.NodeControls.Add(this.nodeTextBoxCustomPages);
             this.treeViewAdvItems.NodeControls.Add(this.nodeTextBoxTrack);
             this.treeViewAdvItems.NodeControls.Add(this.nodeTextBoxFullName);
-            this.treeViewAdvItems.SelectionMargin = new System.Windows.Forms.Padding(1, 0, 5, 0);
+            this.treeViewAdvItems.SelectionPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
             this.treeViewAdvItems.SelectionMode = TreeSelectionMode.Multi;
             this.treeViewAdvItems.ShowLines = false;
-            this.treeViewAdvItems.ShowPlusMinus = false;
+            this.treeViewAdvItems.DrawNodeSigns = false;
             this.treeViewAdvItems.Size = new System.Drawing.Size(902, 469);
             this.treeViewAdvItems.TabIndex = 1;
             this.treeViewAdvItems.Text = "treeViewAdvItems";
@@ -1242,7 +1242,7 @@ namespace GalroNix.WePDFMerger.Presentation
 
         private void treeViewAdvItems_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
         {
-            treeViewAdvItems.DoDragDropSelectedNodes(System.Windows.Forms.DragDropEffects.Move);
+            treeViewAdvItems.StartDrag(System.Windows.Forms.DragDropEffects.Move);
         }
 
         private void InitializeSearchViews()
@@ -1250,7 +1250,7 @@ namespace GalroNix.WePDFMerger.Presentation
             searchViewManager = new RibbonSearchViewManager(this.mainRibbon, true);
         }
 
-        private void treeViewAdvItems_NodeMouseDoubleClick(object sender, TreeNodeAdvMouseEventArgs e)
+        private void treeViewAdvItems_NodeMouseDoubleClick(object sender, RowChangeEventArgs e)
         {
             this.ViewModel.CommandOpenSelectedFile.Execute();
         }
@@ -1260,22 +1260,22 @@ namespace GalroNix.WePDFMerger.Presentation
             if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
             {
                 var dropFileNames = e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) as string[];
-                PDFFileInfo dropPositionInfo = treeViewAdvItems.DropPosition.GetPositionObject() as PDFFileInfo;
+                PDFFileInfo dropPositionInfo = treeViewAdvItems.DropPositionTracker.GetPositionObject() as PDFFileInfo;
 
                 ViewModel.TryAddFilesOrFolders(dropFileNames, dropPositionInfo);
             }
             else
             {
-                TreeDragViewData dragViewData = e.Data.GetData(typeof(TreeDragViewData)) as TreeDragViewData;
+                TreeNodeDragData dragViewData = e.Data.GetData(typeof(TreeNodeDragData)) as TreeNodeDragData;
 
-                Object dropPositionObject = treeViewAdvItems.DropPosition.GetPositionObject();
+                Object dropPositionObject = treeViewAdvItems.DropPositionTracker.GetPositionObject();
                 ((ItemsViewModelBase<PDFFileInfo>)ViewModel).Items.MoveToCurrent(dragViewData.Objects.Cast<PDFFileInfo>(), dropPositionObject as PDFFileInfo);
             }
         }
 
         private void treeViewAdvItems_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(typeof(TreeDragViewData)))
+            if (e.Data.GetDataPresent(typeof(TreeNodeDragData)))
             {
                 e.Effect = System.Windows.Forms.DragDropEffects.Move;
             }
@@ -1289,7 +1289,7 @@ namespace GalroNix.WePDFMerger.Presentation
             }
         }
 
-        private static string GetTooltip(TreeNodeAdv node, NodeControl nc)
+        private static string GetTooltip(TreeNodeAdv node, ColumnBase nc)
         {
             return "You can specify different pages to merge.\nExample:\n 1,3,5-10,9";
         }

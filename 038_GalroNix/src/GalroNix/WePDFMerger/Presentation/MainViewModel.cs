@@ -50,7 +50,7 @@ namespace GalroNix.WePDFMerger.Presentation
 		/// </summary>
 		protected override IEnumerable<PDFFileInfo> GetSortedItems()
 		{
-			return TempView.treeViewAdvItems.GetSortedItems<PDFFileInfo>();
+			return TempView.treeViewAdvItems.GetNodeObjects<PDFFileInfo>();
 		}
 
 		private string FilterString
@@ -68,6 +68,18 @@ namespace GalroNix.WePDFMerger.Presentation
 
 		#region Tools
 		IViewCommand m_CommandShowFileProperties;
+		public IViewCommand CommandShowFileProperties
+		{
+			get
+			{
+				if (m_CommandShowFileProperties == null) {
+					m_CommandShowFileProperties = CreateViewCommand(
+						"ShowFileProperties",
+						ShowFileProperties);
+				}
+				return m_CommandShowFileProperties;
+			}
+		}
 
 		private void ShowFileProperties()
 		{
@@ -77,6 +89,18 @@ namespace GalroNix.WePDFMerger.Presentation
 		}
 
 		IViewCommand m_CommandMerge;
+		public IViewCommand CommandMerge
+		{
+			get
+			{
+				if (m_CommandMerge == null) {
+					m_CommandMerge = CreateViewCommand(
+						"Merge",
+						Merge);
+				}
+				return m_CommandMerge;
+			}
+		}
 
 		/// <summary>
 		/// Joins the checked files in displayed order into one file chosen by the user; nothing is
@@ -102,6 +126,7 @@ namespace GalroNix.WePDFMerger.Presentation
 				CommonWidgetService.ShowError(ex);
 				return;
 			}
+			OutputFile = saveFile;
 			MessageService.Info("Succeed!");
 			if (Properties.Settings.Default.ShowAfterMerge) {
 				ExplorerService.OpenContainingFolder(saveFile);
@@ -369,6 +394,18 @@ namespace GalroNix.WePDFMerger.Presentation
 
 		#region CommandInsertFiles
 		IViewCommand m_CommandInsertFiles;
+		public IViewCommand CommandInsertFiles
+		{
+			get
+			{
+				if (m_CommandInsertFiles == null) {
+					m_CommandInsertFiles = CreateViewCommand(
+						"InsertFiles",
+						InsertFiles);
+				}
+				return m_CommandInsertFiles;
+			}
+		}
 
 		private void InsertFiles()
 		{
@@ -415,6 +452,18 @@ namespace GalroNix.WePDFMerger.Presentation
 
 		#region CommandCopyTagFromItem
 		IViewCommand m_CommandCopyTagFromSelectedItem;
+		public IViewCommand CommandCopyTagFromSelectedItem
+		{
+			get
+			{
+				if (m_CommandCopyTagFromSelectedItem == null) {
+					m_CommandCopyTagFromSelectedItem = CreateViewCommand(
+						"CopyTagFromSelectedItem",
+						CopyTagFromSelectedItem);
+				}
+				return m_CommandCopyTagFromSelectedItem;
+			}
+		}
 
 		private void CopyTagFromSelectedItem()
 		{
@@ -455,6 +504,18 @@ namespace GalroNix.WePDFMerger.Presentation
 
 		#region CommnadRemoveFiles
 		IViewCommand m_CommandRemoveFiles;
+		public IViewCommand CommandRemoveFiles
+		{
+			get
+			{
+				if (m_CommandRemoveFiles == null) {
+					m_CommandRemoveFiles = CreateViewCommand(
+						"RemoveFiles",
+						RemoveFiles);
+				}
+				return m_CommandRemoveFiles;
+			}
+		}
 
 		/// <summary>
 		/// Copied to an array first because removing items changes the selection being enumerated.
@@ -531,6 +592,45 @@ namespace GalroNix.WePDFMerger.Presentation
 		IViewCommand m_CommandOpenSelectedFile;
 		IViewCommand m_CommandOpenSourceFile;
 		IViewCommand m_CommandOpenSourceContainingFolder;
+
+		public IViewCommand CommandOpenSelectedFile
+		{
+			get
+			{
+				if (m_CommandOpenSelectedFile == null) {
+					m_CommandOpenSelectedFile = CreateViewCommand(
+						"OpenSelectedFile",
+						OpenSelectedFile);
+				}
+				return m_CommandOpenSelectedFile;
+			}
+		}
+
+		public IViewCommand CommandOpenSourceFile
+		{
+			get
+			{
+				if (m_CommandOpenSourceFile == null) {
+					m_CommandOpenSourceFile = CreateViewCommand(
+						"OpenSourceFile",
+						OpenSourceFile);
+				}
+				return m_CommandOpenSourceFile;
+			}
+		}
+
+		public IViewCommand CommandOpenSourceContainingFolder
+		{
+			get
+			{
+				if (m_CommandOpenSourceContainingFolder == null) {
+					m_CommandOpenSourceContainingFolder = CreateViewCommand(
+						"OpenSourceContainingFolder",
+						OpenSourceContainingFolder);
+				}
+				return m_CommandOpenSourceContainingFolder;
+			}
+		}
 
 		private void OpenSelectedFile()
 		{

@@ -7,7 +7,6 @@ using System.Linq;
 using GalroNix.Framework.ComponentModel;
 using GalroNix.Windows.Views;
 using GalroNix.WePdf.Core;
-using GalroNix.Framework.Serialization;
 
 namespace GalroNix.WePDFMerger.Presentation
 {
@@ -31,6 +30,10 @@ namespace GalroNix.WePDFMerger.Presentation
 				// If the reader cannot open the file, page counts keep their default of zero.
 				if (reader == null) return;
 				TotalPageCount = reader.NumberOfPages;
+				Title = reader.Info["Title"] ?? "";
+				Creator = reader.Info["Creator"] ?? "";
+				Subject = reader.Info["Subject"] ?? "";
+				Keyword = reader.Info["Keywords"] ?? "";
 				// A document with no pages gets the range 0..0 so the range never points past the
 				// end.
 				if (TotalPageCount == 0) {

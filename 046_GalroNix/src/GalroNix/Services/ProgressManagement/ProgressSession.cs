@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using GalroNix.Framework.CollectionModel;
 using GalroNix.Framework.ComponentModel;
 
 namespace GalroNix.Services.ProgressManagement

@@ -1,5 +1,4 @@
 using System;
-using GalroNix.Framework.Settings;
 using GalroNix.Windows.Data;
 namespace GalroNix.Windows.Data
 {

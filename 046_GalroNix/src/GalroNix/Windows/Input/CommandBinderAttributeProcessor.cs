@@ -12,6 +12,18 @@ namespace GalroNix.Windows.Input
 		}
 
 		/// <summary>
+		/// Besides the assembly attributes, the types marked with CommandBinderSupportAttribute are
+		/// loaded from this assembly and from those that reference it.
+		/// </summary>
+		public override void ProcessAssembly(Assembly assembly)
+		{
+			base.ProcessAssembly(assembly);
+			Assembly binderAssembly = typeof(CommandBinderSupportAttribute).Assembly;
+			if (assembly == binderAssembly || GalroNix.Framework.AssemblyUtility.IsAssemblyReference(assembly, binderAssembly))
+				LoadBindersBySearch(assembly);
+		}
+
+		/// <summary>
 		/// Loads every type in the assembly marked with CommandBinderSupportAttribute.
 		/// </summary>
 		private void LoadBindersBySearch(Assembly assembly)

@@ -6,9 +6,8 @@ using GalroNix.Drawing;
 using GalroNix.Framework;
 using GalroNix.Framework.Collections;
 using GalroNix.Framework.ComponentModel;
-using GalroNix.Framework.Models;
-using GalroNix.Framework.Notification;
 using GalroNix.Windows.Input;
+using GalroNix.Windows.Views;
 namespace GalroNix.Windows.Input
 {
 /// <summary>
@@ -235,11 +234,11 @@ public class CommandManager
     /// </summary>
     public static void UpdateState()
     {
-        // Only ViewCommands whose UpdateMode is OnIdle refresh here; other commands are left
+        // Only ViewCommands whose UpdateMode is Auto refresh here; other commands are left
         // alone.
         foreach (ICommand commandBinding in Commands)
         {
-            if (commandBinding is ViewCommand && ((ViewCommand)commandBinding).UpdateMode == CommandUpdateMode.OnIdle)
+            if (commandBinding is ViewCommand && ((ViewCommand)commandBinding).UpdateMode == CommandStateUpdateMode.Auto)
             {
                 ((ViewCommand)commandBinding).UpdateState();
             }

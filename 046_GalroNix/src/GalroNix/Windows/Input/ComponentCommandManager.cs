@@ -10,7 +10,6 @@ using GalroNix.Framework;
 using GalroNix.Framework.Collections;
 using GalroNix.Framework.ComponentModel;
 using GalroNix.Globalization;
-using GalroNix.Windows.ComponentModel.Extenders;
 using GalroNix.Windows.Forms.Data;
 using GalroNix.Windows.Input.Design;
 

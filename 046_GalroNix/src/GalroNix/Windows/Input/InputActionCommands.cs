@@ -3,8 +3,6 @@
 using System.Windows.Forms;
 using GalroNix.Framework;
 using GalroNix.Globalization;
-using GalroNix.Windows.ActionManagement;
-using GalroNix.Windows.Input.ActionManagement;
 
 #endregion
 

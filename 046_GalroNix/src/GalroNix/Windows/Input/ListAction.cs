@@ -1,4 +1,3 @@
-using Foundation.Model;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using Foundation.Model;
 using System.Windows.Forms;
 
 namespace GalroNix.Windows.Input

@@ -1,7 +1,5 @@
 using GalroNix.DataModel;
 using GalroNix.Framework;
-using GalroNix.Framework.Settings;
-using GalroNix.WinForms;
 using GalroNix.Windows.Input.SystemHotKeyServices;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -25,7 +25,7 @@ namespace GalroNix.Windows.RecentItemManagement
 
         public void Touch(string file)
         {
-            Touch(new RecentImageItem(file, null));
+            Touch(new RecentImageItem(file));
         }
     }
 }

@@ -1,7 +1,6 @@
 namespace GalroNix.Windows.SearchManagement
 {
     using GalroNix;
-    using GalroNix.Windows.Common;
 
     /// <summary>
     /// 表示管理搜索控制器的一般视图显示行为。

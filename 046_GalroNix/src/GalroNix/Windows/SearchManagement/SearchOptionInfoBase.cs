@@ -1,8 +1,6 @@
-using FoundationLibrary.PrefixedWords;
 using FoundationLibrary;
 using System.Windows.Forms;
 using GalroNix.Framework;
-using FoundationLibrary.Text;
 namespace GalroNix.Windows.SearchManagement
 {
     /// <summary>

@@ -5,7 +5,6 @@ namespace GalroNix.Windows.Views
 	using System.Resources;
 
 	using GalroNix.Framework;
-	using GalroNix.Framework.ObjectResolving;
 	using GalroNix.Framework.ComponentModel;
 	using GalroNix.Windows.Input;
 

@@ -12,9 +12,7 @@ using GalroNix.Windows.Visual;
 using GalroNix.Win32;
 using GalroNix.Framework;
 using GalroNix.Windows.Forms.DataBindingServices;
-using GalroNix.Win32.GDI;
 using GalroNix.Drawing;
-using GalroNix.Framework.Design;
 using GalroNix.Framework.Diagnostics;
 
 namespace GalroNix.Windows.Forms

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using GalroNix.Drawing;
-using Win32Api = GalroNix.Win32.Win32Api;
 using GalroNix.Framework.ComponentModel;
 using GalroNix.Framework.Services;
 

@@ -1,4 +1,3 @@
-using GalroNix.Windows.Design;
 using System.Windows.Forms.Design;
 using System.Collections.Generic;
 

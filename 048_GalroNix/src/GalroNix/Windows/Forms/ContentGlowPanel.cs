@@ -7,7 +7,7 @@ namespace GalroNix.Windows.Forms
     [
         System.Diagnostics.DebuggerStepThrough,
         ToolboxItem(true),
-        ToolboxBitmap(typeof(ContentGlowContainer), "gGlowBox.gGlowGroupBox.bmp"),
+        ToolboxBitmap(typeof(ContentGlowPanel), "gGlowBox.gGlowGroupBox.bmp"),
     ]
     public class ContentGlowPanel : CanvasPanel
     {

@@ -3,11 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GalroNix.Framework;
 using GalroNix.Win32;
-using GalroNix.Windows.Drawing;
-using GalroNix.Windows.Drawing.Imaging;
 using System.Drawing;
-using GalroNix.Windows.Native;
-using GalroNix.Windows.Design;
 
 namespace GalroNix.Windows.Forms
 {

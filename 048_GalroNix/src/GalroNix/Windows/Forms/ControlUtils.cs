@@ -23,7 +23,7 @@ namespace GalroNix.Windows.Forms
 			if(mf != null)
 				mf.Activate();
 		}
-		public static bool IsValid(Control control)
+		public static bool IsValid(this Control control)
 		{
 			// A control that is disposing counts as invalid too, so callers avoid touching a
 			// handle being torn down.

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using GalroNix.Drawing;
 
 namespace GalroNix.Windows.Forms
 	{

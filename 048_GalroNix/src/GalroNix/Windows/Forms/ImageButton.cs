@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 using GalroNix.Windows.Visual;
-using GalroNix.WinNet.Win32;
 using System.ComponentModel;
 
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GalroNix.Framework;
 using GalroNix.Framework.Collections;
-using GalroNix.Windows.Controls;
 
 namespace GalroNix.Windows.Forms
 {

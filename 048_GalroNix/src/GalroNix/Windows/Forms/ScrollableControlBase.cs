@@ -68,9 +68,43 @@ namespace GalroNix.Windows.Forms
                 int w = _vScrollBar.Visible ? _vScrollBar.Width : 0;
                 int h = _hScrollBar.Visible ? _hScrollBar.Height : 0;
                 r = new Rectangle(r.X, r.Y, r.Width - w, r.Height - h);
-                return r;
+                return AdjustDisplayRectangle(r);
             }
         }    
+
+        protected VScrollBar VerticalScrollBar
+        {
+            get { return _vScrollBar; }
+        }
+
+        protected HScrollBar HorizontalScrollBar
+        {
+            get { return _hScrollBar; }
+        }
+
+        /// <summary>
+        /// Both bars start hidden; UpdateScrollBars shows the ones the content needs.
+        /// </summary>
+        protected void InitializeScrollBars()
+        {
+            _vScrollBar.Visible = false;
+            _hScrollBar.Visible = false;
+        }
+
+        protected virtual Rectangle AdjustDisplayRectangle(Rectangle rect)
+        {
+            return rect;
+        }
+
+        protected virtual void OnDisplayRectangleChanged()
+        {
+        }
+
+        protected virtual void OnContentChanged()
+        {
+        }
+
+        private Rectangle lastDisplayRectangle;
         
         protected virtual void UpdateOnVScrollBarUpdate()
         {
@@ -102,6 +136,12 @@ namespace GalroNix.Windows.Forms
             }
 
             ArrangeControls();
+            OnContentChanged();
+            if (DisplayRectangle != lastDisplayRectangle)
+            {
+                lastDisplayRectangle = DisplayRectangle;
+                OnDisplayRectangleChanged();
+            }
         }
 
         protected virtual void ArrangeControls()
@@ -175,8 +215,7 @@ namespace GalroNix.Windows.Forms
             _hScrollBar.LargeChange = Math.Max(DisplayRectangle.Width, 0);
             _hScrollBar.SmallChange = 5;
             _hScrollBar.Visible = _hScrollBar.LargeChange < _hScrollBar.Maximum;
-            // With no Math.Max here, a Maximum smaller than LargeChange can give a negative value.
-            _hScrollBar.Value = Math.Min(_hScrollBar.Value, _hScrollBar.Maximum - _hScrollBar.LargeChange + 1);
+            _hScrollBar.Value = Math.Max(0, Math.Min(_hScrollBar.Value, _hScrollBar.Maximum - _hScrollBar.LargeChange + 1));
         }
 
         /// <summary>

@@ -631,6 +631,11 @@ namespace GalroNix.Windows.Forms
             {
                 return AI1Colors;
             }
+            // The dialog header and plain system looks use the neutral default table.
+            if (style == TabPanelStyles.TabDialog || style == TabPanelStyles.System)
+            {
+                return ColorTable.Default;
+            }
             return null;
         }
 
@@ -710,7 +715,9 @@ namespace GalroNix.Windows.Forms
             Business = 3,
             Ribbon = 4,
             Metro = 5,
-            Custom = 6
+            Custom = 6,
+            TabDialog = 7,
+            System = 8
         }
         public enum TabPanelCornerStyles
         {

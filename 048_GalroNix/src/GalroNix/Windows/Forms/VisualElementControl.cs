@@ -72,9 +72,10 @@ namespace GalroNix.Windows.Forms
 			}
 		}
 		
-		void IVisualElement.set_Bounds( Rectangle a )
+		Rectangle IVisualElement.Bounds
 		{
-			Bounds = a;
+			get { return Bounds; }
+			set { Bounds = value; }
 		}
 		
 		DragDropEffects IVisualElement.DoDragDrop( object a, DragDropEffects b )

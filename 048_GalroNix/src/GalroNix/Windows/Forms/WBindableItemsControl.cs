@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Collections;
 using System.Drawing.Design;
 using System.Data;
-using GalroNix.Drawing.Geometry;
 using GalroNix.Windows.Data;
 
 #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
-using GalroNix.Framework.Design;
 using GalroNix.Framework.ComponentModel;
 using GalroNix.Framework.Collections;
 using GalroNix.Windows.Forms.DataBindingServices;

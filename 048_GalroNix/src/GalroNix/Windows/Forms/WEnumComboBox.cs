@@ -7,7 +7,6 @@ using System.Reflection;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Configuration;
-using GalroNix.Framework.Design;
 using GalroNix.Framework.ComponentModel;
 using GalroNix.Framework.Collections;
 using GalroNix.Windows.Forms.DataBindingServices;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using GalroNix.Framework;
 using System.Drawing;
-using GalroNix.Framework.Configuration;
 using GalroNix.Framework.Collections;
 using GalroNix.Windows;
 using GalroNix.Windows.Forms;

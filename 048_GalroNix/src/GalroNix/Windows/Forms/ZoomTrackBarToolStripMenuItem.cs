@@ -1,5 +1,4 @@
 using System;
-using GalroNix.Windows.Design;
 using System.ComponentModel;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using GalroNix.Windows.Animations.Transitions;
-using GalroNix.Drawing.Filters;
 using GalroNix.Windows.Forms;
 
 namespace GalroNix.Windows.Forms

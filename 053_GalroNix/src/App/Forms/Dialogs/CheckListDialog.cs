@@ -5,7 +5,6 @@ namespace App.Forms.Dialogs
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using bm;
     using GalroNix.Framework.Collections;
     using GalroNix.Windows.Forms.Tree;
 

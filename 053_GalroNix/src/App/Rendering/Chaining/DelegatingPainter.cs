@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ce;
-using cf;
+using GalroNix.Windows.Forms.Tree;
 using Painting;
 
 namespace App.Rendering.Chaining
@@ -113,7 +112,7 @@ namespace App.Rendering.Chaining
 
 		public static DelegatingPainter Current = new DelegatingPainter
 		{
-			fallback = ThemePainter.Default
+			fallback = InnerTreeViewAdvRenderer.Current
 		};
 	}
 }

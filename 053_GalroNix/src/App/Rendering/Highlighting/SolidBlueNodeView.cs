@@ -1,6 +1,4 @@
 using System.Drawing;
-using cs;
-using i;
 using GalroNix.Windows.Forms.Tree;
 
 namespace App.Rendering.Highlighting

@@ -9,12 +9,10 @@ using System.Windows.Forms.Design;
 
 using GalroNix.Framework;
 using GalroNix.Framework.Collections;
-using GalroNix.Framework.Assertions;
 using GalroNix.Framework.Services;
 
 using GalroNix.Windows.Forms.DataBindingServices;
 using GalroNix.Windows.Forms.Design;
-using GalroNix.Framework.Design.Controls;
 using GalroNix.Framework.Reflection;
 
 namespace GalroNix.Windows.Input.Design

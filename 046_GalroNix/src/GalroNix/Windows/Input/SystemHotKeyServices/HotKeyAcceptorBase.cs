@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using GalroNix.Framework.Invocation;
-using GalroNix.Framework.Mapping;
 
 namespace GalroNix.Windows.Input.SystemHotKeyServices
 {

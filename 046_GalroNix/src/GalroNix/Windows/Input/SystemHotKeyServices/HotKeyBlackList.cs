@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GalroNix.Framework.Collections;
-using GalroNix.Framework.Models;
 namespace GalroNix.Windows.Input.SystemHotKeyServices
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 using GalroNix.Framework;
 using GalroNix.Framework.ComponentModel;
 using System.Windows.Forms;
-using GalroNix.WinForms;
 namespace GalroNix.Windows.Input.SystemHotKeyServices
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using GalroNix.Framework;
-using GalroNix.Framework.NativeAPI;
 
 namespace GalroNix.Windows.Input.SystemHotKeyServices
 {

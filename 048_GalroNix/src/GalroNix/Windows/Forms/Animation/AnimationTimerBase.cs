@@ -6,7 +6,7 @@ namespace GalroNix.Windows.Forms.Animation
     /// Timer base that reports how many frames elapsed since the previous tick and stops itself
     /// when the current animation action returns false.
     /// </summary>
-    public abstract class AnimationTimerBase : IAnimationTimer
+    public abstract class AnimationTimerBase : IAnimationTimer, IAnimatorTrigger
     {
         public event AnimationFrameHandler FrameAnimating;
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using GalroNix.WeClip.PresentationCore;
 
 namespace GalroNix.Windows.Forms.SplitContainers
 {

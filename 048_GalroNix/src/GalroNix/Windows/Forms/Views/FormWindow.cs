@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using GalroNix.Windows;
 using GalroNix.Windows.Input;
-using GalroNix.Windows.Services;
 using GalroNix.Windows.Views;
 using GalroNix.Framework;
 using GalroNix.Windows.Forms;

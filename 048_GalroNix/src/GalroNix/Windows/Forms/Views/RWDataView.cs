@@ -6,11 +6,10 @@ using GalroNix.Windows.Forms.Input;
 using GalroNix.Windows.Views;
 using GalroNix.Windows.Forms.Input.Controls;
 using GalroNix.Framework;
-using GalroNix.Windows.Commands;
 
 namespace GalroNix.Windows.Forms.Views
 {
-    public class ViewControlFormContainer : GalroNix.Windows.Forms.FormWindow, IViewModelWindow
+    public class ViewControlFormContainer : FormWindow, IViewModelWindow
     {
         private IContainer components;
         protected override void Dispose(bool disposing)

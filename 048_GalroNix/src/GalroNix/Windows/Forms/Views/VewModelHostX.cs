@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GalroNix.Framework.ViewModels;
 using System.ComponentModel;
 using System;
 

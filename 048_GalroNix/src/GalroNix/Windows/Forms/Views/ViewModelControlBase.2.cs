@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GalroNix.Framework;
 using GalroNix.Framework.Services;
 using GalroNix.Windows.Forms.DataBindingServices;
-using GalroNix.Windows.Services;
 using GalroNix.Windows.Views;
 
 namespace GalroNix.Windows.Forms.Views

@@ -10,7 +10,7 @@ namespace GalroNix.Windows.Forms.Views
     {
         // -----------------------------------------------------------------------------------------------
 
-        public static IWin32Window GetWin32Window(Object view)
+        public static IWin32Window GetWin32Window(this Object view)
         {
             // [0] view
             if (view is IViewProvider)

@@ -16,7 +16,7 @@ namespace GalroNix.Windows.Forms.Views
 			else
 				return DialogResult.Ignore;
 		}
-		public static bool? GetBoolDialogResult(DialogResult result)
+		public static bool? GetBoolDialogResult(this DialogResult result)
 		{
 			switch (result)
 			{

@@ -6,8 +6,7 @@ using System.Drawing.Drawing2D;
 using GalroNix.Windows.Forms.Metro;
 using Colors;
 using ColorThemes;
-using a;
-using o;
+using Tiles;
 
 namespace GalroNix.Windows.Forms.Metro{
 	/// <summary>
@@ -110,6 +109,17 @@ namespace GalroNix.Windows.Forms.Metro{
 			// Background goes first so button shading and images draw on top of it.
 			DrawBackground(e.Graphics);
 			DrawButtons(e.Graphics);
+		}
+
+		/// <summary>
+		/// The two halves of OnPaint, for derived tiles that draw their content in between.
+		/// </summary>
+		protected void OnBeginPaint(Graphics g){
+			DrawBackground(g);
+		}
+
+		protected void OnEndPaint(Graphics g){
+			DrawButtons(g);
 		}
 
 		#endregion

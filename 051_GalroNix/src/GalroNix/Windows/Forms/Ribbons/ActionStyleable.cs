@@ -1,5 +1,4 @@
 using System;
-using GalroNix.Windows.ViewModel;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {

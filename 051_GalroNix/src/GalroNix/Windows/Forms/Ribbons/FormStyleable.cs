@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GalroNix.Drawing.Styleable;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {

@@ -4,13 +4,13 @@ namespace GalroNix.Windows.Forms.Ribbons
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    public class FormUtils2
+    public static class FormUtils2
     {
         /// <summary>
         /// Sizes the form so its content area equals contentSize, and returns the client size
         /// applied.
         /// </summary>
-        public static Size SetFormContentSize(Form form, Size contentSize)
+        public static Size SetFormContentSize(this Form form, Size contentSize)
         {
             // Only borderless forms add the gap between the display and client rectangles, e.g. 2
             // on each side turns 100x50 into 104x54.

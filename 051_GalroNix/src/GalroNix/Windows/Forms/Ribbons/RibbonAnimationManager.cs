@@ -1,6 +1,5 @@
 using GalroNix.Windows.Animations;
 using GalroNix.Windows.Animations.Transitions;
-using GalroNix.Windows.Forms.Guts;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {

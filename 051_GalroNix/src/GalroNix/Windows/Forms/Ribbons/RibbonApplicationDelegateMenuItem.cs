@@ -2,7 +2,6 @@ using System;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-    using GalroNix.Windows.Forms.Toolbars;
     using ComponectModel = System.ComponentModel;
 
     public class RibbonApplicationDelegateMenuItem : RibbonApplicationMenuItem

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GalroNix.Windows.Forms.Toolbars;
 using GalroNix.Framework.ObjectModels.TreeModels;
-using GalroNix.Windows.Forms.Controls.Lists;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {

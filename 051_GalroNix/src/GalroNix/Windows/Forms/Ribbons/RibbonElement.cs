@@ -248,12 +248,12 @@ namespace GalroNix.Windows.Forms.Ribbons
         /// <summary>
         /// Location and Size come from layout, so they are never written by the designer.
         /// </summary>
-        protected override bool ShouldSerializeLocation()
+        protected internal override bool ShouldSerializeLocation()
         {
             return false;
         }
 
-        protected override bool ShouldSerializeSize()
+        protected internal override bool ShouldSerializeSize()
         {
             return false;
         }

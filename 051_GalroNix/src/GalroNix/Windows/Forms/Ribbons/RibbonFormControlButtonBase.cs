@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using GalroNix.Drawing;
 using GalroNix.Framework.ComponentModel;
-using GalroNix.Framework.Linq;
 using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Ribbons;
 using GalroNix.Windows.Input;

@@ -4,10 +4,8 @@ using System.ComponentModel;
 using GalroNix.Windows.Forms.Ribbons.Design;
 using System.Drawing;
 using GalroNix.Windows.Forms.Design;
-using GalroNix.Windows.Design;
 using GalroNix.Windows;
 using GalroNix.Framework;
-using GalroNix.Windows.Forms.Designers;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {

@@ -10,6 +10,8 @@ using System.Drawing;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
+    using GalroNix.Windows.Forms.Ribbons.Properties;
+    using GalroNix.Windows.Forms.Ribbons.Design;
     #region RibbonGroupGlyph Class
 
     /// <summary>

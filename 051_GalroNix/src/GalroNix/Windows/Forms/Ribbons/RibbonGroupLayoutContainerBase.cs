@@ -8,7 +8,7 @@ namespace GalroNix.Windows.Forms.Ribbons {
 	/// Base for controls that host ribbon groups; drawing and invalidation are suppressed while
 	/// UpdateSuspender is active.
 	/// </summary>
-	public class RibbonGroupLayoutContainerBase: VisualElementContainerControl, IRibbonGroupLayoutContainer {
+	public class RibbonGroupLayoutContainerBase: VisualElementContainerControl, IRibbonGroupLayoutContainer, IElementCanvas {
 		private Transactor updateSuspender = new Transactor();
 
 		public virtual RibbonMouseSensor Sensor {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using GalroNix.Framework;
 using GalroNix.Framework.ComponentModel;
 using GalroNix.Windows.Forms.Ribbons.ClientUtils;
-using GalroNix.Windows.Forms.Win32;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GalroNix.Windows.Forms.Win32;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {

@@ -9,7 +9,7 @@ namespace GalroNix.Windows.Forms.Ribbons
         public RibbonMetroLayout()
         {
             // Places the application menu button just below the caption bar, 56 by 24.
-            ApplicationMenuBounds = new Rectangle(0, CaptionHeight + 1, 56, 24);
+            ApplicationMenuBounds = new Rectangle(0, CaptionBarHeight + 1, 56, 24);
         }
 
         public override string GetGroupText(string text)

@@ -133,9 +133,9 @@ namespace GalroNix.Windows.Forms.Ribbons {
 			// Text takes priority. The image is painted only when VisualText is null or empty.
 			string text = item.VisualText;
 			if(!string.IsNullOrEmpty(text)) {
-				Visual.SimpleTextVisual.Paint(g, bounds, text, System.Drawing.Color.White, item.FontToUse, System.Drawing.ContentAlignment.MiddleCenter);
+				GalroNix.Windows.Visual.SimpleTextVisual.Paint(g, bounds, text, System.Drawing.Color.White, item.FontToUse, System.Drawing.ContentAlignment.MiddleCenter);
 			} else if(item.Image != null) {
-				Visual.ImageVisual.Paint(g, bounds, item.Image, ImageSizeMode.MinimalSize);
+				GalroNix.Windows.Visual.ImageVisual.Paint(g, bounds, item.Image, ImageSizeMode.MinimalSize);
 			}
 		}
 

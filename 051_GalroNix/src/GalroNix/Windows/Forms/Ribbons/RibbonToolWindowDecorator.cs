@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using GalroNix.Framework;
-using GalroNix.Windows.Menus;
 using GalroNix.Windows.Forms.Ribbons;
 using GalroNix.Drawing;
 using GalroNix.Windows.Visual;

@@ -3,13 +3,12 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using GalroNix.Windows.Forms.Design;
-using GalroNix.Windows.Design;
 using GalroNix.Windows;
 using GalroNix.Framework;
-using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
+    using GalroNix.Windows.Forms.Ribbons.Properties;
     /// <summary>
     /// Menu form of the touch toggle. Checked mirrors TouchModeManager.Default.IsTouchMode.
     /// </summary>

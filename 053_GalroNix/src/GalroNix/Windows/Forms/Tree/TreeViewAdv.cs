@@ -11,6 +11,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Threading;
 using GalroNix.Framework;
+using GalroNix.Windows.Forms.Data;
 using GalroNix.Collections.ObjectModel;
 using Strings;
 using Items;
@@ -19,6 +20,8 @@ using App.Forms.Dialogs;
 using App.Forms.Events;
 using Persistence;
 using App.Rendering.Chaining;
+using GalroNix.Data;
+using Paging;
 
 namespace GalroNix.Windows.Forms.Tree
 {
@@ -70,7 +73,7 @@ namespace GalroNix.Windows.Forms.Tree
 		private string _dataMember;
 		private object _dataSource;
 		private ModelDataSourceSettings _modelDataSource;
-		private DataSourceBinding _dataBinding;
+		private ObjectBinding _dataBinding;
 		private bool _selectionSuspended;
 		private List<TreeNodeAdv> _selection;
 		private ReadOnlyCollection<TreeNodeAdv> _readonlySelection;
@@ -750,7 +753,7 @@ namespace GalroNix.Windows.Forms.Tree
 			// binding.
 			if (_dataBinding == null)
 			{
-				_dataBinding = new DataSourceBinding(DataSource, DataMember);
+				_dataBinding = new ObjectBinding(DataSource, DataMember);
 				_dataBinding.DataChanged += OnDataChanged;
 				_dataBinding.Activate();
 			}
@@ -839,7 +842,7 @@ namespace GalroNix.Windows.Forms.Tree
 			// The settings get this tree as owner only if they have none yet.
 			if (ModelDataSource != null && ((IOwnedComponent)ModelDataSource).GetOwner() == null)
 				((IOwnedComponent)ModelDataSource).SetOwner(this);
-			Model = TreeModelFactory.CreateModel(_dataBinding.Data, ModelDataSource);
+			Model = TreeModelUtility.CreateModel(_dataBinding.Data, ModelDataSource);
 		}
 
 		internal bool IsSelectionSuspended()
@@ -1213,9 +1216,9 @@ namespace GalroNix.Windows.Forms.Tree
 				TreeNodeAdv child = node.Nodes[i];
 				// The Tag is compared by reference (object ==), so the path must hold the same
 				// instances the model returned, not equal copies.
-				if (child.Tag == path.GetFullPath()[level])
+				if (child.Tag == path.FullPath[level])
 				{
-					if (level == path.GetFullPath().Length - 1)
+					if (level == path.FullPath.Length - 1)
 						return child;
 					return FindChildByPath(child, path, level + 1, loadChildren);
 				}
@@ -1940,7 +1943,7 @@ namespace GalroNix.Windows.Forms.Tree
 						width = right - x;
 						if (!isLast)
 							width = size.Width;
-						width = MathHelper.Clamp(width, 0, right - x);
+						width = MathUtility.Clamp(width, 0, right - x);
 						rect = new Rectangle(x, y, width, rowRect.Height);
 						x += width;
 						yield return new NodeControlInfo(control, rect, node);
@@ -2007,7 +2010,7 @@ namespace GalroNix.Windows.Forms.Tree
 								width = right - x;
 								if (!isLast)
 									width = size.Width;
-								width = MathHelper.Limit(width, 0, right - x);
+								width = MathUtility.Clamp(width, 0, right - x);
 							}
 							// A single line uses the full row height. Multiple lines are stacked,
 							// each at least as tall as its tallest control and its set Height.
@@ -2276,15 +2279,15 @@ namespace GalroNix.Windows.Forms.Tree
 			}
 		}
 
-		protected override void OnHorizontalScroll()
+		protected override void OnHScrollBarValueChanged()
 		{
-			base.OnHorizontalScroll();
+			base.OnHScrollBarValueChanged();
 			SetHorizontalOffset(HorizontalScrollBar.Value);
 		}
 
-		protected override void OnVerticalScroll()
+		protected override void OnVScrollBarValueChanged()
 		{
-			base.OnVerticalScroll();
+			base.OnVScrollBarValueChanged();
 			SetTopRow(VerticalScrollBar.Value);
 		}
 
@@ -2823,12 +2826,12 @@ namespace GalroNix.Windows.Forms.Tree
 				PerformLayout();
 		}
 
-		protected override int ContentWidth
+		protected override int HorizontalMaximum
 		{
 			get { return MaxContentWidth; }
 		}
 
-		protected override void UpdateVerticalScrollBar()
+		protected override void UpdateVScrollBar()
 		{
 			// In pixel-scrolling mode ContentTop drives the scrolling and the row scroll bar stays
 			// hidden.
@@ -2982,7 +2985,7 @@ namespace GalroNix.Windows.Forms.Tree
 			set
 			{
 				// Zoom is kept within 0.1 to 100.
-				value = MathHelper.Clamp(value, 0.1f, 100f);
+				value = MathUtility.Clamp(value, 0.1f, 100f);
 				if (_zoom == value)
 					return;
 				// Base sizes are captured only when leaving zoom 1, so zoom levels do not
@@ -3003,7 +3006,7 @@ namespace GalroNix.Windows.Forms.Tree
 		{
 			RowHeight = (int)Math.Round((double)(_baseRowHeight * Zoom));
 			SetColumnHeaderHeight((int)Math.Round((double)(_baseHeaderHeight * Zoom)));
-			Font = FontHelper.ChangeSize(Font, _baseFontSize * Zoom);
+			Font = GalroNix.Drawing.FontUtils.CreateFont(Font, _baseFontSize * Zoom);
 		}
 
 		[DefaultValue(false)]
@@ -3388,7 +3391,7 @@ namespace GalroNix.Windows.Forms.Tree
 			else
 			{
 				_search.EndSearch();
-				ScrollByWheel(e, SystemInformation.MouseWheelScrollLines);
+				ProcessMouseWheel(e, SystemInformation.MouseWheelScrollLines);
 			}
 			base.OnMouseWheel(e);
 		}

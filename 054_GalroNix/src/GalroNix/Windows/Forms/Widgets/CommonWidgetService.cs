@@ -2,9 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 
 using GalroNix;
 using GalroNix.Windows;
@@ -44,7 +41,7 @@ namespace GalroNix.Windows.Forms.Widgets {
         }
 
         public static void ShowError(string info) {
-            ShowError(info, Resources.ErrorTitle);
+            ShowError(info, Properties.Resources.ErrorTitle);
         }
 
         public static void ShowError(Exception ex, string title) {
@@ -56,7 +53,7 @@ namespace GalroNix.Windows.Forms.Widgets {
         }
 
         public static void ShowErrorFormat(Exception ex, string title) {
-            ShowError(ex, string.Format(Resources.ErrorFormat, title));
+            ShowError(ex, string.Format(Properties.Resources.ErrorFormat, title));
         }
 
         public static void ShowError(Exception ex) {
@@ -64,7 +61,7 @@ namespace GalroNix.Windows.Forms.Widgets {
                 return;
             }
             // A null title leaves the form's default header, whereas ShowError(string) passes
-            // Resources.ErrorTitle.
+            // Properties.Resources.ErrorTitle.
             ShowError(ex.Message, (string)null);
         }
 
@@ -103,7 +100,7 @@ namespace GalroNix.Windows.Forms.Widgets {
 
         public static string InputFilePassword(string file, IWin32Window owner = null) {
             // Only the file name, without its directory, goes into the prompt.
-            var title = string.Format(Resources.InputFilePassword,
+            var title = string.Format(Properties.Resources.InputFilePassword,
                                       Path.GetFileName(file));
             return InputPassword(owner, title);
         }
@@ -145,7 +142,7 @@ namespace GalroNix.Windows.Forms.Widgets {
             if (ownerObject != null) {
                 window = ViewUtility.GetWin32Window(ownerObject);
             }
-            return CommonWidgetService.InputText(title, Resources.Name, content, window, image);
+            return CommonWidgetService.InputText(title, Properties.Resources.Name, content, window, image);
         }
 
         public static bool Login(ILoginService service, IWin32Window owner = null, string hintText = "", string userName = "") {
@@ -170,7 +167,7 @@ namespace GalroNix.Windows.Forms.Widgets {
             using (var wnd = new ConfirmForm()) {
                 wnd.Header = title;
                 wnd.Content = text;
-                wnd.MainImage = Resources.Warning_128;
+                wnd.MainImage = Properties.Resources.Warning_128;
                 // The object and setting name back the form's "don't show again" option.
                 wnd.SetDontShowSetting(notShowObject, notShowSetting);
                 return wnd.ShowDialog() == DialogResult.OK;

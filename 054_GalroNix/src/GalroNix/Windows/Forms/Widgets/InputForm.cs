@@ -79,11 +79,11 @@ namespace GalroNix.Windows.Forms.Widgets
 
         private void InitializeComponent()
         {
-            this.textBoxInput = new GalroNix.Windows.Forms.Widgets.WTextBox();
-            this.labelContent = new GalroNix.Windows.Forms.Widgets.WLabel();
+            this.textBoxInput = new GalroNix.Windows.Forms.WTextBox();
+            this.labelContent = new GalroNix.Windows.Forms.WLabel();
             this.pictureBoxImage = new System.Windows.Forms.PictureBox();
-            this.buttonCancel = new GalroNix.Windows.Forms.Widgets.WButton();
-            this.buttonOK = new GalroNix.Windows.Forms.Widgets.WButton();
+            this.buttonCancel = new GalroNix.Windows.Forms.WButton();
+            this.buttonOK = new GalroNix.Windows.Forms.WButton();
             this.iBar1 = new GalroNix.Windows.Forms.Widgets.iBar();
             this.mainPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxImage)).BeginInit();

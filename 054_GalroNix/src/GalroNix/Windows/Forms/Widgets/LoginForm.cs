@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using GalroNix.Windows.Forms.Widgets.Primitives;
 using GalroNix.Windows.Forms.Widgets;
-using GalroNix.Windows.Forms.Designers;
-using GalroNix.Windows.Forms.Controls;
 
 namespace GalroNix.Windows.Forms.Widgets
 {

@@ -32,9 +32,9 @@ namespace GalroNix.Windows.Forms.Widgets
 
         private void InitializeComponent()
         {
-            this.buttonResume = new GalroNix.Windows.Forms.Widgets.WSButton();
-            this.buttonPause = new GalroNix.Windows.Forms.Widgets.WSButton();
-            this.progressBar = new GalroNix.Windows.Forms.Widgets.ImageProgressBar();
+            this.buttonResume = new GalroNix.Windows.Forms.WSButton();
+            this.buttonPause = new GalroNix.Windows.Forms.WSButton();
+            this.progressBar = new GalroNix.Windows.Forms.ImageProgressBar();
             this.panelContent.SuspendLayout();
             this.commandBottomBar.RightPanel.SuspendLayout();
             this.commandBottomBar.SuspendLayout();
@@ -312,7 +312,7 @@ namespace GalroNix.Windows.Forms.Widgets
         /// </summary>
         public void TryCancel()
         {
-            if (!GalroNix.Windows.MessageService.Confirm(Resources.DoYouReallyWantToCancelIt))
+            if (!GalroNix.Windows.MessageService.Confirm(Properties.Resources.DoYouReallyWantToCancelIt))
                 return;
 
             requestCancel = true;

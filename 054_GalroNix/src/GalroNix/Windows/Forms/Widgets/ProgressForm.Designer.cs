@@ -28,11 +28,11 @@ namespace GalroNix.Windows.Forms.Widgets
             this.labelContent = new GalroNix.Windows.Forms.Widgets.StrokeLabel();
             this.pictureBoxImage = new PictureBox();
             this.labelProgress = new GalroNix.Windows.Forms.Widgets.StrokeLabel();
-            this.buttonResume = new GalroNix.Windows.Forms.Widgets.WButton();
-            this.buttonCancel = new GalroNix.Windows.Forms.Widgets.WButton();
-            this.buttonPause = new GalroNix.Windows.Forms.Widgets.WButton();
+            this.buttonResume = new GalroNix.Windows.Forms.WButton();
+            this.buttonCancel = new GalroNix.Windows.Forms.WButton();
+            this.buttonPause = new GalroNix.Windows.Forms.WButton();
             this.progressBar = new GalroNix.Windows.Forms.Widgets.iBar();
-            this.loadingCircle = new GalroNix.Windows.Forms.Widgets.LoadingCircle();
+            this.loadingCircle = new GalroNix.Windows.Forms.LoadingCircle();
             this.mainPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxImage)).BeginInit();
             this.SuspendLayout();

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using GalroNix.Windows.Forms.Widgets.Primitives;
 using GalroNix.Windows.Forms.Widgets.Properties;
 using GalroNix.Windows.Forms.Widgets;
-using GalroNix.Windows.Forms.Designers;
-using GalroNix.Windows.Forms.Controls;
 
 namespace GalroNix.Windows.Forms.Widgets
 {
@@ -107,7 +105,7 @@ namespace GalroNix.Windows.Forms.Widgets
                 // The prompt is modal, so CloseOK may run while it is open. isOK is checked after
                 // the answer, and if it was set, the form closes as a success whatever the user
                 // chose.
-                var confirm = MessageService.Confirm(Resources.DoYouReallyWantToAbortIt);
+                var confirm = MessageService.Confirm(Properties.Resources.DoYouReallyWantToAbortIt);
                 if (this.isOK)
                 {
                     ProcessStateUtils.SetTaskbarState(Windows.ProcessState.Successs, this);

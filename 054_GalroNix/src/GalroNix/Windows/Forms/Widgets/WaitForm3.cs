@@ -63,7 +63,7 @@ namespace GalroNix.Windows.Forms.Widgets
         {
             base.OnShown(e);
 
-            GalroNix.Windows.ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Processing, this);
+            ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Processing, this);
         }
 
         protected override System.Windows.Forms.CreateParams CreateParams
@@ -97,7 +97,7 @@ namespace GalroNix.Windows.Forms.Widgets
 
             if (this.DialogResult == DialogResult.OK)
             {
-                GalroNix.Windows.ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Successs, this);
+                ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Successs, this);
                 return;
             }
 
@@ -110,7 +110,7 @@ namespace GalroNix.Windows.Forms.Widgets
                 // counts as success whatever the answer.
                 if (isOK)
                 {
-                    GalroNix.Windows.ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Successs, this);
+                    ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Successs, this);
                     DoCloseOK();
                     return;
                 }
@@ -122,7 +122,7 @@ namespace GalroNix.Windows.Forms.Widgets
 
                 this.DialogResult = System.Windows.Forms.DialogResult.Abort;
 
-                GalroNix.Windows.ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Error, this);
+                ProcessStateUtils.SetTaskbarState(GalroNix.Windows.ProcessState.Error, this);
             }
 
         }

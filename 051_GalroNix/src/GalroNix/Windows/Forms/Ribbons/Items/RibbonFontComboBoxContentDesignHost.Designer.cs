@@ -31,7 +31,7 @@ namespace GalroNix.Windows.Forms.Ribbons.Items {
             // 
             // ribbonGalleryFontItems
             // 
-            this.ribbonGalleryFontItems.ButtonsSizeMode = GalroNix.Windows.Forms.RibbonElementSizeMode.Medium;
+            this.ribbonGalleryFontItems.ButtonsSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.ribbonGalleryFontItems.ContentMargin = new System.Windows.Forms.Padding(0, 0, 0, 5);
             this.ribbonGalleryFontItems.CustomItemHeight = 24;
             this.ribbonGalleryFontItems.FlowToBottom = true;

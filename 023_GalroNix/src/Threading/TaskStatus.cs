@@ -1,0 +1,13 @@
+namespace GalroNix.Threading
+{
+    /// <summary>
+    /// State of a cancellable task.
+    /// </summary>
+    public enum TaskStatus
+    {
+        Initial,
+        Running,
+        Cancelling,
+        Compeleted
+    }
+}

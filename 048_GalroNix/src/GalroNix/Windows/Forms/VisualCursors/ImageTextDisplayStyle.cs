@@ -1,0 +1,12 @@
+namespace GalroNix.Windows.Forms.VisualCursors
+{
+    /// <summary>
+    /// What a SimpleImageTextElement draws.
+    /// </summary>
+    public enum ImageTextDisplayStyle
+    {
+        Text,
+        Image,
+        ImageAndText
+    }
+}

@@ -1,0 +1,9 @@
+namespace App.Rendering
+{
+    /// <summary>
+    /// Base of the renderers that draw the breadcrumb bar.
+    /// </summary>
+    public abstract class RendererBase
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GalroNix.Windows.Forms.Tree
+{
+	public interface IObjectFilter
+	{
+		bool Accept(object item);
+	}
+}
