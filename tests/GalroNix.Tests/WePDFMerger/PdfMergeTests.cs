@@ -10,6 +10,7 @@ namespace GalroNix.Tests.WePDFMerger
     using iTextSharp.text;
     using iTextSharp.text.pdf;
     using Xunit;
+    using AppContext = GalroNix.WePDFMerger.Presentation.AppContext;
 
     public class PdfMergeTests : IDisposable
     {
@@ -85,7 +86,7 @@ namespace GalroNix.Tests.WePDFMerger
         public void MixedPageSizesAreKept()
         {
             var a4 = new PDFFileInfo(MakePdf("a4.pdf", null, PageSize.A4), "");
-            var mixed = new PDFFileInfo(MakePdf("mixed.pdf", null, PageSize.A5, PageSize.LETTER.Rotate()), "");
+            var mixed = new PDFFileInfo(MakePdf("mixed.pdf", null, PageSize.A5, PageSize.Letter.Rotate()), "");
 
             Assert.Equal("595x842 420x595 792x612", JoinToSizes(new[] { a4, mixed }));
         }

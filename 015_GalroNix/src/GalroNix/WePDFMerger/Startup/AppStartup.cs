@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GalroNix.AppFramework;
 using GalroNix.AppFramework.Startup;
 using GalroNix.WePDFMerger.Presentation;
+using AppContext = GalroNix.WePDFMerger.Presentation.AppContext;
 
 namespace GalroNix.WePDFMerger.Startup
 {

@@ -284,11 +284,11 @@ namespace GalroNix.AppFramework.Presentation
             if (ThemeSettings.IsTitleBarVisible)
             {
                 ribbon.CaptionBarVisible = true;
-                ribbon.BorderMode = RibbonWindowMode.NonRibbonSmall;
+                ribbon.BorderMode = RibbonWindowMode.InsideWindow;
             }
             else
             {
-                ribbon.BorderMode = RibbonWindowMode.Ribbon;
+                ribbon.BorderMode = RibbonWindowMode.NonClientAreaCustomDrawn;
                 ribbon.CaptionBarVisible = false;
             }
         }

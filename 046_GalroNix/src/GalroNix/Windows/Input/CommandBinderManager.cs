@@ -38,8 +38,8 @@ namespace GalroNix.Windows.Input
 
 		public static void RegisterBinder(Type ctrlType, IViewCommandBinder extender)
 		{
-			// Adding a type already registered is passed straight to the dictionary's Add.
-			commandBinders.Add(ctrlType, extender);
+			// A type registered again (by the attribute scan and by its library) keeps the last binder.
+			commandBinders[ctrlType] = extender;
 		}
 
 		public static void RegisterBinder(Type type)

@@ -59,11 +59,19 @@ namespace GalroNix.Windows.Input
 		}
 
 		/// <summary>
-		/// The command always learns of the target; the typed overload then sets the target up.
+		/// The command always learns of the target, and the target takes the command's state
+		/// (the caption and tooltip only when the command has them); the typed overload then sets
+		/// the target up.
 		/// </summary>
 		protected override void DoBindViewCommand(object target, ViewCommand viewCommand)
 		{
 			base.DoBindViewCommand(target, viewCommand);
+			if (viewCommand.CaptionEnabled)
+				SetCaption(target, viewCommand.Caption);
+			if (viewCommand.TooltipEnabled)
+				SetTooltip(target, viewCommand.Tooltip);
+			SetEnabled(target, viewCommand.Enabled);
+			SetVisible(target, viewCommand.Visible);
 			DoBindViewCommand((T)target, viewCommand);
 		}
 

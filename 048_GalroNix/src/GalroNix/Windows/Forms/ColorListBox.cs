@@ -59,9 +59,68 @@ namespace GalroNix.Windows.Forms
     /// </summary>
     public class WListView : ListView
     {
+        private bool enabledAutoSort;
+        private int sortColumn = -1;
+
         public WListView()
         {
             this.DoubleBuffered = true;
+        }
+
+        /// <summary>
+        /// With auto sort, a click on a column header sorts by that column; a second click on the
+        /// same column reverses the order.
+        /// </summary>
+        [System.ComponentModel.DefaultValue(false)]
+        public bool EnabledAutoSort
+        {
+            get { return enabledAutoSort; }
+            set { enabledAutoSort = value; }
+        }
+
+        public void SortFirstColumn()
+        {
+            SortByColumn(0, SortOrder.Ascending);
+        }
+
+        void SortByColumn(int column, SortOrder order)
+        {
+            sortColumn = column;
+            Sorting = order;
+            ListViewItemSorter = new ColumnComparer(column, order);
+            Sort();
+        }
+
+        protected override void OnColumnClick(ColumnClickEventArgs e)
+        {
+            base.OnColumnClick(e);
+            if (!enabledAutoSort)
+                return;
+            SortOrder order = e.Column == sortColumn && Sorting == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+            SortByColumn(e.Column, order);
+        }
+
+        class ColumnComparer : System.Collections.IComparer
+        {
+            readonly int column;
+            readonly SortOrder order;
+
+            public ColumnComparer(int column, SortOrder order)
+            {
+                this.column = column;
+                this.order = order;
+            }
+
+            public int Compare(object x, object y)
+            {
+                int result = string.Compare(Text(x as ListViewItem), Text(y as ListViewItem), System.StringComparison.CurrentCultureIgnoreCase);
+                return order == SortOrder.Descending ? -result : result;
+            }
+
+            string Text(ListViewItem item)
+            {
+                return item != null && column < item.SubItems.Count ? item.SubItems[column].Text : string.Empty;
+            }
         }
     }
 

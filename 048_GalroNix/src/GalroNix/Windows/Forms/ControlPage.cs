@@ -15,5 +15,15 @@ namespace GalroNix.Windows.Forms
 
         [DefaultValue(null)]
         public Image PageImage { get; set; }
+
+        /// <summary>
+        /// Makes this the page its container shows.
+        /// </summary>
+        public void Activate()
+        {
+            ControlPageContainer container = Parent as ControlPageContainer;
+            if (container != null)
+                container.SelectedPage = this;
+        }
     }
 }

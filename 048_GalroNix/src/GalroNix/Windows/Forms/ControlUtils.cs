@@ -23,6 +23,17 @@ namespace GalroNix.Windows.Forms
 			if(mf != null)
 				mf.Activate();
 		}
+		/// <summary>
+		/// Shows the form modal; an owner that is the form itself is dropped, since a form cannot
+		/// own itself.
+		/// </summary>
+		public static DialogResult ShowDialogEx(this Form form, IWin32Window owner = null)
+		{
+			if (owner == null || owner == form)
+				return form.ShowDialog();
+			return form.ShowDialog(owner);
+		}
+
 		public static bool IsValid(this Control control)
 		{
 			// A control that is disposing counts as invalid too, so callers avoid touching a

@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using GalroNix.Windows.Forms.Views;
+using GalroNix.Windows.Views;
 
 namespace GalroNix.Windows.Forms
 {
@@ -14,6 +16,12 @@ namespace GalroNix.Windows.Forms
                 Application.EnableVisualStyles();
             }
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // The view-model layer reaches its views through these Windows Forms parts.
+            ViewModelService.Default.Service = new WinFormViewModelService();
+            ViewModelService.Default.ViewBinders.Add(new FormViewModelBinder());
+            ViewModelService.Default.ViewBinders.Add(new ControlViewModelBinder());
+            ViewAdapterFactory.Providers.Add(new WinFormViewAdapterProvider());
         }
     }
 }

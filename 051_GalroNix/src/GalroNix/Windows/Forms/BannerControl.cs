@@ -30,6 +30,22 @@ namespace GalroNix.Windows.Forms
             }
         }
 
+        private int _imageMargin;
+
+        /// <summary>
+        /// Room kept between the left edge and the image.
+        /// </summary>
+        [DefaultValue(0)]
+        public int ImageMargin
+        {
+            get { return _imageMargin; }
+            set
+            {
+                _imageMargin = value;
+                Invalidate();
+            }
+        }
+
         [DefaultValue(null)]
         [Localizable(true)]
         public string Title
@@ -57,7 +73,10 @@ namespace GalroNix.Windows.Forms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            BannerFactory.DrawAppBanner(e.Graphics, ClientRectangle, _image, _title, _description);
+            Rectangle bounds = ClientRectangle;
+            bounds.X += _imageMargin;
+            bounds.Width -= _imageMargin;
+            BannerFactory.DrawAppBanner(e.Graphics, bounds, _image, _title, _description);
         }
     }
 }

@@ -6,7 +6,6 @@ using GalroNix.Drawing;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Windows.Forms.Design;
-using GalroNix.Windows.Forms.Extensions;
 using GalroNix.Windows.Forms.Ribbons;
 
 namespace GalroNix.Windows.Forms

@@ -16,7 +16,14 @@ namespace GalroNix.Windows.Forms.DataBindingServices
                 return null;
             BindingSource bindingSource = dataSource as BindingSource;
             if (bindingSource != null)
+            {
+                // A source bound to a type stands for items of that type (Mono's ListBindingHelper
+                // would answer the runtime's Type class here).
+                Type sourceType = bindingSource.DataSource as Type;
+                if (sourceType != null && string.IsNullOrEmpty(bindingSource.DataMember))
+                    return sourceType;
                 return ListBindingHelper.GetListItemType(bindingSource.DataSource, bindingSource.DataMember);
+            }
             return dataSource.GetType();
         }
 

@@ -84,14 +84,18 @@ namespace GalroNix.Windows.Forms.Views
 
         protected override void OnLoad(EventArgs e)
         {
+            bool hadViewModel = HasViewModel;
+
             base.OnLoad(e);
 
             EnsureViewModelCreated();
 
+            // A model made here was bound after the Load event, so it is told of the load now; a
+            // model set earlier heard it through its binder.
             var viewModelBase = viewModel as ViewModelBase;
-            if (viewModelBase != null && this.IsMainView)
+            if (!hadViewModel && viewModelBase != null && this.IsMainView)
             {
-                viewModelBase.OnLoad(this, EventArgs.Empty);
+                viewModelBase.OnLoad(this, e);
             }
         }
 

@@ -59,5 +59,17 @@ namespace GalroNix.Windows.Forms.Views
 				return FindViewModelBindingFromAncestors(control.Parent);
 			return null;
 		}
+
+		/// <summary>
+		/// The form that shows a view: the view itself when it is a form, else the form its
+		/// control sits in; null when there is none.
+		/// </summary>
+		public static Form GetForm(object view)
+		{
+			Control control = ViewUtility.FindViewControl(view);
+			if (control == null)
+				return null;
+			return control as Form ?? control.FindForm();
+		}
 	}
 }

@@ -756,6 +756,8 @@ namespace GalroNix.Windows.Forms.Ribbons
         protected virtual void OnPrepare(StringFormat sf)
         {
             sf.Trimming = StringTrimming.EllipsisCharacter;
+            // An ampersand marks the mnemonic, as in the measuring (StringVisualUtils).
+            sf.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
             if (SizeMode == RibbonElementSizeMode.Large)
             {
                 sf.Alignment = StringAlignment.Center;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GalroNix.Windows.Forms.Widgets.Primitives;
 using GalroNix.Windows.Forms.Widgets;
 
 namespace GalroNix.Windows.Forms.Widgets

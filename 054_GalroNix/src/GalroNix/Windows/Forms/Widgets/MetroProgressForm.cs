@@ -187,6 +187,13 @@ namespace GalroNix.Windows.Forms.Widgets
             {
                 TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.Normal);
             }
+
+            // A CloseOKAsync that came before the window existed (a task that ended at once) closes
+            // it now, or the dialog would wait for a close that was already requested.
+            if (this.closeOKRequested)
+            {
+                this.PostCloseOK();
+            }
         }
 
         protected override void OnClosed(EventArgs e)
@@ -417,9 +424,18 @@ namespace GalroNix.Windows.Forms.Widgets
         /// </summary>
         public void CloseOKAsync()
         {
+            // Remembered first, so that OnShown closes the dialog if it is shown only later.
+            this.closeOKRequested = true;
             if (!this.IsHandleCreated)
                 return;
 
+            this.PostCloseOK();
+        }
+
+        private volatile bool closeOKRequested;
+
+        private void PostCloseOK()
+        {
             this.BeginInvoke(new Action(() =>
             {
                 if (this.IsValid() && this.Visible)

@@ -3,7 +3,7 @@ using System.Threading;
 using GalroNix.Framework;
 using GalroNix.Windows.Views;
 
-namespace GalroNix.Windows.Forms.Widgets.Primitives
+namespace GalroNix.Windows.Forms.Widgets
 {
     /// <summary>
     /// The login dialog's model: OK signs in through Service on a worker thread, State and Status
