@@ -153,7 +153,7 @@ namespace GalroNix.AppFramework
         {
             ProcessViewService.LaunchWebsite(
                 PurchaseUrl,
-                Properties.Resources.Purchase);
+                Resources.Purchase);
         }
 
         public void Website()
@@ -385,7 +385,7 @@ namespace GalroNix.AppFramework
                 return "";
             }
 
-            return " ( " + Properties.Resources.Unlicensed + " )";
+            return " ( " + Resources.Unlicensed + " )";
 
         }
 
@@ -480,17 +480,17 @@ namespace GalroNix.AppFramework
                 if (HasOnlineHelp)
                 {
                     
-                    if (MessageService.Confirm(Properties.Resources.OnlineHelpVisit))
+                    if (MessageService.Confirm(Resources.OnlineHelpVisit))
                     {
                         ProcessViewService.LaunchWebsite(
                             OnlineHelpUrl,
-                            Properties.Resources.OnlineHelp);
+                            Resources.OnlineHelp);
                     }
                     
                 }
                 else
                 {
-                    MessageService.Info(Properties.Resources.NoHelp);
+                    MessageService.Info(Resources.NoHelp);
                 }
             }
             else
@@ -498,22 +498,22 @@ namespace GalroNix.AppFramework
                 string helpFilename = HelpFileFullPath;
                 if (File.Exists(helpFilename))
                 {
-                    ProcessViewService.LaunchFile(helpFilename, Properties.Resources.Help);
+                    ProcessViewService.LaunchFile(helpFilename, Resources.Help);
                 }
                 else
                 {
                     if (HasOnlineHelp)
                     {
-                        if (MessageService.Confirm(Properties.Resources.HelpUnvailableOnlineVisit))
+                        if (MessageService.Confirm(Resources.HelpUnvailableOnlineVisit))
                         {
                             ProcessViewService.LaunchWebsite(
                                 OnlineHelpUrl,
-                                Properties.Resources.OnlineHelp);
+                                Resources.OnlineHelp);
                         }
                     }
                     else
                     {
-                        MessageService.Info(Properties.Resources.HelpUnvailable);                        
+                        MessageService.Info(Resources.HelpUnvailable);                        
                     }
                 }
             }

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GalroNix.Framework.Services;
 using GalroNix.Framework.IO;
+using Resources = GalroNix.Windows.Properties.Resources;
 namespace GalroNix.Windows
 {
-    using Resources = GalroNix.Windows.Properties.Resources;
     /// <summary>
     /// A static class used for the SystemDialog Service
     /// </summary>

@@ -173,23 +173,23 @@ namespace GalroNix.Win32
 		public bool RepairExplorerMenu(string successMessage=null, string title=null)
 		{
 			if(title==null) {
-				title=GalroNix.Windows.Forms.Widgets.Properties.Resources.Repairing;
+				title=Resources.Repairing;
 			}
 			// This binds to the parameterless overload, so a repair adds to the install count, and
 			// cancelling is off.
 			if (!MethodWaiter.Execute<bool>(RegisterShell, title, false))
 			{
-				MessageService.Error(GalroNix.Windows.Forms.Widgets.Properties.Resources.ExplorerMenuRepairFail, GalroNix.Windows.Forms.Widgets.Properties.Resources.ErrorTitle, this);
+				MessageService.Error(Resources.ExplorerMenuRepairFail, Resources.ErrorTitle, this);
 				return false;
 			}
 
 			if (successMessage==null) {
-				successMessage=string.Format(GalroNix.Windows.Forms.Widgets.Properties.Resources.ExplorerMenuRepairSuccess, Application.ProductName);
+				successMessage=string.Format(Resources.ExplorerMenuRepairSuccess, Application.ProductName);
 			}
 
 			if (!string.IsNullOrEmpty(successMessage))
 			{
-				MessageService.Info(successMessage, GalroNix.Windows.Forms.Widgets.Properties.Resources.Successs, this);
+				MessageService.Info(successMessage, Resources.Successs, this);
 			}
 			return true;
 		}
@@ -203,7 +203,7 @@ namespace GalroNix.Win32
 				title="Removing Integration...";
 			}
 			if(!MethodWaiter.Execute<bool>(DisableShell, title, false)) {
-				MessageService.Error("Failed to remove integration with Windows Explorer. You can contact us for help.", GalroNix.Windows.Forms.Widgets.Properties.Resources.ErrorTitle, this);
+				MessageService.Error("Failed to remove integration with Windows Explorer. You can contact us for help.", Resources.ErrorTitle, this);
 				return false;
 			}
 
@@ -213,7 +213,7 @@ namespace GalroNix.Win32
 
 			if (!string.IsNullOrEmpty(successMessage))
 			{
-				MessageService.Info(successMessage, GalroNix.Windows.Forms.Widgets.Properties.Resources.Successs, this);
+				MessageService.Info(successMessage, Resources.Successs, this);
 			}
 
 			return true;

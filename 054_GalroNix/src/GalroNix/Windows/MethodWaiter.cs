@@ -243,6 +243,11 @@ namespace GalroNix.Windows
 		{
 			IAsyncResult result = task.BeginInvoke(null, null, null);
 			if(!CheckAsyncResult(result, delayTime)) {
+				// A method that ended before the waiter was due still hands its exception on.
+				if (endInvoke)
+				{
+					task.EndInvoke(result);
+				}
 				return;
 			}
 

@@ -43,11 +43,11 @@ namespace GalroNix.Addins.Presentation
             // 
             // m_TreeView
             // 
-            this.m_TreeView.AllowColumnReorder = false;
+            this.m_TreeView.AllowDropColumns = false;
             this.m_TreeView.BackColor = System.Drawing.SystemColors.Window;
             this.m_TreeView.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.m_TreeView.ChildrenBindingInfo.Path = new global::GalroNix.Windows.Data.BindingPathInfo(global::Resources.StringTable.GetString0());
-            this.m_TreeView.ColumnHeaderHeight = 23;
+            this.m_TreeView.ModelDataSource.Path = new global::GalroNix.Windows.Data.BindingPathInfo(global::Resources.StringTable.GetString0());
+            this.m_TreeView.SetColumnHeaderHeight(23);
             this.m_TreeView.Columns.Add(this.m_NameColumn);
             this.m_TreeView.Columns.Add(this.m_DescriptionColumn);
             this.m_TreeView.DataBindings.Add(new System.Windows.Forms.Binding(global::Resources.StringTable.GetString1(), this.viewModelBindingSource, global::Resources.StringTable.GetString89(), true, System.Windows.Forms.DataSourceUpdateMode.Never));
@@ -55,22 +55,22 @@ namespace GalroNix.Addins.Presentation
             this.m_TreeView.DataViewProvider = this.viewModelBindingSource;
             this.m_TreeView.Model = null;
             this.m_TreeView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_TreeView.DragDropMarkColor = System.Drawing.Color.Black;
+            this.m_TreeView.DropLineColor = System.Drawing.Color.Black;
             this.m_TreeView.EmptyText = global::Resources.StringTable.GetString92();
             this.m_TreeView.SelectionMode = global::GalroNix.Windows.Forms.Tree.TreeSelectionMode.Multi;
             this.m_TreeView.FullRowSelect = true;
             this.m_TreeView.GridLineStyle = global::GalroNix.Windows.Forms.Tree.GridLineStyle.Horizontal;
-            this.m_TreeView.LineColor = System.Drawing.SystemColors.ControlDark;
+            this.m_TreeView.GridLineColor = System.Drawing.SystemColors.ControlDark;
             this.m_TreeView.Location = new System.Drawing.Point(0, 40);
             this.m_TreeView.Name = global::Resources.StringTable.GetString6();
             this.m_TreeView.NodeControls.Add(this.m_FolderNode);
             this.m_TreeView.NodeControls.Add(this.m_AddinNode);
             this.m_TreeView.NodeControls.Add(this.m_DescriptionNode);
-            this.m_TreeView.RowHeader.Visible = false;
+            // this.m_TreeView.RowHeader.Visible = false; (053's tree has no row header)
             this.m_TreeView.ShowLines = false;
             this.m_TreeView.RowHeight = 28;
-            this.m_TreeView.RowPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
-            this.m_TreeView.ShowPlusMinus = false;
+            this.m_TreeView.SelectionPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
+            this.m_TreeView.DrawNodeSigns = false;
             this.m_TreeView.Size = new System.Drawing.Size(638, 392);
             this.m_TreeView.TabIndex = 1;
             this.m_TreeView.Text = global::Resources.StringTable.GetString6();

@@ -48,7 +48,7 @@ namespace GalroNix.AppFramework.Licensing
             }
             catch (UnauthorizedAccessException)
             {
-                MessageService.Error(Properties.Resources.RegistryUnauthorizedAccess);
+                MessageService.Error(Resources.RegistryUnauthorizedAccess);
             }
         }
 

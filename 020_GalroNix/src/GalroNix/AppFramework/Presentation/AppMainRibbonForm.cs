@@ -137,9 +137,9 @@ namespace GalroNix.AppFramework.Presentation
                 {
                     RibbonButton button = new RibbonButton();
 
-                    button.SmallImage = Properties.Resources.Twitter_16;
+                    button.SmallImage = Resources.Twitter_16;
 
-                    button.Image = Properties.Resources.Twitter_32;
+                    button.Image = Resources.Twitter_32;
                     button.MinSizeMode = RibbonElementSizeMode.CompactSmall;
 
                     button.Text = "Tweet";
@@ -168,7 +168,7 @@ namespace GalroNix.AppFramework.Presentation
                 {
                     RibbonButton button = new RibbonButton();
 
-                    button.SmallImage = Properties.Resources.Like_16;
+                    button.SmallImage = Resources.Like_16;
 
                     button.MinSizeMode = RibbonElementSizeMode.CompactSmall;
 

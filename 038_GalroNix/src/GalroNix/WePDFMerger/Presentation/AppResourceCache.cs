@@ -1,7 +1,7 @@
+using Resources = GalroNix.WePDFMerger.Presentation.Properties.Resources;
+
 namespace GalroNix.WePDFMerger.Presentation
 {
-	using Resources = GalroNix.WePDFMerger.Presentation.Properties.Resources;
-
 	/// <summary>
 	/// Loads each icon from the resources on first use and keeps the same Bitmap for later calls.
 	/// </summary>

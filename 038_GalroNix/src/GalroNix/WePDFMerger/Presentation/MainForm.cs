@@ -14,7 +14,7 @@ namespace GalroNix.WePDFMerger.Presentation
             this.treeViewAdvItems.AddItemDragHandler(this.treeViewAdvItems_ItemDrag);
             this.treeViewAdvItems.DragEnter += this.treeViewAdvItems_DragEnter;
             this.treeViewAdvItems.DragDrop += this.treeViewAdvItems_DragDrop;
-            this.treeViewAdvItems.NodeMouseDoubleClick += this.treeViewAdvItems_NodeMouseDoubleClick;
+            this.treeViewAdvItems.AddNodeClickHandler(this.treeViewAdvItems_NodeMouseDoubleClick);
             this.nodeTextBoxStartPage.EditorCreating += this.nodeTextBoxStartPage_EditorCreating;
             this.nodeTextBoxEndPage.EditorCreating += this.nodeTextBoxEndPage_EditorCreating;
         }

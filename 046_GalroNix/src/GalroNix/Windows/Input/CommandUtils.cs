@@ -9,7 +9,7 @@ namespace GalroNix.Windows.Input
 	{
 		internal static LocalizableAction CreateAction(string key)
 		{
-			return new LocalizableAction(Properties.Resources.ResourceManager, key);
+			return new LocalizableAction(Resources.ResourceManager, key);
 		}
 		/// <summary>
 		/// Delegates to the given action's Create, so a null localizableAction throws.

@@ -666,10 +666,10 @@ namespace GalroNix.Windows.Forms
             {
                 // Each image is stored twice so the ShouldSerialize methods can tell a user-set
                 // image from the style default by reference.
-                checkedImage = default_checkedImage = Properties.Resources.Checkbox_Check_32;
-                checkedImageHover = default_checkedImageHover = Properties.Resources.Checkbox_Check_Selected_32;
-                uncheckedImage = default_uncheckedImage = Properties.Resources.Checkbox_Uncheck_32;
-                uncheckedImageHover = default_uncheckedImageHover = Properties.Resources.Checkbox_Uncheck_Selected_32;
+                checkedImage = default_checkedImage = Resources.Checkbox_Check_32;
+                checkedImageHover = default_checkedImageHover = Resources.Checkbox_Check_Selected_32;
+                uncheckedImage = default_uncheckedImage = Resources.Checkbox_Uncheck_32;
+                uncheckedImageHover = default_uncheckedImageHover = Resources.Checkbox_Uncheck_Selected_32;
             }
             else
             {
@@ -684,11 +684,11 @@ namespace GalroNix.Windows.Forms
                 string onImage = string.Format("cb_{0}_on{1}", styleName, largeSize);
 
 
-                checkedImage = default_checkedImage = Properties.Resources.ResourceManager.GetObject(onImage, Properties.Resources.Culture) as Bitmap;
+                checkedImage = default_checkedImage = Resources.ResourceManager.GetObject(onImage, Resources.Culture) as Bitmap;
                 // These styles have no separate hover art, so hover reuses the normal image.
-                checkedImageHover = default_checkedImageHover = Properties.Resources.ResourceManager.GetObject(onImage, Properties.Resources.Culture) as Bitmap;
-                uncheckedImage = default_uncheckedImage = Properties.Resources.ResourceManager.GetObject(offImage, Properties.Resources.Culture) as Bitmap;
-                uncheckedImageHover = default_uncheckedImageHover = Properties.Resources.ResourceManager.GetObject(offImage, Properties.Resources.Culture) as Bitmap;
+                checkedImageHover = default_checkedImageHover = Resources.ResourceManager.GetObject(onImage, Resources.Culture) as Bitmap;
+                uncheckedImage = default_uncheckedImage = Resources.ResourceManager.GetObject(offImage, Resources.Culture) as Bitmap;
+                uncheckedImageHover = default_uncheckedImageHover = Resources.ResourceManager.GetObject(offImage, Resources.Culture) as Bitmap;
             }
 
             if (invalidate)

@@ -165,7 +165,7 @@ namespace GalroNix.Windows.Forms
             var sycronize = GetSyncronizeControl(control);
             if (sycronize == null)
             {
-                return invokeDelegate.DynamicInvoke();
+                return invokeDelegate.DynamicInvoke(parameters);
             }
             return sycronize.Invoke(invokeDelegate, parameters);
         }
@@ -180,7 +180,11 @@ namespace GalroNix.Windows.Forms
             var sycronize = GetSyncronizeControl(control);
             if (sycronize == null)
             {
-                ((MethodInvoker)invokeDelegate).BeginInvoke(null, parameters);
+                // With no window to post through, the call runs on a pool thread. Any delegate type
+                // is accepted (callers pass Action as well as MethodInvoker), and, as with a
+                // delegate's BeginInvoke that is never ended, its failure goes no further.
+                Action run = () => invokeDelegate.DynamicInvoke(parameters);
+                run.BeginInvoke(null, null);
             }
             else
             {

@@ -1,10 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 using GalroNix.Windows;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms
 {
-  using GalroNix.Windows.Forms.Ribbons.Properties;
   /// <summary>
   /// Error window whose text box holds details the user can copy out.
   /// </summary>

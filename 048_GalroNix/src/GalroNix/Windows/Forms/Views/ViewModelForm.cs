@@ -232,6 +232,7 @@ namespace GalroNix.Windows.Forms.Views
 
             if (this.HasViewModel)
             {
+                SetDataSourceNullValues(this, this.viewModelBindingSource);
                 this.viewModelBindingSource.DataSource = this.ViewModel;
                 this.ViewModel.PropertyChanged += new PropertyChangedEventHandler(ViewModel_PropertyChanged);
             }
@@ -240,6 +241,23 @@ namespace GalroNix.Windows.Forms.Views
                 // With no view model, binding falls back to the type, so bound controls keep their
                 // schema but show no data.
                 this.viewModelBindingSource.DataSource = this.ViewModelType;
+            }
+        }
+
+        /// <summary>
+        /// A null control value (no selected item) is written to the view model as null, as .NET
+        /// does for a property of a reference type; Mono's Binding would write DBNull.
+        /// </summary>
+        static void SetDataSourceNullValues(Control control, BindingSource source)
+        {
+            foreach (Binding binding in control.DataBindings)
+            {
+                if (binding.DataSource == source)
+                    binding.DataSourceNullValue = null;
+            }
+            foreach (Control child in control.Controls)
+            {
+                SetDataSourceNullValues(child, source);
             }
         }
 

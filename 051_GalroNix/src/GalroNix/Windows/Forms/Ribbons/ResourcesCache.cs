@@ -1,10 +1,10 @@
 using System.Windows.Forms.Design;
 using GalroNix.Win32;
 using System.Drawing;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-    using GalroNix.Windows.Forms.Ribbons.Properties;
     /// <summary>
     /// Each bitmap is read from resources on first use and then reused. Every caller gets the same
     /// instance, so callers must not dispose it.

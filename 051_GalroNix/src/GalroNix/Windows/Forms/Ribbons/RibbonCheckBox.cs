@@ -4,10 +4,10 @@ using System.Windows.Forms.VisualStyles;
 
 using System.Drawing;
 using GalroNix.Drawing.Imaging;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-    using GalroNix.Windows.Forms.Ribbons.Properties;
     public class RibbonCheckBox : RibbonCheckBoxBase
     {
         static ImageGrid checkImage = new ImageGrid(Resources.Blue_CheckBox13, new Size(1, 12));

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using GalroNix.Drawing.Imaging;
 using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms.Ribbons {
-	using GalroNix.Windows.Forms.Ribbons.Properties;
 	public class RibbonFormCloseButton: RibbonFormControlButton {
 		private static ImageGrid imageGrid = new ImageGrid(Resources.Office2007_FrameCaptionClose17,new Size(1,5));
 		static Image standardSmallImage;

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 using GalroNix.Drawing.Imaging;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-    using GalroNix.Windows.Forms.Ribbons.Properties;
     /// <summary>
     /// Caption button that switches the parent form between maximized and normal and changes its
     /// image and tooltip to match.

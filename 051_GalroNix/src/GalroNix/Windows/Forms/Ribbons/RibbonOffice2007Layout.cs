@@ -6,10 +6,10 @@ using GalroNix.Win32;
 using System.Drawing.Drawing2D;
 using GalroNix.Windows.Animations;
 using GalroNix.Windows.Visual;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-	using GalroNix.Windows.Forms.Ribbons.Properties;
 	public class RibbonOffice2007Layout : RibbonLayout
 	{
 		public RibbonOffice2007Layout()

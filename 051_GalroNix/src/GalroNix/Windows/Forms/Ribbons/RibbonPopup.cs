@@ -95,6 +95,9 @@ namespace GalroNix.Windows.Forms.Ribbons
             _host.AutoSize = false;
             _host.Margin = Padding.Empty;
             _host.Padding = Padding.Empty;
+            // The host holds nothing of its own to release; its finalizer would dispose this popup
+            // from the finalizer thread, which Mono's X11 driver cannot take.
+            GC.SuppressFinalize(_host);
             _wrapper.Items.Add(_host);
             _wrapper.Closed += wrapper_Closed;
         }

@@ -1,10 +1,10 @@
 using System;
 using GalroNix.Windows.Views;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 using System.ComponentModel;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-    using GalroNix.Windows.Forms.Ribbons.Properties;
     public class RibbonSearchViewManager
     {
         private Ribbon mainRibbon;

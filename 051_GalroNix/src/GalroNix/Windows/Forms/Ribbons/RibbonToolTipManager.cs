@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using GalroNix.Drawing;
 using GalroNix.Framework;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-    using GalroNix.Windows.Forms.Ribbons.Properties;
     /// <summary>
     /// 实现显示或隐藏ToolTip的逻辑。
     /// </summary>

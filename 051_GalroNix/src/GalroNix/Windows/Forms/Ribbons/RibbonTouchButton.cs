@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using GalroNix.Windows.Forms.Design;
 using GalroNix.Windows;
 using GalroNix.Framework;
+using GalroNix.Windows.Forms.Ribbons.Properties;
 
 namespace GalroNix.Windows.Forms.Ribbons
 {
-    using GalroNix.Windows.Forms.Ribbons.Properties;
     /// <summary>
     /// Checked mirrors TouchModeManager.Default.IsTouchMode in both directions.
     /// </summary>

@@ -23,6 +23,7 @@ namespace GalroNix.Windows.Forms.Tree
 		private bool _isVisible = true;
 		private SortOrder _sortOrder;
 		private TreeViewAdvAutoSizeColumnMode _autoSizeMode;
+		private HorizontalAlignment _textAlign;
 
 		internal TreeViewAdv Owner
 		{
@@ -110,6 +111,21 @@ namespace GalroNix.Windows.Forms.Tree
 			}
 		}
 
+		/// <summary>
+		/// Where the header text stands in its cell.
+		/// </summary>
+		[DefaultValue(HorizontalAlignment.Left)]
+		public HorizontalAlignment TextAlign
+		{
+			get { return _textAlign; }
+			set
+			{
+				_textAlign = value;
+				if (_owner != null)
+					_owner.InvalidateHeader();
+			}
+		}
+
 		[Browsable(false)]
 		public int Index
 		{
@@ -167,7 +183,8 @@ namespace GalroNix.Windows.Forms.Tree
 			if (pressed)
 				textBounds.Offset(1, 1);
 			TextRenderer.DrawText(graphics, Header, font, textBounds, foreColor,
-				TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
+				TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix
+				| (TextAlign == HorizontalAlignment.Center ? TextFormatFlags.HorizontalCenter : TextAlign == HorizontalAlignment.Right ? TextFormatFlags.Right : TextFormatFlags.Left));
 		}
 
 		private static void DrawBackground(Graphics graphics, Rectangle bounds, bool pressed, bool hot)

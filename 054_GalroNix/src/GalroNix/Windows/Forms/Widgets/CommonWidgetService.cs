@@ -41,7 +41,7 @@ namespace GalroNix.Windows.Forms.Widgets {
         }
 
         public static void ShowError(string info) {
-            ShowError(info, Properties.Resources.ErrorTitle);
+            ShowError(info, Resources.ErrorTitle);
         }
 
         public static void ShowError(Exception ex, string title) {
@@ -53,7 +53,7 @@ namespace GalroNix.Windows.Forms.Widgets {
         }
 
         public static void ShowErrorFormat(Exception ex, string title) {
-            ShowError(ex, string.Format(Properties.Resources.ErrorFormat, title));
+            ShowError(ex, string.Format(Resources.ErrorFormat, title));
         }
 
         public static void ShowError(Exception ex) {
@@ -61,7 +61,7 @@ namespace GalroNix.Windows.Forms.Widgets {
                 return;
             }
             // A null title leaves the form's default header, whereas ShowError(string) passes
-            // Properties.Resources.ErrorTitle.
+            // Resources.ErrorTitle.
             ShowError(ex.Message, (string)null);
         }
 
@@ -81,7 +81,7 @@ namespace GalroNix.Windows.Forms.Widgets {
             if (UIDispatchService.IsInvokeRequired(owner)) {
                 string result = null;
                 UIDispatchService.Invoke(
-                    () => result = InputPassword(owner),
+                    () => result = InputPassword(owner, title),
                     owner
                 );
                 return result;
@@ -100,7 +100,7 @@ namespace GalroNix.Windows.Forms.Widgets {
 
         public static string InputFilePassword(string file, IWin32Window owner = null) {
             // Only the file name, without its directory, goes into the prompt.
-            var title = string.Format(Properties.Resources.InputFilePassword,
+            var title = string.Format(Resources.InputFilePassword,
                                       Path.GetFileName(file));
             return InputPassword(owner, title);
         }
@@ -142,7 +142,7 @@ namespace GalroNix.Windows.Forms.Widgets {
             if (ownerObject != null) {
                 window = ViewUtility.GetWin32Window(ownerObject);
             }
-            return CommonWidgetService.InputText(title, Properties.Resources.Name, content, window, image);
+            return CommonWidgetService.InputText(title, Resources.Name, content, window, image);
         }
 
         public static bool Login(ILoginService service, IWin32Window owner = null, string hintText = "", string userName = "") {
@@ -167,7 +167,7 @@ namespace GalroNix.Windows.Forms.Widgets {
             using (var wnd = new ConfirmForm()) {
                 wnd.Header = title;
                 wnd.Content = text;
-                wnd.MainImage = Properties.Resources.Warning_128;
+                wnd.MainImage = Resources.Warning_128;
                 // The object and setting name back the form's "don't show again" option.
                 wnd.SetDontShowSetting(notShowObject, notShowSetting);
                 return wnd.ShowDialog() == DialogResult.OK;

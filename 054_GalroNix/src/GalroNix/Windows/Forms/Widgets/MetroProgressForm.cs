@@ -310,6 +310,12 @@ namespace GalroNix.Windows.Forms.Widgets
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
+            // The bar's Cancel button carries DialogResult.Cancel, which closes a modal dialog, and
+            // OnClosing asks then; asking here too would ask twice (on Mono the close even comes
+            // before the click).
+            var button = sender as IButtonControl;
+            if (this.Modal && button != null && button.DialogResult == System.Windows.Forms.DialogResult.Cancel)
+                return;
             TryCancel();
         }
 
@@ -319,7 +325,10 @@ namespace GalroNix.Windows.Forms.Widgets
         /// </summary>
         public void TryCancel()
         {
-            if (!GalroNix.Windows.MessageService.Confirm(Properties.Resources.DoYouReallyWantToCancelIt))
+            // Already cancelled: there is nothing left to ask.
+            if (requestCancel)
+                return;
+            if (!GalroNix.Windows.MessageService.Confirm(Resources.DoYouReallyWantToCancelIt))
                 return;
 
             requestCancel = true;

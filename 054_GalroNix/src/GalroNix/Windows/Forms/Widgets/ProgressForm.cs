@@ -199,7 +199,7 @@ namespace GalroNix.Windows.Forms.Widgets
         /// </summary>
         public void TryCancel()
         {
-            if (!MessageService.Confirm(Properties.Resources.DoYouReallyWantToCancelIt))
+            if (!MessageService.Confirm(Resources.DoYouReallyWantToCancelIt))
             {
                 return;
             }

@@ -104,7 +104,7 @@ namespace GalroNix.Windows.Forms.Widgets
                 // The prompt is modal, so CloseOK may run while it is open. isOK is checked after
                 // the answer, and if it was set, the form closes as a success whatever the user
                 // chose.
-                var confirm = MessageService.Confirm(Properties.Resources.DoYouReallyWantToAbortIt);
+                var confirm = MessageService.Confirm(Resources.DoYouReallyWantToAbortIt);
                 if (this.isOK)
                 {
                     ProcessStateUtils.SetTaskbarState(Windows.ProcessState.Successs, this);
