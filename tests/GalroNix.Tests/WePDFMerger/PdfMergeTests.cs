@@ -4,7 +4,11 @@ namespace GalroNix.Tests.WePDFMerger
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Reflection;
     using System.Text;
+    using GalroNix.Framework;
+    using GalroNix.Framework.ComponentModel;
+    using GalroNix.Tests.Controls;
     using GalroNix.WePDFMerger.Presentation;
     using GalroNix.WePdf.Core;
     using iTextSharp.text;
@@ -63,6 +67,43 @@ namespace GalroNix.Tests.WePDFMerger
             {
                 Assert.True(PDFMergeService.Join(files, output, null));
                 return Sizes(new PdfReader(output.ToArray()));
+            }
+        }
+
+        [Fact]
+        public void MergeJoinsTheCheckedFilesInTheOrderOfTheList()
+        {
+            var first = MakePdf("first.pdf", null, new Rectangle(321, 421));
+            var second = MakePdf("second.pdf", null, new Rectangle(331, 431), new Rectangle(332, 432));
+            var left = MakePdf("left.pdf", null, new Rectangle(341, 441));
+            var output = Path.Combine(dir, "Joined.pdf");
+            User.Startup();
+            // The test host has no entry assembly to look for a portable marker beside.
+            PortableUtils.PortableType = PortableUtils.PortableType ?? PortableTypes.Fixed;
+            Assert.Same(AppContext.Default, GalroNix.AppFramework.AppContextBase.Current);
+            // The window without the start-up parts of a main window (splash, licence, product menu).
+            using (var form = new MainForm { IsMainForm = false, EnabledProductCommandView = false, EnabledShowSocialShareForm = false })
+            {
+                form.Show();
+                var model = form.ViewModel;
+                // As the file dialog and a drop hand them on; the text file is refused.
+                typeof(MainViewModel).GetMethod("TryAddFiles", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(model, new object[] { new[] { first, second, left, Path.Combine(dir, "notes.txt") } });
+                Assert.Equal("3 file(s)", model.ItemCountText);
+
+                model.Items[2].Checked = false;
+                model.SelectedItems = new ItemList<PDFFileInfo>(new[] { model.Items[1] });
+                model.CommandMoveUp.Execute();
+
+                var progress = new List<int>();
+                PDFMergeService.Join(model.SortedCheckedItems, output, p => { progress.Add(p); return false; });
+                Assert.Equal("331x431 332x432 321x421", Sizes(new PdfReader(output)));
+                Assert.Equal(new[] { 0, 50, 100 }, progress);
+
+                // Cancelled from the progress, the merge leaves no file behind.
+                PDFMergeService.Join(model.SortedCheckedItems, output, p => p > 0);
+                Assert.False(File.Exists(output));
+                form.Close();
             }
         }
 

@@ -1,5 +1,5 @@
-using System.Diagnostics;
 using System.IO;
+using GalroNix.AppFramework;
 
 namespace GaltaLia.ApplicationManagement
 {
@@ -10,7 +10,7 @@ namespace GaltaLia.ApplicationManagement
 	{
 		public static void OpenContainingFolder(string file)
 		{
-			Process.Start(Path.GetDirectoryName(Path.GetFullPath(file)));
+			ProcessViewService.LaunchDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
 		}
 	}
 }

@@ -273,7 +273,21 @@ namespace GalroNix.Windows.Forms.Views
 
         void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            ReadChangedValues(this.viewModelBindingSource, e.PropertyName);
             this.OnViewModelPropertyChanged(e);
+        }
+
+        /// <summary>
+        /// The bindings of a changed view-model property read it again, as .NET's BindingSource has
+        /// them do for a source that raises PropertyChanged; Mono's BindingSource does not.
+        /// </summary>
+        static void ReadChangedValues(BindingSource source, string propertyName)
+        {
+            foreach (Binding binding in source.CurrencyManager.Bindings)
+            {
+                if (string.IsNullOrEmpty(propertyName) || binding.BindingMemberInfo.BindingField == propertyName)
+                    binding.ReadValue();
+            }
         }
 
         #region IBindingDataSourceProvider Members
