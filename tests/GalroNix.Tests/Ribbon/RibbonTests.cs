@@ -125,13 +125,12 @@ namespace GalroNix.Tests.Ribbon
 
             Click(ribbon, options);
             Assert.True(options.DropDownVisible);
-            Assert.Contains(options.DropDown, RibbonPopupManager.OpenPopups);
             Assert.True(options.DropDown.Visible);
 
             Click(options.DropDown, firstOption);
             Assert.Equal(1, optionClicks);
             Assert.False(options.DropDownVisible);
-            Assert.Empty(RibbonPopupManager.OpenPopups);
+            Assert.False(options.DropDown.Visible);
         }
 
         public class SaveViewModel : AssemblyViewModelBase

@@ -26,7 +26,7 @@ namespace GalroNix.Tests.ScreenApps
         }
 
         [Fact]
-        public void BrightnessTrackBarSetsTheLevelAndItsPicture()
+        public void BrightnessTrackBarSetsTheLevel()
         {
             using (var form = new ScreenBrightnessForm())
             {

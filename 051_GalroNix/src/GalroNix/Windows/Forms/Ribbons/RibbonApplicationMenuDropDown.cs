@@ -145,12 +145,6 @@ namespace GalroNix.Windows.Forms.Ribbons
             get { return _recentItemsBounds; }
         }
 
-        [Browsable(false)]
-        public Rectangle OptionItemsBounds
-        {
-            get { return _optionItemsBounds; }
-        }
-
         protected override void OnDropDownCreated()
         {
             base.OnDropDownCreated();

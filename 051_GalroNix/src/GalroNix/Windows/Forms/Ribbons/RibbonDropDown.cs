@@ -33,12 +33,6 @@ namespace GalroNix.Windows.Forms.Ribbons
         }
 
         [Browsable(false)]
-        public RibbonItem ParentItem
-        {
-            get { return _parentItem; }
-        }
-
-        [Browsable(false)]
         public IEnumerable<RibbonItem> Items
         {
             get { return _items; }

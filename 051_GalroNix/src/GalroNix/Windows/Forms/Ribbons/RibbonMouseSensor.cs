@@ -116,11 +116,6 @@ namespace GalroNix.Windows.Forms.Ribbons
             get { return _hittedSubItem ?? _hittedItem; }
         }
 
-        public bool IsSuspended
-        {
-            get { return _suspended > 0; }
-        }
-
         /// <summary>
         /// The highlighted item; setting it moves the highlight, as the keyboard does.
         /// </summary>

@@ -28,14 +28,6 @@ namespace GalroNix.Windows.Forms.Ribbons
         private static MouseFilter filter;
 
         /// <summary>
-        /// The open popups, the first one opened first.
-        /// </summary>
-        public static IList<RibbonPopup> OpenPopups
-        {
-            get { return popups.AsReadOnly(); }
-        }
-
-        /// <summary>
         /// Opens a popup from an open parent popup (closing the parent's other children) or, with
         /// no open parent, closes every popup first.
         /// </summary>

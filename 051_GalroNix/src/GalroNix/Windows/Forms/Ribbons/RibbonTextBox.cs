@@ -121,12 +121,6 @@ namespace GalroNix.Windows.Forms.Ribbons
         }
 
         [Browsable(false)]
-        public Rectangle LabelBounds
-        {
-            get { return _labelBounds; }
-        }
-
-        [Browsable(false)]
         public bool Editing
         {
             get { return _editor != null; }

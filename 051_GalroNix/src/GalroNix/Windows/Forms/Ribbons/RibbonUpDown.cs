@@ -15,15 +15,6 @@ namespace GalroNix.Windows.Forms.Ribbons
         private bool _upButtonPressed;
         private bool _downButtonPressed;
 
-        public Rectangle UpButtonBounds
-        {
-            get { return _upButtonBounds; }
-        }
-
-        public Rectangle DownButtonBounds
-        {
-            get { return _downButtonBounds; }
-        }
 
         public bool UpButtonPressed
         {

@@ -45,11 +45,6 @@ namespace GalroNix.Windows.Forms.Tree
 			_editor = editor;
 		}
 
-		public NodePaintContext GetDrawContext()
-		{
-			return _drawContext;
-		}
-
 		public void SetDrawContext(NodePaintContext context)
 		{
 			_drawContext = context;
