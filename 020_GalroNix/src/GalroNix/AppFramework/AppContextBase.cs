@@ -29,6 +29,13 @@ namespace GalroNix.AppFramework
     public class AppContextBase : ILicenseTextProvider
     {
         public bool ShowTrialForm = true;
+        /// <summary>
+        /// Start-up flags a product context sets: whether it is the .NET edition, whether closing the
+        /// last window ends the program, and whether a request to run something came with the start.
+        /// </summary>
+        public bool IsDotNetVersion { get; set; }
+        public bool IsExitAppOnLastWindowClosed { get; set; }
+        public bool IsRequestToExecutePresent { get; set; }
         public const string SystemStartupRegistryKeyParent = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
         public static AppContextBase Current;
 
