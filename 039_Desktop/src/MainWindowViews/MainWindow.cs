@@ -10,7 +10,6 @@ using GalroNix.AppFramework;
 using GalroNix.Framework;
 using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Ribbons;
-using GalroNix.Windows.Forms.Ribbons.Commands;
 using GalroNix.WeRARExtractor.Presentation.Properties;
 
 namespace MainWindowViews
@@ -49,21 +48,21 @@ namespace MainWindowViews
             this.ribbonPanel1 = new RibbonPanel();
             this.ribbonGroupCommon = new RibbonGroup();
             this.ribbonButton1 = new RibbonButton();
-            this.ribbonRowFile = new RibbonItemRow();
+            this.ribbonRowFile = new RibbonItemGroup();
             this.ribbonButton2 = new RibbonButton();
             this.textBoxFileName = new RibbonTextBox();
-            this.ribbonRowCommands = new RibbonItemRow();
-            this.buttonExtract = new RibbonCommandButton();
-            this.buttonOpen = new RibbonCommandButton();
-            this.buttonReload = new RibbonCommandButton();
+            this.ribbonRowCommands = new RibbonItemGroup();
+            this.buttonExtract = new RibbonButton();
+            this.buttonOpen = new RibbonButton();
+            this.buttonReload = new RibbonButton();
             this.ribbonGroupWindow = new RibbonGroup();
             this.ribbonPanel2 = new RibbonPanel();
-            this.menuButton = new RibbonCommandButton();
+            this.menuButton = new RibbonButton();
             this.menuItem1 = new RibbonMenuItem();
             this.menuItem2 = new RibbonMenuItem();
             this.menuItem3 = new RibbonMenuItem();
             this.menuItem4 = new RibbonMenuItem();
-            this.ribbonSpacer1 = new RibbonSpacer();
+            this.ribbonSpacer1 = new RibbonSeparator();
             this.menuItem5 = new RibbonMenuItem();
             this.contentHost = new ContentHost();
             this.contentContainer = new ContentContainer();
@@ -87,19 +86,19 @@ namespace MainWindowViews
             this.ribbon.ApplicationMenu.DropDown.Size = new System.Drawing.Size(527, 79);
             this.ribbon.ApplicationMenu.DropDown.TabIndex = 0;
             this.ribbon.ApplicationMenu.Text = StringTable.GetString29();
-            this.ribbon.WindowMode = GalroNix.Windows.Forms.Ribbons.RibbonWindowMode.InsideWindow;
-            this.ribbon.OrbVisible = false;
+            this.ribbon.BorderMode = GalroNix.Windows.Forms.Ribbons.RibbonWindowMode.InsideWindow;
+            this.ribbon.ApplicationMenu.Visible = false;
             this.ribbon.Cursor = System.Windows.Forms.Cursors.Default;
             this.ribbon.Location = new System.Drawing.Point(0, 0);
             this.ribbon.Name = StringTable.GetString30();
-            this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.RibbonBelow;
+            this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Below;
             this.ribbon.QuickAccessToolbar.Visible = false;
             this.ribbon.Size = new System.Drawing.Size(591, 115);
             this.ribbon.TabIndex = 0;
             this.ribbon.Tabs.Add(this.ribbonTabHome);
             this.ribbon.Tabs.Add(this.ribbonTabView);
             this.ribbon.TabSpacing = 6;
-            this.ribbon.StartMenu.Items.Add(this.menuButton);
+            this.ribbon.QuickAccessToolbar.Items.Add(this.menuButton);
             this.ribbon.Text = StringTable.GetString30();
             // 
             // ribbonTabHome
@@ -147,11 +146,11 @@ namespace MainWindowViews
             this.ribbonButton1.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
             this.ribbonButton1.Name = StringTable.GetString40();
             this.ribbonButton1.Text = StringTable.GetString41();
-            this.ribbonButton1.ToolTip = StringTable.GetString42();
+            this.ribbonButton1.ToolTipDescription = StringTable.GetString42();
             // 
             // ribbonRowFile
             // 
-            this.ribbonRowFile.ShowBackground = false;
+            this.ribbonRowFile.DrawBackground = false;
             this.ribbonRowFile.Items.Add(this.ribbonButton2);
             this.ribbonRowFile.Items.Add(this.textBoxFileName);
             this.ribbonRowFile.Key = StringTable.GetString43();
@@ -166,61 +165,61 @@ namespace MainWindowViews
             this.ribbonButton2.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
             this.ribbonButton2.Name = StringTable.GetString44();
             this.ribbonButton2.Text = StringTable.GetString45();
-            this.ribbonButton2.ToolTip = StringTable.GetString46();
+            this.ribbonButton2.ToolTipDescription = StringTable.GetString46();
             // 
             // textBoxFileName
             // 
             this.textBoxFileName.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString47(), this.viewModelBindingSource, StringTable.GetString48(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.textBoxFileName.Watermark = StringTable.GetString49();
+            this.textBoxFileName.HintText = StringTable.GetString49();
             this.textBoxFileName.Key = StringTable.GetString50();
             this.textBoxFileName.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Compact;
             this.textBoxFileName.Name = StringTable.GetString50();
             this.textBoxFileName.Text = StringTable.GetString51();
             this.textBoxFileName.TextBoxWidth = 300;
-            this.textBoxFileName.ToolTip = StringTable.GetString52();
+            this.textBoxFileName.ToolTipDescription = StringTable.GetString52();
             // 
             // ribbonRowCommands
             // 
-            this.ribbonRowCommands.ShowBackground = false;
+            this.ribbonRowCommands.DrawBackground = false;
             this.ribbonRowCommands.Items.Add(this.buttonExtract);
             this.ribbonRowCommands.Items.Add(this.buttonOpen);
             this.ribbonRowCommands.Items.Add(this.buttonReload);
             this.ribbonRowCommands.Key = StringTable.GetString53();
             this.ribbonRowCommands.Name = StringTable.GetString53();
-            this.ribbonRowCommands.Padding = new System.Windows.Forms.Padding(90, 0, 0, 0);
+            this.ribbonRowCommands.CustomMargin = new System.Windows.Forms.Padding(90, 0, 0, 0);
             this.ribbonRowCommands.Text = StringTable.GetString54();
             // 
             // buttonExtract
             // 
-            this.commandManager.SetCommand(this.buttonExtract, new CommandBinding(this.viewModelBindingSource, StringTable.GetString55()));
+            this.commandManager.SetCommandBinding(this.buttonExtract, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString55()));
             this.buttonExtract.Key = StringTable.GetString56();
             this.buttonExtract.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonExtract.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonExtract.Name = StringTable.GetString56();
             this.buttonExtract.Text = StringTable.GetString57();
-            this.buttonExtract.ToolTip = StringTable.GetString58();
+            this.buttonExtract.ToolTipDescription = StringTable.GetString58();
             // 
             // buttonOpen
             // 
-            this.commandManager.SetCommand(this.buttonOpen, new CommandBinding(this.viewModelBindingSource, StringTable.GetString59()));
+            this.commandManager.SetCommandBinding(this.buttonOpen, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString59()));
             this.buttonOpen.Key = StringTable.GetString60();
             this.buttonOpen.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonOpen.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonOpen.Name = StringTable.GetString60();
             this.buttonOpen.SmallImage = Resources.Open_16;
             this.buttonOpen.Text = StringTable.GetString61();
-            this.buttonOpen.ToolTip = StringTable.GetString62();
+            this.buttonOpen.ToolTipDescription = StringTable.GetString62();
             // 
             // buttonReload
             // 
-            this.commandManager.SetCommand(this.buttonReload, new CommandBinding(this.viewModelBindingSource, StringTable.GetString63()));
+            this.commandManager.SetCommandBinding(this.buttonReload, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString63()));
             this.buttonReload.Key = StringTable.GetString64();
             this.buttonReload.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonReload.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonReload.Name = StringTable.GetString64();
             this.buttonReload.SmallImage = Resources.Reset_16;
             this.buttonReload.Text = StringTable.GetString65();
-            this.buttonReload.ToolTip = StringTable.GetString66();
+            this.buttonReload.ToolTipDescription = StringTable.GetString66();
             // 
             // ribbonGroupWindow
             // 
@@ -302,7 +301,7 @@ namespace MainWindowViews
             // buttonOpenImage
             // 
             this.buttonOpenImage.BackColor = System.Drawing.Color.Transparent;
-            this.commandManager.SetCommand(this.buttonOpenImage, new CommandBinding(this.viewModelBindingSource, StringTable.GetString84()));
+            this.commandManager.SetCommandBinding(this.buttonOpenImage, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString84()));
             this.buttonOpenImage.CenterImageInClient = true;
             this.buttonOpenImage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.buttonOpenImage.Font = new System.Drawing.Font(StringTable.GetString85(), 36F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -366,23 +365,23 @@ namespace MainWindowViews
         private RibbonGroup ribbonGroupFile;
         private RibbonPanel ribbonPanel1;
         private RibbonButton ribbonButton1;
-        private RibbonItemRow ribbonRowFile;
+        private RibbonItemGroup ribbonRowFile;
         private RibbonButton ribbonButton2;
         private RibbonTextBox textBoxFileName;
-        private RibbonCommandButton buttonExtract;
-        private RibbonCommandButton buttonOpen;
+        private RibbonButton buttonExtract;
+        private RibbonButton buttonOpen;
         private RibbonGroup ribbonGroupCommon;
-        private RibbonItemRow ribbonRowCommands;
-        private RibbonCommandButton buttonReload;
+        private RibbonItemGroup ribbonRowCommands;
+        private RibbonButton buttonReload;
         private RibbonGroup ribbonGroupWindow;
         private RibbonPanel ribbonPanel2;
         private RibbonMenuItem menuItem1;
         private RibbonMenuItem menuItem2;
         private RibbonMenuItem menuItem3;
         private RibbonMenuItem menuItem4;
-        private RibbonSpacer ribbonSpacer1;
+        private RibbonSeparator ribbonSpacer1;
         private RibbonMenuItem menuItem5;
-        private RibbonCommandButton menuButton;
+        private RibbonButton menuButton;
         private ContentContainer contentContainer;
         private System.Windows.Forms.Label buttonOpenLabel;
         private DropTarget buttonOpenImage;
@@ -397,13 +396,13 @@ namespace MainWindowViews
 
             #region 修正界面
 
-            RibbonTheme.Style = RibbonStyle.Office2010;
+            ribbon.Style = RibbonStyle.Office2010Blue;
             // This must follow InitializeComponent, which adds this tab and the menu button.
             // Afterwards only the home tab remains on the ribbon.
             ribbon.Tabs.Remove(ribbonTabView);
-            ribbon.StartMenu.Items.Remove(menuButton);
+            ribbon.QuickAccessToolbar.Items.Remove(menuButton);
 
-            ribbonTabHome.Caption = Application.ProductName;
+            ribbonTabHome.ContentTitle = Application.ProductName;
             ribbonTabHome.Image = Resources.logo;
 
             contentHost.TileHorizontalSizeMode = false;
@@ -412,7 +411,7 @@ namespace MainWindowViews
             // The docked image and label together fill the whole container, so drops land on them
             // rather than on the container. Each descendant must accept drops and share the
             // handlers, or dragging onto it does nothing.
-            foreach (Control c in ControlHelper.GetDescendantControls(contentContainer))
+            foreach (Control c in contentContainer.Descendants())
             {
                 c.AllowDrop = true;
                 c.DragEnter += MainForm_DragEnter;
