@@ -13,7 +13,6 @@ using Localization;
 using DeleteFiles;
 using CompressUi;
 using App.Setup.FileTypes;
-using s;
 
 namespace Compression
 {

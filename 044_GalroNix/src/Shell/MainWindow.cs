@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GalroNix.Framework;
 using GalroNix.Windows.Forms.Widgets;
 using GalroNix.Windows.Input;
+using GalroNix.Windows.Views;
 using GalroNix.AppFramework;
 using GalroNix.WeZipEasy.Domain;
 using Localization;
@@ -20,24 +21,24 @@ namespace Shell
   /// View model of the main screen. It holds the output folder and output-location mode, mirrors
   /// both into the application settings, and exposes the lazily created commands.
   /// </summary>
-  public class MainWindow : ViewModelBase
+  public class MainWindow : AssemblyViewModelBase
   {
-    private RelayCommand _CommandExit;
+    private IViewCommand _CommandExit;
     private OutputLocationMode _OutputLocationMode;
     private string _OutputFolder;
-    private RelayCommand _CommandBrowseOutputFolder;
-    private RelayCommand _CommandOpenOutputFolder;
-    private RelayCommand _CommandResetToDefaultOutput;
-    private RelayCommand _CommandFileAssociation;
-    private RelayCommand _CommandHelp;
-    private RelayCommand _CommandZipFile;
-    private RelayCommand _CommandZipFolder;
-    private RelayCommand _CommandZipEmail;
-    private RelayCommand _CommandZipFolderEmail;
-    private RelayCommand _CommandTestArchive;
-    private RelayCommand _CommandUnzip;
-    private RelayCommand _CommandExtractArchive;
-    private RelayCommand _CommandRepairExplorerMenu;
+    private IViewCommand _CommandBrowseOutputFolder;
+    private IViewCommand _CommandOpenOutputFolder;
+    private IViewCommand _CommandResetToDefaultOutput;
+    private IViewCommand _CommandFileAssociation;
+    private IViewCommand _CommandHelp;
+    private IViewCommand _CommandZipFile;
+    private IViewCommand _CommandZipFolder;
+    private IViewCommand _CommandZipEmail;
+    private IViewCommand _CommandZipFolderEmail;
+    private IViewCommand _CommandTestArchive;
+    private IViewCommand _CommandUnzip;
+    private IViewCommand _CommandExtractArchive;
+    private IViewCommand _CommandRepairExplorerMenu;
 
     public MainWindow()
     {
@@ -59,7 +60,7 @@ namespace Shell
 
     #region Command: CommandExit
 
-    public RelayCommand CommandExit
+    public IViewCommand CommandExit
     {
       get
       {
@@ -67,7 +68,7 @@ namespace Shell
         // instance.
         if(_CommandExit == null)
         {
-          _CommandExit = NewCommand(
+          _CommandExit = CreateViewCommand(
               StringTable.GetString230(),
               // execute
               () =>
@@ -127,13 +128,13 @@ namespace Shell
 
     #region Command: CommandBrowseOutputFolder
 
-    public RelayCommand CommandBrowseOutputFolder
+    public IViewCommand CommandBrowseOutputFolder
     {
       get
       {
         if(_CommandBrowseOutputFolder == null)
         {
-          _CommandBrowseOutputFolder = NewCommand(
+          _CommandBrowseOutputFolder = CreateViewCommand(
               StringTable.GetString231(),
               // execute
               () =>
@@ -166,13 +167,13 @@ namespace Shell
 
     #region Command: CommandOpenOutputFolder
 
-    public RelayCommand CommandOpenOutputFolder
+    public IViewCommand CommandOpenOutputFolder
     {
       get
       {
         if(_CommandOpenOutputFolder == null)
         {
-          _CommandOpenOutputFolder = NewCommand(
+          _CommandOpenOutputFolder = CreateViewCommand(
               StringTable.GetString232(),
               // execute
               () =>
@@ -198,13 +199,13 @@ namespace Shell
 
     #region Command: CommandResetToDefaultOutput
 
-    public RelayCommand CommandResetToDefaultOutput
+    public IViewCommand CommandResetToDefaultOutput
     {
       get
       {
         if(_CommandResetToDefaultOutput == null)
         {
-          _CommandResetToDefaultOutput = NewCommand(
+          _CommandResetToDefaultOutput = CreateViewCommand(
               StringTable.GetString234(),
               // execute
               () =>
@@ -227,13 +228,13 @@ namespace Shell
 
     #region Command: CommandFileAssociation
 
-    public RelayCommand CommandFileAssociation
+    public IViewCommand CommandFileAssociation
     {
       get
       {
         if(_CommandFileAssociation == null)
         {
-          _CommandFileAssociation = NewCommand(
+          _CommandFileAssociation = CreateViewCommand(
               StringTable.GetString235(),
               // execute
               () =>
@@ -255,13 +256,13 @@ namespace Shell
 
     #region Command: CommandHelp
 
-    public RelayCommand CommandHelp
+    public IViewCommand CommandHelp
     {
       get
       {
         if(_CommandHelp == null)
         {
-          _CommandHelp = NewCommand(
+          _CommandHelp = CreateViewCommand(
               StringTable.GetString236(),
               // execute
               () =>
@@ -280,13 +281,13 @@ namespace Shell
 
     #region Command: CommandZipFile
 
-    public RelayCommand CommandZipFile
+    public IViewCommand CommandZipFile
     {
       get
       {
         if(_CommandZipFile == null)
         {
-          _CommandZipFile = NewCommand(
+          _CommandZipFile = CreateViewCommand(
               StringTable.GetString237(),
               // execute
               () =>
@@ -338,13 +339,13 @@ namespace Shell
 
     #region Command: CommandZipFolder
 
-    public RelayCommand CommandZipFolder
+    public IViewCommand CommandZipFolder
     {
       get
       {
         if(_CommandZipFolder == null)
         {
-          _CommandZipFolder = NewCommand(
+          _CommandZipFolder = CreateViewCommand(
               StringTable.GetString238(),
               // execute
               () =>
@@ -373,13 +374,13 @@ namespace Shell
 
     #region Command: CommandZipEmail
 
-    public RelayCommand CommandZipEmail
+    public IViewCommand CommandZipEmail
     {
       get
       {
         if(_CommandZipEmail == null)
         {
-          _CommandZipEmail = NewCommand(
+          _CommandZipEmail = CreateViewCommand(
               StringTable.GetString239(),
               // execute
               () =>
@@ -413,13 +414,13 @@ namespace Shell
 
     #region Command: CommandZipFolderEmail
 
-    public RelayCommand CommandZipFolderEmail
+    public IViewCommand CommandZipFolderEmail
     {
       get
       {
         if(_CommandZipFolderEmail == null)
         {
-          _CommandZipFolderEmail = NewCommand(
+          _CommandZipFolderEmail = CreateViewCommand(
               StringTable.GetString240(),
               // execute
               () =>
@@ -450,13 +451,13 @@ namespace Shell
 
     #region Command: CommandTestArchive
 
-    public RelayCommand CommandTestArchive
+    public IViewCommand CommandTestArchive
     {
       get
       {
         if(_CommandTestArchive == null)
         {
-          _CommandTestArchive = NewCommand(
+          _CommandTestArchive = CreateViewCommand(
               StringTable.GetString241(),
               // execute
               () =>
@@ -487,13 +488,13 @@ namespace Shell
 
     #region Command: CommandUnzip
 
-    public RelayCommand CommandUnzip
+    public IViewCommand CommandUnzip
     {
       get
       {
         if(_CommandUnzip == null)
         {
-          _CommandUnzip = NewCommand(
+          _CommandUnzip = CreateViewCommand(
               StringTable.GetString242(),
               // execute
               () =>
@@ -532,11 +533,11 @@ namespace Shell
     /// This is a method, not a property, but it caches its command the same way, so every call
     /// returns the same instance.
     /// </summary>
-    public RelayCommand CommandExtractArchive()
+    public IViewCommand CommandExtractArchive()
     {
       if(_CommandExtractArchive == null)
       {
-        _CommandExtractArchive = NewCommand(
+        _CommandExtractArchive = CreateViewCommand(
             StringTable.GetString243(),
             // execute
             () =>
@@ -564,13 +565,13 @@ namespace Shell
 
     #region Command: CommandRepairExplorerMenu
 
-    public RelayCommand CommandRepairExplorerMenu
+    public IViewCommand CommandRepairExplorerMenu
     {
       get
       {
         if(_CommandRepairExplorerMenu == null)
         {
-          _CommandRepairExplorerMenu = NewCommand(
+          _CommandRepairExplorerMenu = CreateViewCommand(
               StringTable.GetString244(),
               // execute
               () =>

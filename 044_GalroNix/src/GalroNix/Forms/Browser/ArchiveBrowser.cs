@@ -12,6 +12,7 @@ using GalroNix.Framework;
 using GalroNix.Framework.Collections;
 using GalroNix.Framework.ComponentModel;
 using GalroNix.Windows.Input;
+using GalroNix.Windows.Views;
 using GalroNix.WeZipEasy.Presentation.Properties;
 
 namespace GalroNix.Forms.Browser
@@ -20,15 +21,15 @@ namespace GalroNix.Forms.Browser
 	/// View model for browsing one archive as a folder tree; Files holds the listing of the active
 	/// folder.
 	/// </summary>
-	public class ArchiveBrowser : ViewModel
+	public class ArchiveBrowser : AssemblyViewModelBase
 	{
 		private ArchiveDirectory activeParentDirectory;
-		private RelayCommand commandUpFolder;
+		private IViewCommand commandUpFolder;
 		private ItemList<ArchiveItem> files;
 		private ItemList<ArchiveItem> viewFiles;
 		private IList selectedFiles;
 		private ArchiveItem selectedFile;
-		private RelayCommand extractCommand;
+		private IViewCommand extractCommand;
 		private SevenZipExtractor extractor;
 
 		/// <summary>
@@ -216,15 +217,15 @@ namespace GalroNix.Forms.Browser
 			}
 		}
 
-		public RelayCommand CommandUpFolder
+		public IViewCommand CommandUpFolder
 		{
 			get
 			{
 				if (commandUpFolder == null)
 				{
 					// Backspace triggers this only while the folder view's file list has focus.
-					commandUpFolder = CreateCommand(StringTable.GetString174(), new Action(GoUpFolder), Keys.Back);
-					((ShortcutCommand)commandUpFolder).ShortcutCondition = new Func<bool>(IsFolderViewFocused);
+					commandUpFolder = CreateViewCommand(StringTable.GetString174(), new Action(GoUpFolder), Keys.Back);
+					((ViewCommand)commandUpFolder).ShortcutAvailablePredicate = new Func<bool>(IsFolderViewFocused);
 				}
 				return commandUpFolder;
 			}
@@ -337,13 +338,13 @@ namespace GalroNix.Forms.Browser
 			}
 		}
 
-		public RelayCommand ExtractCommand
+		public IViewCommand ExtractCommand
 		{
 			get
 			{
 				if (extractCommand == null)
 				{
-					extractCommand = RegisterCommand(StringTable.GetString179(), new Action(ExtractSelected), (Predicate<object>)null, default(CommandDispatchMode), default(CommandStateUpdateMode));
+					extractCommand = CreateViewCommand(StringTable.GetString179(), new Action(ExtractSelected), (Predicate<object>)null, default(CommandDispatchMode), default(CommandStateUpdateMode));
 				}
 				return extractCommand;
 			}
@@ -365,7 +366,7 @@ namespace GalroNix.Forms.Browser
 		{
 			get
 			{
-				return GetView<FolderBrowserView>();
+				return ViewAs<FolderBrowserView>();
 			}
 		}
 

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Localization;
+using GalroNix.Windows.Forms;
 
 namespace GalroNix.Forms.Dialogs
 {
