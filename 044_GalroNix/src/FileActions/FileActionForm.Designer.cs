@@ -191,5 +191,20 @@ namespace FileActions
         }
 
         #endregion
+
+        // The fields InitializeComponent creates (missing from the repo).
+        private System.ComponentModel.IContainer components = null;
+        private StyledLabel cmbBxProcessManager;
+        private SelectionBox cmbBxFollowers;
+        private System.Windows.Forms.Label lblSelect;
+        private System.Windows.Forms.ContextMenuStrip cmsState;
+        private System.Windows.Forms.ToolStripMenuItem cmiCustomize;
+        private System.Windows.Forms.ToolStripSeparator cmiSeparator;
+        private System.Windows.Forms.ToolStripMenuItem cmiReset;
+        private System.Windows.Forms.ToolStripMenuItem cmiSaveAs;
+        private System.Windows.Forms.ToolStripSeparator cmiSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem cmiDelete;
+        private SplitButton llblHelp;
+
     }
 }

@@ -187,6 +187,22 @@ namespace App.Setup.FileAssociation
 
         #endregion
 
+        // The fields InitializeComponent creates (missing from the repo).
+        private System.ComponentModel.IContainer components = null;
+        private ActionButton okButton;
+        private ActionButton cancelButton;
+        private System.Windows.Forms.ImageList imlIcons;
+        private System.Windows.Forms.FolderBrowserDialog fbdDestinationFolder;
+        private TabPanel contentPanel;
+        private DashedLine divider;
+        private TransparentLabel headerLabel;
+        private System.Windows.Forms.PictureBox pbIcon;
+        private ActionButton clearAllButton;
+        private System.Windows.Forms.CheckedListBox lstTypes;
+        private ActionButton selectRecommendedButton;
+        private ActionButton selectAllButton;
+
+
         private System.Windows.Forms.ImageList imlIcons;
         private System.Windows.Forms.FolderBrowserDialog fbdDestinationFolder;
         private System.Windows.Forms.PictureBox pbIcon;

@@ -108,5 +108,12 @@ namespace App.Setup.SourceSelection
         }
 
         #endregion
+
+        // The fields InitializeComponent creates (missing from the repo).
+        private DashedLine divider;
+        private ImageButton folderButton;
+        private TabPanel contentPanel;
+        private ImageButton fileButton;
+
     }
 }
