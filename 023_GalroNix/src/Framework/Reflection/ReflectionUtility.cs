@@ -167,6 +167,7 @@ namespace GalroNix.Framework.Reflection
 
         private static PropertyInfo FindProperty(Type type, string name)
         {
+            name = GalroNix.Framework.ComponentModel.BoundNames.Resolve(type, name) ?? name;
             for (Type t = type; t != null; t = t.BaseType)
             {
                 PropertyInfo property = t.GetProperty(name, InstanceFlags | BindingFlags.DeclaredOnly);
@@ -178,6 +179,7 @@ namespace GalroNix.Framework.Reflection
 
         private static FieldInfo FindField(Type type, string name)
         {
+            name = GalroNix.Framework.ComponentModel.BoundNames.Resolve(type, name) ?? name;
             for (Type t = type; t != null; t = t.BaseType)
             {
                 FieldInfo field = t.GetField(name, InstanceFlags | BindingFlags.DeclaredOnly);
