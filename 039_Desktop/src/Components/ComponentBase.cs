@@ -1,8 +1,10 @@
 using System.Windows.Forms;
 using Desktop;
 using GalroNix.Framework;
+using GalroNix.Framework.ComponentModel;
 using GalroNix.Windows.Input;
 using GalroNix.Windows.Views;
+using Localization;
 
 namespace Components
 {
@@ -15,6 +17,15 @@ namespace Components
         private IViewCommand browseFile;
         private IViewCommand commandExtract;
         private IViewCommand commandReload;
+
+        static ComponentBase()
+        {
+            // The main window binds these members by the names its string table gives.
+            BoundNames.Add(typeof(ComponentBase), StringTable.GetString48(), "FileName");
+            BoundNames.Add(typeof(ComponentBase), StringTable.GetString55(), "CommandExtract");
+            BoundNames.Add(typeof(ComponentBase), StringTable.GetString59(), "BrowseFile");
+            BoundNames.Add(typeof(ComponentBase), StringTable.GetString63(), "CommandReload");
+        }
 
         public string FileName
         {

@@ -10,6 +10,7 @@ using GalroNix.AppFramework;
 using GalroNix.Framework;
 using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Ribbons.Commands;
 using GalroNix.WeRARExtractor.Presentation.Properties;
 
 namespace MainWindowViews
@@ -191,7 +192,7 @@ namespace MainWindowViews
             // 
             // buttonExtract
             // 
-            this.commandManager.SetCommandBinding(this.buttonExtract, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString55()));
+            this.commandManager.SetCommand(this.buttonExtract, new CommandBinding(this.viewModelBindingSource, StringTable.GetString55()));
             this.buttonExtract.Key = StringTable.GetString56();
             this.buttonExtract.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonExtract.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
@@ -201,7 +202,7 @@ namespace MainWindowViews
             // 
             // buttonOpen
             // 
-            this.commandManager.SetCommandBinding(this.buttonOpen, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString59()));
+            this.commandManager.SetCommand(this.buttonOpen, new CommandBinding(this.viewModelBindingSource, StringTable.GetString59()));
             this.buttonOpen.Key = StringTable.GetString60();
             this.buttonOpen.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonOpen.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
@@ -212,7 +213,7 @@ namespace MainWindowViews
             // 
             // buttonReload
             // 
-            this.commandManager.SetCommandBinding(this.buttonReload, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString63()));
+            this.commandManager.SetCommand(this.buttonReload, new CommandBinding(this.viewModelBindingSource, StringTable.GetString63()));
             this.buttonReload.Key = StringTable.GetString64();
             this.buttonReload.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
             this.buttonReload.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
@@ -301,7 +302,7 @@ namespace MainWindowViews
             // buttonOpenImage
             // 
             this.buttonOpenImage.BackColor = System.Drawing.Color.Transparent;
-            this.commandManager.SetCommandBinding(this.buttonOpenImage, new GalroNix.Windows.Forms.Data.ObjectBinding(this.viewModelBindingSource, StringTable.GetString84()));
+            this.commandManager.SetCommand(this.buttonOpenImage, new CommandBinding(this.viewModelBindingSource, StringTable.GetString84()));
             this.buttonOpenImage.CenterImageInClient = true;
             this.buttonOpenImage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.buttonOpenImage.Font = new System.Drawing.Font(StringTable.GetString85(), 36F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

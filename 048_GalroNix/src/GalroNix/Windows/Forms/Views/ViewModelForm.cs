@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GalroNix.Windows.Forms.DataBindingServices;
 using GalroNix.Windows.Input;
 using GalroNix.Framework;
+using GalroNix.Framework.ComponentModel;
 using GalroNix.Win32;
 using GalroNix.Windows.Forms.Data;
 
@@ -273,19 +274,21 @@ namespace GalroNix.Windows.Forms.Views
 
         void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            ReadChangedValues(this.viewModelBindingSource, e.PropertyName);
+            ReadChangedValues(this.viewModelBindingSource, sender.GetType(), e.PropertyName);
             this.OnViewModelPropertyChanged(e);
         }
 
         /// <summary>
         /// The bindings of a changed view-model property read it again, as .NET's BindingSource has
-        /// them do for a source that raises PropertyChanged; Mono's BindingSource does not.
+        /// them do for a source that raises PropertyChanged; Mono's BindingSource does not. A binding
+        /// by one of the view model's BoundNames reads the member that name stands for.
         /// </summary>
-        static void ReadChangedValues(BindingSource source, string propertyName)
+        static void ReadChangedValues(BindingSource source, Type viewModelType, string propertyName)
         {
             foreach (Binding binding in source.CurrencyManager.Bindings)
             {
-                if (string.IsNullOrEmpty(propertyName) || binding.BindingMemberInfo.BindingField == propertyName)
+                string field = binding.BindingMemberInfo.BindingField;
+                if (string.IsNullOrEmpty(propertyName) || field == propertyName || BoundNames.Resolve(viewModelType, field) == propertyName)
                     binding.ReadValue();
             }
         }
