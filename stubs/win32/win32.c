@@ -5,7 +5,8 @@
  * drawing may be held back): it keeps them for the life of the process, starting from the
  * linear ramp and full brightness, and answers as Windows would. For shell32's ShellExecuteEx
  * (the "properties" sheet of a file) it names the verb and the file on stderr, as the shell's
- * answer where there is no property sheet to show. Built by the project's
+ * answer where there is no property sheet to show; SHChangeNotify (associations changed) is
+ * reported there too, there being no shell to refresh. Built by the project's
  * scripts into out/libgalronixwin32.so; each calling assembly maps the DLL names to it
  * with <dllmap> in its .dll.config / .exe.config.
  */
@@ -119,4 +120,10 @@ BOOL ShellExecuteExW(SHELLEXECUTEINFOW *info)
     put_utf16(info->lpFile);
     fputc('\n', stderr);
     return 1;
+}
+
+/* ---- shell32: SHChangeNotify (the file associations changed), reported on stderr ---- */
+void SHChangeNotify(int32_t eventId, uint32_t flags, const void *item1, const void *item2)
+{
+    fprintf(stderr, "shell32 stand-in: change notification 0x%08x\n", (unsigned)eventId);
 }

@@ -5,6 +5,8 @@ namespace AppDefaults
 {
     public class AppDefaultSettings : SettingsBase2
     {
+        public static AppDefaultSettings Default;
+
         public AppDefaultSettings()
         {
             Title = StringTable.GetString388();

@@ -1,3 +1,4 @@
+using GalroNix.Windows.Forms.Widgets;
 using SevenZip;
 using GalroNix.Windows.Forms;
 
@@ -5,14 +6,14 @@ namespace ArchiveTasks
 {
     public partial class ArchiveTaskBase : TaskBase
     {
-        public TaskProgressForm GetOwner()
+        public SessionProgressForm GetOwner()
         {
-            return base.GetForm();
+            return base.ProgressView;
         }
 
-        public void SetOwner(TaskProgressForm form)
+        public void SetOwner(SessionProgressForm form)
         {
-            base.SetForm(form);
+            base.ProgressView = form;
         }
 
         public bool GetIsCanceled()

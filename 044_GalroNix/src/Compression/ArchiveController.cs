@@ -1,3 +1,5 @@
+using GalroNix.Framework.IO;
+using GalroNix.Windows.Forms.Widgets;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,8 +48,8 @@ namespace Compression
             this._output.Output = _output;
             this._output.SetCompressor(_sevenZipCompressor);
             var _progress = new CompressForm();
-            _progress.SetTask(this._output);
-            FormHelper.ShowWithOwner(_progress, this.OwnerForm);
+            _progress.Session = this._output;
+            _progress.Show(this.OwnerForm);
             this._output.SetOwner(_progress);
             // Handlers are attached on the worker before the Begin call, so they are in place when
             // compression starts.
@@ -153,7 +155,7 @@ namespace Compression
             string _output = StringTable.GetString172();
             if (showSaveFileDialog)
             {
-                using (SaveFileDialogBox _saveFileDialog = DialogFactory.InitializeSaveFileDialog())
+                using (ISaveFileView _saveFileDialog = SystemDialogService.SaveFileDialog())
                 {
                     // Despite the name, this is the folder of the first file, and the output is
                     // placed there by default.
@@ -207,7 +209,7 @@ namespace Compression
         }
         public void CompressToArchive(string output, string[] files, bool deleteAfterFinished = false)
         {
-            PathValidator.EnsureFolder(output);
+            FileSystemUtility.CreateFileDirectory(output);
             var _sevenZipCompressor = new SevenZipCompressor();
             // The format follows the output extension, so the name chosen in the save dialog
             // decides the archive type.
@@ -297,22 +299,22 @@ namespace Compression
             };
             // Re-enters itself on the owner form's UI thread. Only the UI-thread call marks the
             // failure, reports the error and shows the message box.
-            if (UIFramework.InvokeRequired(this.OwnerForm))
+            if (UIDispatchService.IsInvokeRequired(this.OwnerForm))
             {
                 if (_messageAction == null)
                 {
                     _messageAction = new Action(_messageWrapper);
                 }
-                UIFramework.Invoke(_messageAction, this.OwnerForm);
+                UIDispatchService.Invoke(_messageAction, this.OwnerForm);
             }
             else
             {
                 if (this._output != null && null != this._output.GetOwner())
                 {
-                    ResultStateControl.Report(ProcessState.Failed, null);
+                    ProcessStateUtils.SetTaskbarState(ProcessState.Failed, null);
                 }
-                ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).ReportError(innerException, message);
-                FileDialogHelper.ShowMessage(message, this.OwnerForm, null);
+                ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).AppendErrorLog(innerException, message);
+                CommonWidgetService.ShowError(message, this.OwnerForm, null);
             }
         }
 
@@ -361,11 +363,11 @@ namespace Compression
                     {
                         _action = Delete;
                     }
-                    UIFramework.Invoke(_action, null);
+                    UIDispatchService.Invoke(_action, null);
                 }
                 else
                 {
-                    ExplorerService.SelectFile(this._output.Output);
+                    ExplorerService.OpenContainingFolder(this._output.Output);
                     this._output.Finish();
 
                 }
@@ -403,7 +405,7 @@ namespace Compression
             // instead.
             if (!FileUtility.MoveToRecycleBin(files, IntPtr.Zero))
             {
-                ExplorerService.SelectFile(this._output.Output);
+                ExplorerService.OpenContainingFolder(this._output.Output);
             }
         }
     }

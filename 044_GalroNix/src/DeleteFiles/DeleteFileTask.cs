@@ -1,3 +1,5 @@
+using GalroNix.AppFramework;
+using GalroNix.Windows;
 using System;
 using SevenZip;
 using GalroNix.Windows.Forms;
@@ -21,7 +23,7 @@ namespace DeleteFiles
             base.Cancel();
             // Off the UI thread the abort is queued on a thread-pool delegate, so Cancel returns
             // without waiting on the compressor's thread.
-            if (!ThreadHelper.IsUiThread(null))
+            if (UIDispatchService.IsInvokeRequired(null))
             {
                 new Action(AbortWorkThread).BeginInvoke(null, null);
                 return;
@@ -51,7 +53,7 @@ namespace DeleteFiles
             }
             catch (Exception exc)
             {
-                ErrorLogger.Log(exc);
+                AppContextBase.Current.AppendErrorLog(exc);
             }
         }
 

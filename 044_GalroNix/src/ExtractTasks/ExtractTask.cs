@@ -1,3 +1,7 @@
+using System.Linq;
+using GalroNix.AppFramework;
+using GalroNix.Windows;
+using GalroNix.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using SevenZip;
@@ -182,7 +186,7 @@ namespace ExtractTasks
             {
                 return false;
             }
-            if (ArrayHelper.Last<string>(Files) == File)
+            if (Enumerable.Last<string>(Files) == File)
             {
                 return false;
             }
@@ -201,7 +205,7 @@ namespace ExtractTasks
             }
             if (string.IsNullOrEmpty(File))
             {
-                return ListHelper.First<string>(Files);
+                return Enumerable.First<string>(Files);
             }
             string file = ListHelper.Next<string>(Files, File);
             return file;
@@ -280,7 +284,7 @@ namespace ExtractTasks
         /// </summary>
         public void ReportFileProgress(byte complete)
         {
-            base.SetProgress((GetCompletedFileCount() * 100 + complete) / GetFileCount());
+            base.ReportProgress((GetCompletedFileCount() * 100 + complete) / GetFileCount());
         }
 
         public override void Cancel()
@@ -288,7 +292,7 @@ namespace ExtractTasks
             base.Cancel();
             // Off the UI thread the abort is queued asynchronously, so Cancel does not block on
             // the extractor's thread.
-            if (!ThreadHelper.IsUiThread(null))
+            if (UIDispatchService.IsInvokeRequired(null))
             {
                 new Action(AbortWorkThread).BeginInvoke(null, null);
                 return;
@@ -318,7 +322,7 @@ namespace ExtractTasks
             }
             catch (Exception exc)
             {
-                ErrorLogger.Log(exc);
+                AppContextBase.Current.AppendErrorLog(exc);
             }
         }
 
@@ -328,7 +332,7 @@ namespace ExtractTasks
         /// </summary>
         public void ActivateOnUiThread()
         {
-            if (ControlHelper.IsUsable(GetOwner()) && GetOwner().IsHandleCreated)
+            if (GetOwner().IsValid() && GetOwner().IsHandleCreated)
             {
                 GetOwner().Invoke(new Action(ActivateOwner));
             }

@@ -23,7 +23,7 @@ namespace FileActions
         {
             this.components = new System.ComponentModel.Container();
             this.cmbBxProcessManager = new StyledLabel();
-            this.cmbBxFollowers = new SelectionBox();
+            this.cmbBxFollowers = new System.Windows.Forms.ComboBox();
             this.lblSelect = new System.Windows.Forms.Label();
             this.cmsState = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cmiCustomize = new System.Windows.Forms.ToolStripMenuItem();
@@ -33,43 +33,43 @@ namespace FileActions
             this.cmiSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.cmiDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.llblHelp = new SplitButton();
-            ((System.ComponentModel.ISupportInitialize)(this.pctBxIcon)).BeginInit();
-            this.headerPanel.SuspendLayout();
-            this.ContentArea.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.iconPictureBox)).BeginInit();
+            this.layoutPanel.SuspendLayout();
+            this.mainPanel.SuspendLayout();
             this.cmsState.SuspendLayout();
             this.SuspendLayout();
             // 
-            // pctBxIcon
+            // iconPictureBox
             // 
-            this.pctBxIcon.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Smart_Application_128;
-            this.pctBxIcon.Location = new System.Drawing.Point(7, 40);
-            this.pctBxIcon.Size = new System.Drawing.Size(127, 129);
+            this.iconPictureBox.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Smart_Application_128;
+            this.iconPictureBox.Location = new System.Drawing.Point(7, 40);
+            this.iconPictureBox.Size = new System.Drawing.Size(127, 129);
             // 
-            // lblHeader
+            // headerLabel
             // 
-            this.lblHeader.SetFontSize(20f);
-            this.lblHeader.Text = StringTable.GetString357();
+            this.headerLabel.SetFontSize(20f);
+            this.headerLabel.Text = StringTable.GetString357();
             // 
-            // lblShell
+            // optionCheckBox
             // 
-            this.lblShell.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString1(), global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default, StringTable.GetString103(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.lblShell.Location = new System.Drawing.Point(23, 197);
+            this.optionCheckBox.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString1(), global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default, StringTable.GetString103(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.optionCheckBox.Location = new System.Drawing.Point(23, 197);
             // 
-            // ContentArea
+            // mainPanel
             // 
-            this.ContentArea.Controls.Add(this.cmbBxProcessManager);
-            this.ContentArea.Controls.Add(this.lblSelect);
-            this.ContentArea.Controls.Add(this.cmbBxFollowers);
-            this.ContentArea.Controls.Add(this.llblHelp);
-            this.ContentArea.SetCaption(StringTable.GetString284());
-            this.ContentArea.Controls.SetChildIndex(this.llblHelp, 0);
-            this.ContentArea.Controls.SetChildIndex(this.cmbBxFollowers, 0);
-            this.ContentArea.Controls.SetChildIndex(this.lblSelect, 0);
-            this.ContentArea.Controls.SetChildIndex(this.cmbBxProcessManager, 0);
-            this.ContentArea.Controls.SetChildIndex(this.pctBxIcon, 0);
-            this.ContentArea.Controls.SetChildIndex(this.lblShell, 0);
-            this.ContentArea.Controls.SetChildIndex(this.lblHeader, 0);
-            this.ContentArea.Controls.SetChildIndex(this.headerPanel, 0);
+            this.mainPanel.Controls.Add(this.cmbBxProcessManager);
+            this.mainPanel.Controls.Add(this.lblSelect);
+            this.mainPanel.Controls.Add(this.cmbBxFollowers);
+            this.mainPanel.Controls.Add(this.llblHelp);
+            this.mainPanel.TabText = StringTable.GetString284();
+            this.mainPanel.Controls.SetChildIndex(this.llblHelp, 0);
+            this.mainPanel.Controls.SetChildIndex(this.cmbBxFollowers, 0);
+            this.mainPanel.Controls.SetChildIndex(this.lblSelect, 0);
+            this.mainPanel.Controls.SetChildIndex(this.cmbBxProcessManager, 0);
+            this.mainPanel.Controls.SetChildIndex(this.iconPictureBox, 0);
+            this.mainPanel.Controls.SetChildIndex(this.optionCheckBox, 0);
+            this.mainPanel.Controls.SetChildIndex(this.headerLabel, 0);
+            this.mainPanel.Controls.SetChildIndex(this.layoutPanel, 0);
             // 
             // cmbBxProcessManager
             // 
@@ -181,11 +181,11 @@ namespace FileActions
             base.SetHeaderImage(global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Smart_Application_128);
             this.Name = StringTable.GetString383();
             this.Text = StringTable.GetString284();
-            this.Controls.SetChildIndex(this.ContentArea, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.pctBxIcon)).EndInit();
-            this.headerPanel.ResumeLayout(false);
-            this.ContentArea.ResumeLayout(false);
-            this.ContentArea.PerformLayout();
+            this.Controls.SetChildIndex(this.mainPanel, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.iconPictureBox)).EndInit();
+            this.layoutPanel.ResumeLayout(false);
+            this.mainPanel.ResumeLayout(false);
+            this.mainPanel.PerformLayout();
             this.cmsState.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -195,7 +195,7 @@ namespace FileActions
         // The fields InitializeComponent creates (missing from the repo).
         private System.ComponentModel.IContainer components = null;
         private StyledLabel cmbBxProcessManager;
-        private SelectionBox cmbBxFollowers;
+        private System.Windows.Forms.ComboBox cmbBxFollowers;
         private System.Windows.Forms.Label lblSelect;
         private System.Windows.Forms.ContextMenuStrip cmsState;
         private System.Windows.Forms.ToolStripMenuItem cmiCustomize;
@@ -205,6 +205,9 @@ namespace FileActions
         private System.Windows.Forms.ToolStripSeparator cmiSeparator2;
         private System.Windows.Forms.ToolStripMenuItem cmiDelete;
         private SplitButton llblHelp;
+        private string file;
+        private System.Drawing.Bitmap fileIcon;
+        private string settingsFile;
 
     }
 }

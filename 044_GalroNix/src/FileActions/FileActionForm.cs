@@ -1,3 +1,5 @@
+using GalroNix.Windows;
+using GalroNix.Windows.Forms.Widgets;
 using System;
 using System.Drawing;
 using System.IO;
@@ -11,7 +13,7 @@ namespace FileActions
         public FileActionForm()
         {
             InitializeComponent();
-            this.pctBxIcon.Paint += new PaintEventHandler(this.pctBxIcon_Paint);
+            this.iconPictureBox.Paint += new PaintEventHandler(this.pctBxIcon_Paint);
             this.lblSelect.Visible = false;
             this.cmbBxFollowers.Visible = false;
         }
@@ -21,7 +23,7 @@ namespace FileActions
             if (fileIcon != null)
             {
                 // Draws the file's associated icon at 64 by 64, offset inside the picture box.
-                ImageRenderer.DrawImage(e.Graphics, fileIcon, new Rectangle(32, 48, 64, 64), 1f);
+                e.Graphics.DrawImage(fileIcon, new Rectangle(32, 48, 64, 64));
             }
         }
 
@@ -55,19 +57,19 @@ namespace FileActions
         private void cmiCustomize_Click(object sender, EventArgs e)
         {
             FileMetadataWriter.Write(File, null);
-            EventPublisher.Publish(StringTable.GetString352(), null, null);
+            MessageService.Info(StringTable.GetString352(), null, null);
         }
 
         private void cmiReset_Click(object sender, EventArgs e)
         {
             // A null or empty name leaves the metadata and settings untouched.
-            string name = FileDialogHelper.PromptForName(StringTable.GetString353(), StringTable.GetString354(), Path.GetFileNameWithoutExtension(File), this, null);
+            string name = CommonWidgetService.InputText(StringTable.GetString353(), StringTable.GetString354(), Path.GetFileNameWithoutExtension(File), this, null);
             if (string.IsNullOrEmpty(name))
             {
                 return;
             }
             FileMetadataWriter.Write(File, name);
-            EventPublisher.Publish(StringTable.GetString352(), null, null);
+            MessageService.Info(StringTable.GetString352(), null, null);
         }
 
         private void cmiSaveAs_Click(object sender, EventArgs e)
@@ -77,7 +79,7 @@ namespace FileActions
             if (!string.IsNullOrEmpty(settingsFile))
             {
                 System.IO.File.Delete(settingsFile);
-                EventPublisher.Publish(StringTable.GetString355(), null, null);
+                MessageService.Info(StringTable.GetString355(), null, null);
             }
         }
 
@@ -90,7 +92,7 @@ namespace FileActions
             {
                 System.IO.File.Delete(settingsFile);
             }
-            EventPublisher.Publish(StringTable.GetString356(), null, null);
+            MessageService.Info(StringTable.GetString356(), null, null);
         }
     }
 }

@@ -1,3 +1,4 @@
+using GalroNix.Framework.IO;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,26 +15,30 @@ using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.BreadcrumbBar;
 using GalroNix.Windows.Forms.Ribbons;
 using GalroNix.Windows.Forms.Tree;
+using GalroNix.Windows.Data;
 using GalroNix.Windows.Forms.Widgets;
+using GalroNix.Windows.Input;
+using ArchivedFolder = GalroNix.Forms.Browser.ArchiveDirectory;
+using ArchivedFile = GalroNix.Forms.Browser.ArchiveItem;
 
 namespace FolderBrowser
 {
-	public partial class FolderBrowserView : ViewModelForm
+	public partial class FolderBrowserView : RibbonViewModelForm
 	{
 		public FolderBrowserView()
 		{
 			this.InitializeComponent();
-			base.SetTopMostButtonAppendStyle(RibbonTopMostButtonAppendStyle.afterQuickAccessToolbar);
+			base.TopMostButtonAppendStyle = RibbonTopMostButtonAppendStyle.Dialog;
 			AppEnvironment.Initialize();
-			RibbonTheme.SetStyle(RibbonStyle.office2013);
-			this.treeView.SetShowRootLines(false);
-			this.treeView.SetLoadOnDemand(false);
-			this.treeView.AddNodeMouseDoubleClick(new EventHandler<TreeNodeAdvMouseEventArgs>(this.OnNodeDoubleClick));
+			this.ribbon.Style = RibbonStyle.Metro;
+			this.treeView.ShowRoots = false;
+			this.treeView.ExpandOnDoubleClick = false;
+			this.treeView.AddNodeClickHandler(new EventHandler<RowChangeEventArgs>(this.OnNodeDoubleClick));
 			this.treeView.KeyDown += new KeyEventHandler(this.OnTreeKeyDown);
-			this.treeView.AddItemDrag(new ItemDragEventHandler(this.OnItemDrag));
+			this.treeView.AddItemDragHandler(new ItemDragEventHandler(this.OnItemDrag));
 			this.treeView.QueryContinueDrag += new QueryContinueDragEventHandler(this.OnQueryContinueDrag);
 			base.AddInputBinding(StringTable.GetString199());
-			this.treeView.SetSortingEnabled(true);
+			this.treeView.UseTreeModelWrapper = true;
 			ItemComparer comparer = new ItemComparer();
 			comparer.modifiedColumn = this.sizeNode;
 			comparer.lengthColumn = this.sizeUnitNode;
@@ -44,9 +49,9 @@ namespace FolderBrowser
 		}
 		private void BindCommands()
 		{
-			CommandManager manager = this.commandManager;
+			ComponentCommandManager manager = this.commandManager;
 			ArchiveBrowser viewModel = this.ViewModel;
-			CommandBinder.Bind(viewModel, manager, this.organizeGroup);
+			RibbonCommandUtils.AddCommandsTo(viewModel, manager, this.organizeGroup);
 		}
 		private void OnAddressValidating(object sender, AddressValidatingEventArgs e)
 		{
@@ -191,7 +196,7 @@ namespace FolderBrowser
 				this.OpenItem(this.treeView.SelectedObject);
 			}
 		}
-		private void OnNodeDoubleClick(object sender, TreeNodeAdvMouseEventArgs e)
+		private void OnNodeDoubleClick(object sender, RowChangeEventArgs e)
 		{
 			object item = e.GetNode().Tag;
 			this.OpenItem(item);
@@ -287,7 +292,7 @@ namespace FolderBrowser
 			this.typeNode = new NodeTextBox();
 			this.sizeUnitNode = new NodeTextBox();
 			this.modifiedNode = new NodeTextBox();
-			this.statusBar = new StatusStripEx();
+			this.statusBar = new StatusStrip();
 			this.addressPanel = new Panel();
 			this.addressBar = new AddressBar();
 			((ISupportInitialize)this.commandManager).BeginInit();
@@ -295,78 +300,78 @@ namespace FolderBrowser
 			this.addressPanel.SuspendLayout();
 			this.SuspendLayout();
 			this.viewModelBindingSource.DataSource = typeof(ArchiveBrowser);
-			((Control)this.ribbon.GetOrbMenu().GetDropDown()).Location = new Point(0, 0);
-			((Control)this.ribbon.GetOrbMenu().GetDropDown()).Name = StringTable.GetString201();
-			((Control)this.ribbon.GetOrbMenu().GetDropDown()).Size = new Size(527, 447);
-			((Control)this.ribbon.GetOrbMenu().GetDropDown()).TabIndex = 0;
-			this.ribbon.SetWindowMode(RibbonWindowMode.normal);
-			this.ribbon.SetOrbVisible(false);
+			this.ribbon.ApplicationMenu.DropDown.Location = new Point(0, 0);
+			this.ribbon.ApplicationMenu.DropDown.Name = StringTable.GetString201();
+			this.ribbon.ApplicationMenu.DropDown.Size = new Size(527, 447);
+			this.ribbon.ApplicationMenu.DropDown.TabIndex = 0;
+			this.ribbon.BorderMode = RibbonWindowMode.InsideWindow;
+			this.ribbon.ApplicationMenu.Visible = false;
 			((Control)this.ribbon).Location = new Point(0, 0);
 			((Control)this.ribbon).Name = StringTable.GetString202();
-			this.ribbon.GetQuickAccessToolbar().Position = RibbonQuickAccessToolbarPosition.below;
-			((ToolItem)this.ribbon.GetQuickAccessToolbar()).Visible = false;
+			this.ribbon.QuickAccessToolbar.Position = RibbonQuickAccessToolbarPosition.Below;
+			this.ribbon.QuickAccessToolbar.Visible = false;
 			((Control)this.ribbon).Size = new Size(724, 115);
 			((Control)this.ribbon).TabIndex = 0;
 			this.ribbon.Tabs.Add(this.homeTab);
 			this.ribbon.Tabs.Add(this.viewTab);
-			this.ribbon.SetTabSpacing(6);
+			this.ribbon.TabSpacing = 6;
 			this.homeTab.Groups.Add(this.clipboardGroup);
 			this.homeTab.Groups.Add(this.organizeGroup);
 			((RibbonItem)this.homeTab).Key = StringTable.GetString203();
 			((RibbonItem)this.homeTab).Name = StringTable.GetString203();
 			((RibbonItem)this.homeTab).Text = StringTable.GetString203();
 			this.clipboardGroup.Items.Add(this.pasteButton);
-			((RibbonItem)this.clipboardGroup).Key = StringTable.GetString204();
-			((RibbonItem)this.clipboardGroup).Name = StringTable.GetString204();
-			((RibbonItem)this.clipboardGroup).Text = StringTable.GetString204();
+			this.clipboardGroup.Key = StringTable.GetString204();
+			this.clipboardGroup.Name = StringTable.GetString204();
+			this.clipboardGroup.Text = StringTable.GetString204();
 			((RibbonItem)this.pasteButton).Key = StringTable.GetString205();
-			((RibbonElement)this.pasteButton).SetMaxSizeMode(RibbonElementSizeMode.large);
-			((RibbonElement)this.pasteButton).SetMinSizeMode(RibbonElementSizeMode.medium);
+			this.pasteButton.MaxSizeMode = RibbonElementSizeMode.Large;
+			this.pasteButton.MinSizeMode = RibbonElementSizeMode.Medium;
 			((RibbonItem)this.pasteButton).Name = StringTable.GetString205();
 			((RibbonItem)this.pasteButton).Text = StringTable.GetString205();
-			((RibbonItem)this.organizeGroup).Key = StringTable.GetString206();
-			((RibbonItem)this.organizeGroup).Name = StringTable.GetString206();
-			((RibbonItem)this.organizeGroup).Text = StringTable.GetString206();
+			this.organizeGroup.Key = StringTable.GetString206();
+			this.organizeGroup.Name = StringTable.GetString206();
+			this.organizeGroup.Text = StringTable.GetString206();
 			((RibbonItem)this.viewTab).Key = StringTable.GetString207();
 			((RibbonItem)this.viewTab).Name = StringTable.GetString207();
 			((RibbonItem)this.viewTab).Text = StringTable.GetString207();
-			this.treeView.SetAllowColumnReorder(true);
+			this.treeView.AllowDropColumns = true;
 			this.treeView.AllowDrop = true;
 			this.treeView.BackColor = SystemColors.Window;
 			this.treeView.BorderStyle = BorderStyle.None;
 			this.treeView.SetColumnHeaderHeight(25);
-			this.treeView.GetColumns().Add(this.nameColumn);
-			this.treeView.GetColumns().Add(this.sizeColumn);
-			this.treeView.GetColumns().Add(this.typeColumn);
-			this.treeView.GetColumns().Add(this.sizeUnitColumn);
-			this.treeView.GetColumns().Add(this.modifiedColumn);
+			this.treeView.Columns.Add(this.nameColumn);
+			this.treeView.Columns.Add(this.sizeColumn);
+			this.treeView.Columns.Add(this.typeColumn);
+			this.treeView.Columns.Add(this.sizeUnitColumn);
+			this.treeView.Columns.Add(this.modifiedColumn);
 			this.treeView.DataBindings.Add(new Binding(StringTable.GetString208(), this.viewModelBindingSource, StringTable.GetString176(), true, DataSourceUpdateMode.Never));
 			this.treeView.DataBindings.Add(new Binding(StringTable.GetString209(), this.viewModelBindingSource, StringTable.GetString177(), true, DataSourceUpdateMode.OnPropertyChanged));
 			this.treeView.DataBindings.Add(new Binding(StringTable.GetString210(), this.viewModelBindingSource, StringTable.GetString178(), true, DataSourceUpdateMode.OnPropertyChanged));
 			this.treeView.DataViewProvider = this.viewModelBindingSource;
 			this.treeView.Dock = DockStyle.Fill;
-			this.treeView.SetDragDropMarkColor(Color.Black);
+			this.treeView.DropLineColor = Color.Black;
 			this.treeView.FullRowSelect = true;
-			this.treeView.SetGridLineStyle(GridLineStyle.horizontal);
-			this.treeView.SetLineColor(SystemColors.ControlDark);
+			this.treeView.GridLineStyle = GridLineStyle.Horizontal;
+			this.treeView.GridLineColor = SystemColors.ControlDark;
 			this.treeView.Location = new Point(0, 153);
 			this.treeView.Name = StringTable.GetString211();
-			this.treeView.GetNodeControls().Add(this.iconNodeControl);
-			this.treeView.GetNodeControls().Add(this.iconNode);
-			this.treeView.GetNodeControls().Add(this.sizeNode);
-			this.treeView.GetNodeControls().Add(this.typeNode);
-			this.treeView.GetNodeControls().Add(this.sizeUnitNode);
-			this.treeView.GetNodeControls().Add(this.modifiedNode);
-			this.treeView.SetRowHeight(25);
-			this.treeView.SetRowPadding(new Padding(1, 0, 5, 0));
-			this.treeView.SetSelectionMode(TreeSelectionMode.multi);
-			this.treeView.SetShowLines(false);
-			this.treeView.SetShowNodeToolTips(true);
-			this.treeView.SetShowPlusMinus(false);
+			this.treeView.NodeControls.Add(this.iconNodeControl);
+			this.treeView.NodeControls.Add(this.iconNode);
+			this.treeView.NodeControls.Add(this.sizeNode);
+			this.treeView.NodeControls.Add(this.typeNode);
+			this.treeView.NodeControls.Add(this.sizeUnitNode);
+			this.treeView.NodeControls.Add(this.modifiedNode);
+			this.treeView.RowHeight = 25;
+			this.treeView.SelectionPadding = new Padding(1, 0, 5, 0);
+			this.treeView.SelectionMode = TreeSelectionMode.Multi;
+			this.treeView.ShowLines = false;
+			this.treeView.ShowToolTipsOnHover = true;
+			this.treeView.DrawNodeSigns = false;
 			this.treeView.Size = new Size(724, 351);
 			this.treeView.TabIndex = 2;
 			this.treeView.Text = StringTable.GetString212();
-			this.treeView.SetUseColumns(true);
+			this.treeView.UseColumns = true;
 			this.nameColumn.Header = StringTable.GetString213();
 			this.nameColumn.Width = 200;
 			this.sizeColumn.Header = StringTable.GetString214();
@@ -376,24 +381,24 @@ namespace FolderBrowser
 			this.sizeUnitColumn.Width = 60;
 			this.modifiedColumn.Header = StringTable.GetString217();
 			this.modifiedColumn.Width = 250;
-			((BindableControl)this.iconNodeControl).BindingInfo.SetPath(new BindingPath(StringTable.GetString218()));
+			this.iconNodeControl.BindingInfo.Path = new BindingPathInfo(StringTable.GetString218());
 			this.iconNodeControl.ImageSize = new Size(16, 16);
-			((NodeControl)this.iconNodeControl).SetLeftMargin(1);
-			((NodeControl)this.iconNodeControl).SetParentColumn(this.nameColumn);
-			((BindableControl)this.iconNode).BindingInfo.SetPath(new BindingPath(StringTable.GetString213()));
-			((NodeControl)this.iconNode).SetParentColumn(this.nameColumn);
+			this.iconNodeControl.LeftMargin = 1;
+			this.iconNodeControl.ParentColumn = this.nameColumn;
+			this.iconNode.BindingInfo.Path = new BindingPathInfo(StringTable.GetString213());
+			this.iconNode.ParentColumn = this.nameColumn;
 			((BaseTextControl)this.iconNode).SetTrimming(StringTrimming.EllipsisPath);
-			((BindableControl)this.sizeNode).BindingInfo.SetPath(new BindingPath(StringTable.GetString219()));
+			this.sizeNode.BindingInfo.Path = new BindingPathInfo(StringTable.GetString219());
 			((FormattedTextControl)this.sizeNode).SetUseLocaleCulture(false);
-			((NodeControl)this.sizeNode).SetParentColumn(this.sizeColumn);
-			((BindableControl)this.typeNode).BindingInfo.Path = new BindingPath(StringTable.GetString215());
+			this.sizeNode.ParentColumn = this.sizeColumn;
+			this.typeNode.BindingInfo.Path = new BindingPathInfo(StringTable.GetString215());
 			((FormattedTextControl)this.typeNode).SetUseLocaleCulture(false);
-			((NodeControl)this.typeNode).SetParentColumn(this.typeColumn);
-			((BindableControl)this.sizeUnitNode).BindingInfo.Path = new BindingPath(StringTable.GetString216());
+			this.typeNode.ParentColumn = this.typeColumn;
+			this.sizeUnitNode.BindingInfo.Path = new BindingPathInfo(StringTable.GetString216());
 			((FormattedTextControl)this.sizeUnitNode).SetUseLocaleCulture(false);
-			((NodeControl)this.sizeUnitNode).SetParentColumn(this.sizeUnitColumn);
-			((BindableControl)this.modifiedNode).BindingInfo.SetPath(new BindingPath(StringTable.GetString217()));
-			((NodeControl)this.modifiedNode).SetParentColumn(this.modifiedColumn);
+			this.sizeUnitNode.ParentColumn = this.sizeUnitColumn;
+			this.modifiedNode.BindingInfo.Path = new BindingPathInfo(StringTable.GetString217());
+			this.modifiedNode.ParentColumn = this.modifiedColumn;
 			((BaseTextControl)this.modifiedNode).SetTrimming(StringTrimming.EllipsisPath);
 			((ToolStrip)this.statusBar).ForeColor = Color.Black;
 			((Control)this.statusBar).Location = new Point(0, 504);
@@ -456,7 +461,7 @@ namespace FolderBrowser
 				for (int i = 0; i < directoryPaths.Length; i++)
 				{
 					string path = directoryPaths[i];
-					PathValidator.EnsureDirectory(path);
+					FileSystemUtility.CreateDirectory(path);
 				}
 				string[] fullPaths = this.GetFullPaths();
 				for (int j = 0; j < fullPaths.Length; j++)
@@ -549,8 +554,8 @@ namespace FolderBrowser
 			}
 			private void CreatePlaceholderFile(string file)
 			{
-				PathValidator.EnsureParentDirectory(file);
-				PathValidator.CreateEmptyFile(file);
+				FileSystemUtility.CreateFileDirectory(file);
+				FileSystemUtility.CreateFile(file);
 			}
 			/// <summary>
 			/// Extraction runs only for FileDrop, only once (dataRequested is set even when it
@@ -624,7 +629,7 @@ namespace FolderBrowser
 			{
 				if (item is ArchivedFolder)
 				{
-					if (((ArchivedFolder)item).IsParentLink())
+					if (((ArchivedFolder)item).IsUpFolder())
 					{
 						return -2;
 					}

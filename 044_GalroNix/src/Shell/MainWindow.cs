@@ -1,7 +1,11 @@
+using AppDefaults;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GalroNix.Framework;
+using GalroNix.Framework.IO;
+using GalroNix.Windows;
+using GalroNix.Windows.Forms.Views;
 using GalroNix.Windows.Forms.Widgets;
 using GalroNix.Windows.Input;
 using GalroNix.Windows.Views;
@@ -140,7 +144,7 @@ namespace Shell
               () =>
               {
                 // The using block disposes the dialog whether it is confirmed or cancelled.
-                using(FolderBrowserDialog2 dialog = DialogFactory.CreateFolderBrowserDialog(this))
+                using(IFolderBrowserView dialog = SystemDialogService.FolderBrowserDialog(this))
                 {
                   // The dialog opens at the current output folder.
                   dialog.SelectedPath = OutputFolder;
@@ -180,9 +184,9 @@ namespace Shell
               {
                 // The folder can be deleted or renamed after it was chosen, so an error is
                 // reported instead of running a missing path.
-                if(!PathValidator.DirectoryExists(OutputFolder))
+                if(!FileSystemUtility.DirectoryExists(OutputFolder))
                 {
-                  EventPublisher.Error(StringTable.GetString233(), null, null);
+                  MessageService.Error(StringTable.GetString233(), null, null);
                   return;
                 }
                 FileHelper.Run(OutputFolder);
@@ -241,7 +245,7 @@ namespace Shell
               {
                 using(FileAssociationForm form = new FileAssociationForm())
                 {
-                  FormService.ShowDialog(form, this);
+                  form.ShowDialog(this);
                 }
               }
               // canexecute
@@ -292,7 +296,7 @@ namespace Shell
               // execute
               () =>
               {
-                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                using(IOpenFileView dialog = SystemDialogService.OpenFileDialog(this))
                 {
                   dialog.Multiselect = true;
                   var result = dialog.ShowDialog(this);
@@ -317,7 +321,7 @@ namespace Shell
 
     public void ZipFilesWithSaveDialog(string[] files)
     {
-      using(var dialog = DialogFactory.CreateSaveFileDialog(this))
+      using(var dialog = SystemDialogService.SaveFileDialog(this))
       {
         // files must hold at least one path, since the first one names the suggested archive and
         // an empty array fails here. Path.ChangeExtension keeps the folder and base name and swaps
@@ -350,7 +354,7 @@ namespace Shell
               // execute
               () =>
               {
-                using(FolderBrowserDialog2 dialog = DialogFactory.CreateFolderBrowserDialog(this))
+                using(IFolderBrowserView dialog = SystemDialogService.FolderBrowserDialog(this))
                 {
                   dialog.Description = StringTable.GetString120();
                   var result = dialog.ShowDialog(this);
@@ -385,7 +389,7 @@ namespace Shell
               // execute
               () =>
               {
-                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                using(IOpenFileView dialog = SystemDialogService.OpenFileDialog(this))
                 {
                   dialog.Multiselect = true;
                   var result = dialog.ShowDialog(this);
@@ -425,7 +429,7 @@ namespace Shell
               // execute
               () =>
               {
-                using(FolderBrowserDialog2 dialog = DialogFactory.CreateFolderBrowserDialog(this))
+                using(IFolderBrowserView dialog = SystemDialogService.FolderBrowserDialog(this))
                 {
                   dialog.Description = StringTable.GetString120();
                   var result = dialog.ShowDialog(this);
@@ -462,11 +466,11 @@ namespace Shell
               // execute
               () =>
               {
-                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                using(IOpenFileView dialog = SystemDialogService.OpenFileDialog(this))
                 {
                   // The filter lists every archive type the program knows. Only the single
                   // FileName is used.
-                  dialog.Filter = FileFilterBuilder.GetFilter(FileTypeAssociations.AllFileTypes, true, null);
+                  dialog.Filter = FileDialogFilter.BuildOpenFilter(FileTypeAssociations.AllFileTypes, true, null);
                   var result = dialog.ShowDialog(this);
                   if(!result.GetValueOrDefault())
                   {
@@ -499,9 +503,9 @@ namespace Shell
               // execute
               () =>
               {
-                using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+                using(IOpenFileView dialog = SystemDialogService.OpenFileDialog(this))
                 {
-                  dialog.Filter = FileFilterBuilder.GetFilter(FileTypeAssociations.AllFileTypes, true, null);
+                  dialog.Filter = FileDialogFilter.BuildOpenFilter(FileTypeAssociations.AllFileTypes, true, null);
                   var result = dialog.ShowDialog(this);
                   if(!result.GetValueOrDefault())
                   {
@@ -512,7 +516,7 @@ namespace Shell
                   {
                     // The archive is handed to the view before it is shown, so the view starts
                     // with it already set.
-                    form.ViewModel.SetFileName(file);
+                    form.ViewModel.OpenArchive(file);
                     form.ShowDialog();
                   }
                 }
@@ -542,9 +546,9 @@ namespace Shell
             // execute
             () =>
             {
-              using(FilePickerDialog dialog = DialogFactory.CreateOpenFileDialog(this))
+              using(IOpenFileView dialog = SystemDialogService.OpenFileDialog(this))
               {
-                dialog.Filter = FileFilterBuilder.GetFilter(FileTypeAssociations.AllFileTypes, true, null);
+                dialog.Filter = FileDialogFilter.BuildOpenFilter(FileTypeAssociations.AllFileTypes, true, null);
                 var result = dialog.ShowDialog(this);
                 if(!result.GetValueOrDefault())
                 {

@@ -58,7 +58,8 @@ namespace GalroNix.AppFramework
         {
             get
             {
-                return Registry.CurrentUser.OpenSubKey("Software\\Classes", true);
+                // Created when missing (a fresh Mono registry has no Software\Classes yet).
+                return Registry.CurrentUser.CreateSubKey("Software\\Classes");
             }
         }
 

@@ -1,3 +1,5 @@
+using GalroNix.AppFramework;
+using GalroNix.Windows;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -50,7 +52,7 @@ namespace App.Files
                 catch (Exception exc)
                 {
                     // A listing failure is logged and treated as not found.
-                    ErrorLogger.LogError(exc);
+                    AppContextBase.Current.AppendErrorLog(exc);
                 }
             }
 
@@ -70,7 +72,7 @@ namespace App.Files
             catch (Exception)
             {
                 // Callers get null when the start fails.
-                FileDialogHelper.AddErrorMessage(StringTable.GetString229() + Path.GetFileName(file));
+                MessageService.Error(StringTable.GetString229() + Path.GetFileName(file));
                 return null;
             }
         }

@@ -1,4 +1,5 @@
-using App.Setup.FileTypes;
+using System.Windows.Forms;
+using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Ribbons;
 
 namespace App.Presentation
@@ -7,9 +8,9 @@ namespace App.Presentation
     partial class MainForm
     {
         private System.ComponentModel.IContainer components = null;
-        private RadioGroupBinder outputModeGrouper;
+        private RibbonItemRadioGrouper outputModeGrouper;
         private Ribbon ribbon;
-        private ApplicationMenu exitButton;
+        private RibbonExitMenuItem exitButton;
         private RibbonTab homeTab;
         private RibbonGroup extractGroup;
         private RibbonButton extractButton;
@@ -30,31 +31,31 @@ namespace App.Presentation
         private RibbonTab advancedTab;
         private RibbonGroup infoGroup;
         private RibbonLabelGroup purchaseLabelGroup;
-        private PurchaseLink ribbonPurchaseLink;
+        private LinkLabel ribbonPurchaseLink;
         private RibbonGroup outputLocationGroup;
-        private RibbonCheckButton radioOutputSameLocation;
-        private RibbonDropDown specificLocationDropDown;
-        private RibbonCheckButton radioOutputSpecificLocation;
+        private RibbonButton radioOutputSameLocation;
+        private RibbonItemGroup specificLocationDropDown;
+        private RibbonButton radioOutputSpecificLocation;
         private RibbonComboBox outputPathComboBox;
-        private RibbonDropDown outputPathButtons;
+        private RibbonItemGroup outputPathButtons;
         private RibbonButton chooseFolderButton;
         private RibbonButton openFolderButton;
         private RibbonButton resetFolderButton;
         private RibbonGroup maintenanceGroup;
         private RibbonButton fileAssociationButton;
         private RibbonButton repairButton;
-        private HelpMenuItem helpMenuItem;
+        private RibbonHelpButton helpMenuItem;
         private AboutMenuItem aboutMenuItem;
         private RibbonButton purchaseButton;
-        private RibbonOrbMenuItem compressMenuItem;
-        private RibbonOrbMenuItem addMenuItem;
-        private RibbonOrbMenuItem openMenuItem;
-        private RibbonOrbMenuItem extractMenuItem;
-        private CommandKeyItem commandKeyItem;
-        private RibbonOrbMenuItem helpItem;
-        private MainPanel mainPanel;
+        private RibbonApplicationMenuItem compressMenuItem;
+        private RibbonApplicationMenuItem addMenuItem;
+        private RibbonApplicationMenuItem openMenuItem;
+        private RibbonApplicationMenuItem extractMenuItem;
+        private RibbonButton commandKeyItem;
+        private RibbonApplicationMenuItem helpItem;
+        private Panel mainPanel;
         private TabPanel welcomePanel;
-        private PurchaseLink purchaseLink;
+        private LinkLabel purchaseLink;
         private StyledLabel label6;
         private StyledLabel labelLicences;
         private StyledLabel label5;

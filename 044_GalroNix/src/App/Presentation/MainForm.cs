@@ -1,3 +1,4 @@
+using AppDefaults;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -9,7 +10,15 @@ using Localization;
 using Shell;
 using GalroNix.AppFramework;
 using GalroNix.Framework;
+using GalroNix.Framework.IO;
+using GalroNix.Windows;
+using GalroNix.Windows.Data;
+using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Ribbons.Commands;
+using GalroNix.Windows.Forms.Widgets;
+using GalroNix.AppFramework.License;
+using GalroNix.AppFramework.Presentation;
 
 namespace App.Presentation
 {
@@ -35,7 +44,7 @@ namespace App.Presentation
         private void InitializeComponent()
         {
             this.ribbon = new Ribbon();
-            this.exitButton = new ApplicationMenu();
+            this.exitButton = new RibbonExitMenuItem();
             this.homeTab = new RibbonTab();
             this.extractGroup = new RibbonGroup();
             this.extractButton = new RibbonButton();
@@ -56,31 +65,31 @@ namespace App.Presentation
             this.advancedTab = new RibbonTab();
             this.infoGroup = new RibbonGroup();
             this.purchaseLabelGroup = new RibbonLabelGroup();
-            this.ribbonPurchaseLink = new PurchaseLink();
+            this.ribbonPurchaseLink = new LinkLabel();
             this.outputLocationGroup = new RibbonGroup();
-            this.radioOutputSameLocation = new RibbonCheckButton();
-            this.specificLocationDropDown = new RibbonDropDown();
-            this.radioOutputSpecificLocation = new RibbonCheckButton();
+            this.radioOutputSameLocation = new RibbonButton();
+            this.specificLocationDropDown = new RibbonItemGroup();
+            this.radioOutputSpecificLocation = new RibbonButton();
             this.outputPathComboBox = new RibbonComboBox();
-            this.outputPathButtons = new RibbonDropDown();
+            this.outputPathButtons = new RibbonItemGroup();
             this.chooseFolderButton = new RibbonButton();
             this.openFolderButton = new RibbonButton();
             this.resetFolderButton = new RibbonButton();
             this.maintenanceGroup = new RibbonGroup();
             this.fileAssociationButton = new RibbonButton();
             this.repairButton = new RibbonButton();
-            this.helpMenuItem = new HelpMenuItem();
+            this.helpMenuItem = new RibbonHelpButton();
             this.aboutMenuItem = new AboutMenuItem();
             this.purchaseButton = new RibbonButton();
-            this.compressMenuItem = new RibbonOrbMenuItem();
-            this.addMenuItem = new RibbonOrbMenuItem();
-            this.openMenuItem = new RibbonOrbMenuItem();
-            this.extractMenuItem = new RibbonOrbMenuItem();
-            this.commandKeyItem = new CommandKeyItem();
-            this.helpItem = new RibbonOrbMenuItem();
-            this.mainPanel = new MainPanel();
+            this.compressMenuItem = new RibbonApplicationMenuItem();
+            this.addMenuItem = new RibbonApplicationMenuItem();
+            this.openMenuItem = new RibbonApplicationMenuItem();
+            this.extractMenuItem = new RibbonApplicationMenuItem();
+            this.commandKeyItem = new RibbonButton();
+            this.helpItem = new RibbonApplicationMenuItem();
+            this.mainPanel = new Panel();
             this.welcomePanel = new TabPanel();
-            this.purchaseLink = new PurchaseLink();
+            this.purchaseLink = new LinkLabel();
             this.label6 = new StyledLabel();
             this.labelLicences = new StyledLabel();
             this.label5 = new StyledLabel();
@@ -99,32 +108,32 @@ namespace App.Presentation
             // 
             // ribbon
             // 
-            this.ribbon.ApplicationButton.DropDown.Location = new System.Drawing.Point(0, 0);
-            this.ribbon.ApplicationButton.DropDown.Name = StringTable.GetString201();
-            this.ribbon.ApplicationButton.DropDown.OptionItems.Add(this.exitButton);
-            this.ribbon.ApplicationButton.DropDown.Size = new System.Drawing.Size(527, 79);
-            this.ribbon.ApplicationButton.DropDown.TabIndex = 0;
-            this.ribbon.ApplicationButton.Text = StringTable.GetString245();
-            this.ribbon.WindowMode = RibbonWindowMode.InsideWindow;
+            this.ribbon.ApplicationMenu.DropDown.Location = new System.Drawing.Point(0, 0);
+            this.ribbon.ApplicationMenu.DropDown.Name = StringTable.GetString201();
+            this.ribbon.ApplicationMenu.DropDown.OptionItems.Add(this.exitButton);
+            this.ribbon.ApplicationMenu.DropDown.Size = new System.Drawing.Size(527, 79);
+            this.ribbon.ApplicationMenu.DropDown.TabIndex = 0;
+            this.ribbon.ApplicationMenu.Text = StringTable.GetString245();
+            this.ribbon.BorderMode = RibbonWindowMode.InsideWindow;
             this.ribbon.CaptionBarVisible = false;
             this.ribbon.Cursor = System.Windows.Forms.Cursors.Default;
             this.ribbon.Location = new System.Drawing.Point(0, 0);
             this.ribbon.Name = StringTable.GetString202();
-            this.ribbon.QuickAccessToolbar.Position = RibbonQuickAccessToolbarPosition.BelowRibbon;
+            this.ribbon.QuickAccessToolbar.Position = RibbonQuickAccessToolbarPosition.Below;
             this.ribbon.QuickAccessToolbar.Visible = false;
             this.ribbon.Size = new System.Drawing.Size(850, 115);
             this.ribbon.TabIndex = 0;
             this.ribbon.Tabs.Add(this.homeTab);
             this.ribbon.Tabs.Add(this.advancedTab);
             this.ribbon.TabSpacing = 6;
-            this.ribbon.RightToolbar.Items.Add(this.helpMenuItem);
-            this.ribbon.RightToolbar.Items.Add(this.aboutMenuItem);
-            this.ribbon.RightToolbar.Items.Add(this.purchaseButton);
+            this.ribbon.TabStripAccessToolbar.Items.Add(this.helpMenuItem);
+            this.ribbon.TabStripAccessToolbar.Items.Add(this.aboutMenuItem);
+            this.ribbon.TabStripAccessToolbar.Items.Add(this.purchaseButton);
             this.ribbon.Text = StringTable.GetString202();
             // 
             // exitButton
             // 
-            this.commandManager.SetCommand(this.exitButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString246()));
+            this.commandManager.SetCommand(this.exitButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString246()));
             this.exitButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Exit_16;
             this.exitButton.Key = StringTable.GetString247();
             this.exitButton.Name = StringTable.GetString247();
@@ -150,15 +159,15 @@ namespace App.Presentation
             // 
             // extractButton
             // 
-            this.commandManager.SetCommand(this.extractButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString253()));
-            this.extractButton.UseLargeImage = true;
+            this.commandManager.SetCommand(this.extractButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString253()));
+            this.extractButton.MediumImageSizeMode = RibbonElementSizeMode.Large;
             this.extractButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Extract_128;
             this.extractButton.Key = StringTable.GetString254();
-            this.extractButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.extractButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.extractButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.extractButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.extractButton.Name = StringTable.GetString254();
             this.extractButton.Text = StringTable.GetString242();
-            this.extractButton.KeyTip = StringTable.GetString255();
+            this.extractButton.AltKey = StringTable.GetString255();
             // 
             // compressGroup
             // 
@@ -174,29 +183,29 @@ namespace App.Presentation
             // 
             // zipFileButton
             // 
-            this.zipFileButton.UseLargeImage = true;
+            this.zipFileButton.MediumImageSizeMode = RibbonElementSizeMode.Large;
             this.zipFileButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Compress_128;
             this.zipFileButton.Key = StringTable.GetString257();
-            this.zipFileButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.zipFileButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.zipFileButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.zipFileButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.zipFileButton.Name = StringTable.GetString257();
             this.zipFileButton.Text = StringTable.GetString256();
-            this.zipFileButton.KeyTip = StringTable.GetString258();
+            this.zipFileButton.AltKey = StringTable.GetString258();
             this.zipFileButton.Click += new System.EventHandler(this.OnCreateFileButtonClick);
             // 
             // addButton
             // 
-            this.commandManager.SetCommand(this.addButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString259()));
+            this.commandManager.SetCommand(this.addButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString259()));
             this.addButton.DropDownItems.Add(this.addFolderButton);
             this.addButton.DropDownItems.Add(this.addFileButton);
             this.addButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.AddFolder_32;
             this.addButton.Key = StringTable.GetString260();
-            this.addButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.addButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.addButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.addButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.addButton.Name = StringTable.GetString260();
             this.addButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.AddFolder_16;
             this.addButton.Text = StringTable.GetString261();
-            this.addButton.KeyTip = StringTable.GetString262();
+            this.addButton.AltKey = StringTable.GetString262();
             // 
             // addFolderButton
             // 
@@ -213,39 +222,39 @@ namespace App.Presentation
             // 
             // compressFilesButton
             // 
-            this.commandManager.SetCommand(this.compressFilesButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString267()));
-            this.compressFilesButton.UseLargeImage = true;
+            this.commandManager.SetCommand(this.compressFilesButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString267()));
+            this.compressFilesButton.MediumImageSizeMode = RibbonElementSizeMode.Large;
             this.compressFilesButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.AddFiles_32;
             this.compressFilesButton.Key = StringTable.GetString205();
-            this.compressFilesButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.compressFilesButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.compressFilesButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.compressFilesButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.compressFilesButton.Name = StringTable.GetString205();
             this.compressFilesButton.Text = StringTable.GetString268();
-            this.compressFilesButton.KeyTip = StringTable.GetString269();
+            this.compressFilesButton.AltKey = StringTable.GetString269();
             // 
             // zipFileEmailButton
             // 
-            this.commandManager.SetCommand(this.zipFileEmailButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString270()));
+            this.commandManager.SetCommand(this.zipFileEmailButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString270()));
             this.zipFileEmailButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Zip_Email_32;
             this.zipFileEmailButton.Key = StringTable.GetString205();
-            this.zipFileEmailButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.zipFileEmailButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.zipFileEmailButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.zipFileEmailButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.zipFileEmailButton.Name = StringTable.GetString205();
             this.zipFileEmailButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Zip_Email_16;
             this.zipFileEmailButton.Text = StringTable.GetString271();
-            this.zipFileEmailButton.KeyTip = StringTable.GetString272();
+            this.zipFileEmailButton.AltKey = StringTable.GetString272();
             // 
             // zipFolderEmailButton
             // 
-            this.commandManager.SetCommand(this.zipFolderEmailButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString273()));
+            this.commandManager.SetCommand(this.zipFolderEmailButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString273()));
             this.zipFolderEmailButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Zip_Folder_Email_32;
             this.zipFolderEmailButton.Key = StringTable.GetString205();
-            this.zipFolderEmailButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.zipFolderEmailButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.zipFolderEmailButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.zipFolderEmailButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.zipFolderEmailButton.Name = StringTable.GetString205();
             this.zipFolderEmailButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Zip_Folder_Email_16;
             this.zipFolderEmailButton.Text = StringTable.GetString274();
-            this.zipFolderEmailButton.KeyTip = StringTable.GetString275();
+            this.zipFolderEmailButton.AltKey = StringTable.GetString275();
             // 
             // testGroup
             // 
@@ -257,11 +266,11 @@ namespace App.Presentation
             // 
             // testButton
             // 
-            this.commandManager.SetCommand(this.testButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString277()));
+            this.commandManager.SetCommand(this.testButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString277()));
             this.testButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Tick_32;
             this.testButton.Key = StringTable.GetString205();
-            this.testButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.testButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.testButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.testButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.testButton.Name = StringTable.GetString205();
             this.testButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Tick_16;
             this.testButton.Text = StringTable.GetString278();
@@ -279,43 +288,43 @@ namespace App.Presentation
             // 
             this.cbSecurityCheckEnabled.CheckOnClick = true;
             this.cbSecurityCheckEnabled.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString1(), global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default, StringTable.GetString2(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cbSecurityCheckEnabled.UseLargeImage = true;
+            this.cbSecurityCheckEnabled.MediumImageSizeMode = RibbonElementSizeMode.Large;
             this.cbSecurityCheckEnabled.ToolTipTitle = StringTable.GetString280();
             this.cbSecurityCheckEnabled.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Security_128;
             this.cbSecurityCheckEnabled.Key = StringTable.GetString205();
-            this.cbSecurityCheckEnabled.MaximumSize = RibbonElementSizeMode.Large;
-            this.cbSecurityCheckEnabled.MinimumSize = RibbonElementSizeMode.Medium;
+            this.cbSecurityCheckEnabled.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.cbSecurityCheckEnabled.MinSizeMode = RibbonElementSizeMode.Medium;
             this.cbSecurityCheckEnabled.Name = StringTable.GetString205();
             this.cbSecurityCheckEnabled.Text = StringTable.GetString3();
-            this.cbSecurityCheckEnabled.KeyTip = StringTable.GetString281();
+            this.cbSecurityCheckEnabled.AltKey = StringTable.GetString281();
             // 
             // cbSmartInstallEnabled
             // 
             this.cbSmartInstallEnabled.CheckOnClick = true;
             this.cbSmartInstallEnabled.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString1(), global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default, StringTable.GetString102(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cbSmartInstallEnabled.UseLargeImage = true;
+            this.cbSmartInstallEnabled.MediumImageSizeMode = RibbonElementSizeMode.Large;
             this.cbSmartInstallEnabled.ToolTipTitle = StringTable.GetString280();
             this.cbSmartInstallEnabled.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Install_128;
             this.cbSmartInstallEnabled.Key = StringTable.GetString282();
-            this.cbSmartInstallEnabled.MaximumSize = RibbonElementSizeMode.Large;
-            this.cbSmartInstallEnabled.MinimumSize = RibbonElementSizeMode.Medium;
+            this.cbSmartInstallEnabled.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.cbSmartInstallEnabled.MinSizeMode = RibbonElementSizeMode.Medium;
             this.cbSmartInstallEnabled.Name = StringTable.GetString282();
             this.cbSmartInstallEnabled.Text = StringTable.GetString188();
-            this.cbSmartInstallEnabled.KeyTip = StringTable.GetString283();
+            this.cbSmartInstallEnabled.AltKey = StringTable.GetString283();
             // 
             // cbSmartStarterEnabled
             // 
             this.cbSmartStarterEnabled.CheckOnClick = true;
             this.cbSmartStarterEnabled.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString1(), global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default, StringTable.GetString103(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cbSmartStarterEnabled.UseLargeImage = true;
+            this.cbSmartStarterEnabled.MediumImageSizeMode = RibbonElementSizeMode.Large;
             this.cbSmartStarterEnabled.ToolTipTitle = StringTable.GetString280();
             this.cbSmartStarterEnabled.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Smart_Application_128;
             this.cbSmartStarterEnabled.Key = StringTable.GetString205();
-            this.cbSmartStarterEnabled.MaximumSize = RibbonElementSizeMode.Large;
-            this.cbSmartStarterEnabled.MinimumSize = RibbonElementSizeMode.Medium;
+            this.cbSmartStarterEnabled.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.cbSmartStarterEnabled.MinSizeMode = RibbonElementSizeMode.Medium;
             this.cbSmartStarterEnabled.Name = StringTable.GetString205();
             this.cbSmartStarterEnabled.Text = StringTable.GetString284();
-            this.cbSmartStarterEnabled.KeyTip = StringTable.GetString285();
+            this.cbSmartStarterEnabled.AltKey = StringTable.GetString285();
             // 
             // advancedTab
             // 
@@ -370,87 +379,87 @@ namespace App.Presentation
             // radioOutputSameLocation
             // 
             this.radioOutputSameLocation.Key = StringTable.GetString294();
-            this.radioOutputSameLocation.MaximumSize = RibbonElementSizeMode.Large;
-            this.radioOutputSameLocation.MinimumSize = RibbonElementSizeMode.Large;
+            this.radioOutputSameLocation.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.radioOutputSameLocation.MinSizeMode = RibbonElementSizeMode.Large;
             this.radioOutputSameLocation.Name = StringTable.GetString294();
             this.radioOutputSameLocation.Tag = GalroNix.WeZipEasy.Domain.OutputLocationMode.SourceFolder;
             this.radioOutputSameLocation.Text = StringTable.GetString295();
-            this.radioOutputSameLocation.KeyTip = StringTable.GetString296();
+            this.radioOutputSameLocation.AltKey = StringTable.GetString296();
             // 
             // specificLocationDropDown
             // 
-            this.specificLocationDropDown.ShowBorder = false;
+            this.specificLocationDropDown.DrawBackground = false;
             this.specificLocationDropDown.Items.Add(this.radioOutputSpecificLocation);
             this.specificLocationDropDown.Items.Add(this.outputPathComboBox);
             this.specificLocationDropDown.Key = StringTable.GetString297();
-            this.specificLocationDropDown.MinimumSize = RibbonElementSizeMode.Medium;
+            this.specificLocationDropDown.MinSizeMode = RibbonElementSizeMode.Medium;
             this.specificLocationDropDown.Name = StringTable.GetString297();
             this.specificLocationDropDown.Text = StringTable.GetString297();
             // 
             // radioOutputSpecificLocation
             // 
             this.radioOutputSpecificLocation.Key = StringTable.GetString298();
-            this.radioOutputSpecificLocation.MaximumSize = RibbonElementSizeMode.Large;
-            this.radioOutputSpecificLocation.MinimumSize = RibbonElementSizeMode.Large;
+            this.radioOutputSpecificLocation.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.radioOutputSpecificLocation.MinSizeMode = RibbonElementSizeMode.Large;
             this.radioOutputSpecificLocation.Name = StringTable.GetString298();
             this.radioOutputSpecificLocation.Tag = GalroNix.WeZipEasy.Domain.OutputLocationMode.SpecifiedFolder;
             this.radioOutputSpecificLocation.Text = StringTable.GetString299();
-            this.radioOutputSpecificLocation.KeyTip = StringTable.GetString300();
+            this.radioOutputSpecificLocation.AltKey = StringTable.GetString300();
             // 
             // outputPathComboBox
             // 
             this.outputPathComboBox.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString301(), this.viewModelBindingSource, StringTable.GetString101(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.outputPathComboBox.WatermarkText = StringTable.GetString302();
+            this.outputPathComboBox.HintText = StringTable.GetString302();
             this.outputPathComboBox.Key = StringTable.GetString303();
-            this.outputPathComboBox.MaximumSize = RibbonElementSizeMode.Compact;
+            this.outputPathComboBox.MaxSizeMode = RibbonElementSizeMode.Compact;
             this.outputPathComboBox.Name = StringTable.GetString303();
             this.outputPathComboBox.Text = StringTable.GetString304();
             this.outputPathComboBox.TextBoxWidth = 300;
-            this.outputPathComboBox.KeyTip = StringTable.GetString305();
+            this.outputPathComboBox.AltKey = StringTable.GetString305();
             // 
             // outputPathButtons
             // 
-            this.outputPathButtons.ShowBorder = false;
+            this.outputPathButtons.DrawBackground = false;
             this.outputPathButtons.Items.Add(this.chooseFolderButton);
             this.outputPathButtons.Items.Add(this.openFolderButton);
             this.outputPathButtons.Items.Add(this.resetFolderButton);
             this.outputPathButtons.Key = StringTable.GetString306();
             this.outputPathButtons.Name = StringTable.GetString306();
-            this.outputPathButtons.Padding = new System.Windows.Forms.Padding(90, 0, 0, 0);
+            this.outputPathButtons.CustomMargin = new System.Windows.Forms.Padding(90, 0, 0, 0);
             this.outputPathButtons.Text = StringTable.GetString307();
             // 
             // chooseFolderButton
             // 
-            this.commandManager.SetCommand(this.chooseFolderButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString308()));
+            this.commandManager.SetCommand(this.chooseFolderButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString308()));
             this.chooseFolderButton.Key = StringTable.GetString309();
-            this.chooseFolderButton.MaximumSize = RibbonElementSizeMode.Medium;
-            this.chooseFolderButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.chooseFolderButton.MaxSizeMode = RibbonElementSizeMode.Medium;
+            this.chooseFolderButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.chooseFolderButton.Name = StringTable.GetString309();
             this.chooseFolderButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.AddFolder_16;
             this.chooseFolderButton.Text = StringTable.GetString310();
-            this.chooseFolderButton.KeyTip = StringTable.GetString311();
+            this.chooseFolderButton.AltKey = StringTable.GetString311();
             // 
             // openFolderButton
             // 
-            this.commandManager.SetCommand(this.openFolderButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString312()));
+            this.commandManager.SetCommand(this.openFolderButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString312()));
             this.openFolderButton.Key = StringTable.GetString313();
-            this.openFolderButton.MaximumSize = RibbonElementSizeMode.Medium;
-            this.openFolderButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.openFolderButton.MaxSizeMode = RibbonElementSizeMode.Medium;
+            this.openFolderButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.openFolderButton.Name = StringTable.GetString313();
             this.openFolderButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Open_16;
             this.openFolderButton.Text = StringTable.GetString314();
-            this.openFolderButton.KeyTip = StringTable.GetString315();
+            this.openFolderButton.AltKey = StringTable.GetString315();
             // 
             // resetFolderButton
             // 
-            this.commandManager.SetCommand(this.resetFolderButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString316()));
+            this.commandManager.SetCommand(this.resetFolderButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString316()));
             this.resetFolderButton.Key = StringTable.GetString317();
-            this.resetFolderButton.MaximumSize = RibbonElementSizeMode.Medium;
-            this.resetFolderButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.resetFolderButton.MaxSizeMode = RibbonElementSizeMode.Medium;
+            this.resetFolderButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.resetFolderButton.Name = StringTable.GetString317();
             this.resetFolderButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Reset_16;
             this.resetFolderButton.Text = StringTable.GetString318();
-            this.resetFolderButton.KeyTip = StringTable.GetString319();
+            this.resetFolderButton.AltKey = StringTable.GetString319();
             // 
             // maintenanceGroup
             // 
@@ -462,29 +471,29 @@ namespace App.Presentation
             // 
             // fileAssociationButton
             // 
-            this.commandManager.SetCommand(this.fileAssociationButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString321()));
+            this.commandManager.SetCommand(this.fileAssociationButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString321()));
             this.fileAssociationButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.FileAssociation_32;
             this.fileAssociationButton.Key = StringTable.GetString205();
-            this.fileAssociationButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.fileAssociationButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.fileAssociationButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.fileAssociationButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.fileAssociationButton.Name = StringTable.GetString205();
             this.fileAssociationButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.FileAssociation_16;
             this.fileAssociationButton.Text = StringTable.GetString322();
             // 
             // repairButton
             // 
-            this.commandManager.SetCommand(this.repairButton, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString323()));
+            this.commandManager.SetCommand(this.repairButton, new CommandBinding(this.viewModelBindingSource, StringTable.GetString323()));
             this.repairButton.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Repair_32;
             this.repairButton.Key = StringTable.GetString205();
-            this.repairButton.MaximumSize = RibbonElementSizeMode.Large;
-            this.repairButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.repairButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.repairButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.repairButton.Name = StringTable.GetString205();
             this.repairButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Repair_16;
             this.repairButton.Text = StringTable.GetString324();
             // 
             // helpMenuItem
             // 
-            this.commandManager.SetCommand(this.helpMenuItem, new RibbonButtonCommand(this.viewModelBindingSource, StringTable.GetString325()));
+            this.commandManager.SetCommand(this.helpMenuItem, new CommandBinding(this.viewModelBindingSource, StringTable.GetString325()));
             this.helpMenuItem.Shortcut = System.Windows.Forms.Keys.F1;
             this.helpMenuItem.Text = StringTable.GetString236();
             // 
@@ -493,19 +502,19 @@ namespace App.Presentation
             this.aboutMenuItem.Key = StringTable.GetString326();
             this.aboutMenuItem.Name = StringTable.GetString326();
             this.aboutMenuItem.Shortcut = System.Windows.Forms.Keys.F1 | System.Windows.Forms.Keys.Control;
-            this.aboutMenuItem.KeyTip = StringTable.GetString327();
-            this.aboutMenuItem.ToolTip = StringTable.GetString328();
+            this.aboutMenuItem.AltKey = StringTable.GetString327();
+            this.aboutMenuItem.ToolTipDescription = StringTable.GetString328();
             // 
             // purchaseButton
             // 
-            this.purchaseButton.MinimumSize = RibbonElementSizeMode.Medium;
+            this.purchaseButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.purchaseButton.SmallImage = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Purchase_16;
             this.purchaseButton.Text = StringTable.GetString329();
             this.purchaseButton.Click += new System.EventHandler(this.OnPurchaseButtonClick);
             // 
             // compressMenuItem
             // 
-            this.compressMenuItem.UseLargeImage = true;
+            this.compressMenuItem.MediumImageSizeMode = RibbonElementSizeMode.Large;
             this.compressMenuItem.Image = global::GalroNix.WeZipEasy.Presentation.Properties.Resources.Compress_128;
             this.compressMenuItem.Key = StringTable.GetString330();
             this.compressMenuItem.Name = StringTable.GetString330();
@@ -564,12 +573,12 @@ namespace App.Presentation
             this.welcomePanel.Location = new System.Drawing.Point(0, 0);
             this.welcomePanel.Name = StringTable.GetString108();
             this.welcomePanel.Size = new System.Drawing.Size(850, 535);
-            this.welcomePanel.Style = TabPanel.TabPanelStyles.Panel1;
-            this.welcomePanel.ContentBackColor = System.Drawing.Color.White;
-            this.welcomePanel.ContentPadding = 8;
-            this.welcomePanel.CaptionFont = new System.Drawing.Font(StringTable.GetString122(), 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.welcomePanel.StyleType = TabPanel.TabPanelStyles.Metro;
+            this.welcomePanel.BackColor = System.Drawing.Color.White;
+            this.welcomePanel.Padding = new System.Windows.Forms.Padding(8);
+            this.welcomePanel.TabFont = new System.Drawing.Font(StringTable.GetString122(), 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.welcomePanel.TabIndex = 3;
-            this.welcomePanel.Caption = StringTable.GetString338();
+            this.welcomePanel.TabText = StringTable.GetString338();
             // 
             // purchaseLink
             // 
@@ -651,8 +660,8 @@ namespace App.Presentation
             this.separatorLine.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.separatorLine.StartOffset = 90;
             this.separatorLine.BackColor = System.Drawing.Color.Transparent;
-            this.separatorLine.BorderDashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
-            this.separatorLine.BorderColor = System.Drawing.Color.SkyBlue;
+            this.separatorLine.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
+            this.separatorLine.LineColor = System.Drawing.Color.SkyBlue;
             this.separatorLine.Location = new System.Drawing.Point(39, 250);
             this.separatorLine.Name = StringTable.GetString121();
             this.separatorLine.Size = new System.Drawing.Size(780, 3);
@@ -681,9 +690,9 @@ namespace App.Presentation
         public MainForm() 
         {
             InitializeComponent();
-            this.BackColor = ThemeColors.GetWindowBackColor();
+            this.BackColor = RibbonLayoutManager.DefaultFormBackColor;
 
-            ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).ApplyFormIcon(this);
+            ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).SetIcon(this);
 
             zipViewDragDropControl.AllowDrop = true;
             zipViewDragDropControl.DragEnter += OnViewZipFileControlDragEnter;
@@ -701,19 +710,19 @@ namespace App.Presentation
 
             ribbonPurchaseLink.LinkClicked += OnProductNameLinkLabelLinkClicked;
 
-            this.outputModeGrouper = new RadioGroupBinder();
+            this.outputModeGrouper = new RibbonItemRadioGrouper();
             this.outputModeGrouper.BindTo(this.viewModelBindingSource, StringTable.GetString100());
             // Each button's Tag, set in InitializeComponent, holds the OutputLocationMode it
             // stands for.
             this.outputModeGrouper.TargetItems = new RibbonElement[] { this.radioOutputSpecificLocation, this.radioOutputSameLocation };
 
-            this.ribbon.ApplicationButton.Click += this.OnApplicationButtonClick;
+            this.ribbon.ApplicationMenu.Click += this.OnApplicationButtonClick;
 
             // The settings store "disabled" flags while the buttons show "enabled", so each
             // Checked binding is negated in both directions.
-            BindingFormatter.Apply(NegatedBooleanConverter.Instance, cbSmartInstallEnabled, StringTable.GetString1());
-            BindingFormatter.Apply(NegatedBooleanConverter.Instance, cbSecurityCheckEnabled, StringTable.GetString1());
-            BindingFormatter.Apply(NegatedBooleanConverter.Instance, cbSmartStarterEnabled, StringTable.GetString1());
+            BindingFormatter.Apply(new NotBoolConverter(), cbSmartInstallEnabled, StringTable.GetString1());
+            BindingFormatter.Apply(new NotBoolConverter(), cbSecurityCheckEnabled, StringTable.GetString1());
+            BindingFormatter.Apply(new NotBoolConverter(), cbSmartStarterEnabled, StringTable.GetString1());
 
             // Sets the initial checked state from the settings, negated the same way the bindings
             // are.
@@ -721,11 +730,11 @@ namespace App.Presentation
             cbSmartInstallEnabled.Checked = !global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default.SmartInstallDisabled;
             cbSmartStarterEnabled.Checked = !global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default.SmartStarterDisabled;
             
-            DefaultObject<RegistrationTitleUpdater>.Default.Attach(((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).GetRegistration(), this);
+            DefaultObject<LicenseTextManager>.Default.Init(((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).LicenseManager, this);
 
-            RibbonTabBuilder tabBuilder = new RibbonTabBuilder();
-            tabBuilder.Initialize(this.ribbon);
-            this.ribbon.Tabs.Add(tabBuilder.CreateTab());
+            ProductCommandView tabBuilder = new ProductCommandView();
+            tabBuilder.AddToApplicationMenuAuto(this.ribbon);
+            this.ribbon.Tabs.Add(tabBuilder.ProductTab);
 
             // Gives the compress button the initial selection.
             this.zipFileButton.Select();
@@ -735,7 +744,7 @@ namespace App.Presentation
         {
             // Unregistered copies open the advanced tab, where the info group with the purchase
             // link is shown.
-            if (!((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).GetRegistration().IsRegistered())
+            if (!((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).LicenseManager.IsLicensed)
             {
                 this.advancedTab.Activate();
             }
@@ -775,13 +784,13 @@ namespace App.Presentation
             if (vFile == null) return;
 
             // A file is checked before a directory; a path that is neither is ignored.
-            if (PathValidator.IsExistingFile(vFile))
+            if (FileSystemUtility.FileExist(vFile))
             {
                 DefaultObject<ArchiveController>.Default.CompressFile(vFile);
                 return;
             }
 
-            if (PathValidator.IsExistingDirectory(vFile))
+            if (FileSystemUtility.DirectoryExists(vFile))
             {
                 DefaultObject<ArchiveController>.Default.CompressDirectory(vFile);
             }
@@ -807,7 +816,7 @@ namespace App.Presentation
 
             ((StartupContext)AppContextCommonGeneric<DefaultPaths>.Default).Startup();
 
-            ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).GetRegistration().RegistrationStateChanged += new EventHandler(this.OnRegistrationStateChanged);
+            ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).LicenseManager.LicenseStateChanged += new EventHandler(this.OnRegistrationStateChanged);
             // Runs once right after subscribing, so the tab layout matches the current
             // registration before any change event arrives.
             this.UpdateRegistrationState();
@@ -819,7 +828,7 @@ namespace App.Presentation
                 // The flag is set before asking, so the question appears only once, even when the
                 // user declines.
                 global::GalroNix.WeZipEasy.Presentation.Properties.Settings.Default.IsFileAssociated = true;
-                if (EventPublisher.Confirm(global::GalroNix.WeZipEasy.Presentation.Properties.Resources.AssociateFileTypeConfirm))
+                if (MessageService.Confirm(global::GalroNix.WeZipEasy.Presentation.Properties.Resources.AssociateFileTypeConfirm))
                 {
                     FileTypeAssociations.RegisterAllDefaults();
                 }
@@ -828,7 +837,7 @@ namespace App.Presentation
 
         private void UpdateRegistrationState()
         {
-            if (!((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).GetRegistration().IsRegistered())
+            if (!((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).LicenseManager.IsLicensed)
             {
                 this.advancedTab.Groups.Remove(this.outputLocationGroup);
                 this.advancedTab.Groups.Remove(this.maintenanceGroup);
@@ -864,7 +873,7 @@ namespace App.Presentation
 
             // Applied in both branches, so the caption stays right-aligned whichever groups are
             // shown.
-            this.outputGroup.CaptionAlign = HorizontalAlignment.Right;
+            this.outputGroup.HAlign = HorizontalAlignment.Right;
         }
 
         private void OnRegistrationStateChanged(object sender, EventArgs e)
@@ -906,7 +915,7 @@ namespace App.Presentation
         {
             // Routes Close through UiInvoker so this can be called from threads other than the UI
             // thread.
-            UiInvoker.Invoke(new Action(this.Close), this);
+            UIDispatchService.Invoke(new Action(this.Close), this);
         }
 
         private void OnLinkLabelClicked(object sender, LinkLabelLinkClickedEventArgs e)

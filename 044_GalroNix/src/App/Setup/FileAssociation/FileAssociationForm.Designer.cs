@@ -1,3 +1,5 @@
+using GalroNix.Windows.Forms;
+
 namespace App.Setup.FileAssociation
 {
     partial class FileAssociationForm
@@ -36,7 +38,7 @@ namespace App.Setup.FileAssociation
             this.fbdDestinationFolder = new System.Windows.Forms.FolderBrowserDialog();
             this.contentPanel = new TabPanel();
             this.divider = new DashedLine();
-            this.headerLabel = new TransparentLabel();
+            this.headerLabel = new System.Windows.Forms.Label();
             this.pbIcon = new System.Windows.Forms.PictureBox();
             this.clearAllButton = new ActionButton();
             this.lstTypes = new System.Windows.Forms.CheckedListBox();
@@ -87,12 +89,12 @@ namespace App.Setup.FileAssociation
             this.contentPanel.Location = new System.Drawing.Point(0, 0);
             this.contentPanel.Name = "tbPanel";
             this.contentPanel.Size = new System.Drawing.Size(594, 463);
-            this.contentPanel.SetStyle(TabPanel.TabPanelStyles.Flat);
-            this.contentPanel.SetPanelColor(System.Drawing.Color.White);
-            this.contentPanel.SetHeaderPadding(8);
-            this.contentPanel.SetHeaderFont(new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
+            this.contentPanel.StyleType = TabPanel.TabPanelStyles.TabDialog;
+            this.contentPanel.BackColor = System.Drawing.Color.White;
+            this.contentPanel.Padding = new System.Windows.Forms.Padding(8);
+            this.contentPanel.TabFont = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.contentPanel.TabIndex = 6;
-            this.contentPanel.SetHeaderText("FILE TYPE ASSOCIATION");
+            this.contentPanel.TabText = "FILE TYPE ASSOCIATION";
             // 
             // divider
             // 
@@ -188,17 +190,12 @@ namespace App.Setup.FileAssociation
         #endregion
 
         // The fields InitializeComponent creates (missing from the repo).
-        private System.ComponentModel.IContainer components = null;
         private ActionButton okButton;
         private ActionButton cancelButton;
-        private System.Windows.Forms.ImageList imlIcons;
-        private System.Windows.Forms.FolderBrowserDialog fbdDestinationFolder;
         private TabPanel contentPanel;
         private DashedLine divider;
-        private TransparentLabel headerLabel;
-        private System.Windows.Forms.PictureBox pbIcon;
+        private System.Windows.Forms.Label headerLabel;
         private ActionButton clearAllButton;
-        private System.Windows.Forms.CheckedListBox lstTypes;
         private ActionButton selectRecommendedButton;
         private ActionButton selectAllButton;
 

@@ -1,3 +1,6 @@
+using GalroNix.AppFramework;
+using GalroNix.Framework.IO;
+using GalroNix.Windows.Forms.Widgets;
 using System;
 using System.Windows.Forms;
 using App.Setup.FileTypes;
@@ -26,7 +29,7 @@ namespace App.Setup.FileAssociation
             string[] strings = new string[2];
             strings[0] = FileTypeAssociations.GetBaseFolder();
             strings[1] = StringTable.GetString148();
-            string toolPath = PathValidator.CombinePaths(strings);
+            string toolPath = System.IO.Path.Combine(strings);
             string iconPath = System.IO.Path.Combine(toolPath, StringTable.GetString149());
 
             try
@@ -40,7 +43,7 @@ namespace App.Setup.FileAssociation
                     {
                         // Each type may have its own icon named after its extension; when that
                         // file is missing the generic icon is used instead.
-                        string entryIconPath = System.IO.Path.Combine(toolPath, PathValidator.GetExtensionName(extensionName) + StringTable.GetString150());
+                        string entryIconPath = System.IO.Path.Combine(toolPath, FileSystemUtility.UndotExt(extensionName) + StringTable.GetString150());
 
                         if (!System.IO.File.Exists(entryIconPath))
                         {
@@ -62,11 +65,11 @@ namespace App.Setup.FileAssociation
 
                 // If any Register or Unregister throws, the remaining types are skipped, the
                 // earlier ones stay changed, and the dialog still closes.
-                Win32InfoAssociations.NotifyAssociationsChanged();
+                FileAssociationService.UpdateFileAssociation();
             }
             catch (Exception ex)
             {
-                FileDialogHelper.ShowError(ex, GalroNix.WeZipEasy.Presentation.Properties.Resources.FailedToAssociateFileType);
+                CommonWidgetService.ShowError(ex, GalroNix.WeZipEasy.Presentation.Properties.Resources.FailedToAssociateFileType);
             }
 
             this.Close();

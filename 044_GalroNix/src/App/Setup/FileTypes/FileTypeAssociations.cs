@@ -1,3 +1,7 @@
+using GalroNix.AppFramework;
+using GalroNix.Framework.IO;
+using GalroNix.Windows;
+using GalroNix.Windows.Forms.Widgets;
 using System;
 using System.Collections.Generic;
 using Localization;
@@ -27,34 +31,34 @@ namespace App.Setup.FileTypes
 			// Split keeps surrounding spaces, so each entry must match a FileTypeNames entry
 			// exactly for EnumerateRecommendedIndexes.
 			AllExtensions = extensions.Split(',');
-			AllFileTypes = new FileTypeSet();
-			SingleFileTypeSet = new FileTypeSet();
+			AllFileTypes = new FileDialogFilterCollection();
+			SingleFileTypeSet = new FileDialogFilterCollection();
 			var list = SingleFileTypeSet;
-			var types = new FileFilterBuilder[6];
-			types[0] = new FileFilterBuilder(StringTable.GetString153(), StringTable.GetString154());
-			types[1] = new FileFilterBuilder(StringTable.GetString155(), StringTable.GetString156());
-			types[2] = new FileFilterBuilder(StringTable.GetString157(), StringTable.GetString158());
-			types[3] = new FileFilterBuilder(StringTable.GetString159(), StringTable.GetString160());
-			types[4] = new FileFilterBuilder(StringTable.GetString161(), StringTable.GetString162());
-			types[5] = new FileFilterBuilder(StringTable.GetString163(), StringTable.GetString164());
+			var types = new FileDialogFilter[6];
+			types[0] = new FileDialogFilter(StringTable.GetString153(), StringTable.GetString154());
+			types[1] = new FileDialogFilter(StringTable.GetString155(), StringTable.GetString156());
+			types[2] = new FileDialogFilter(StringTable.GetString157(), StringTable.GetString158());
+			types[3] = new FileDialogFilter(StringTable.GetString159(), StringTable.GetString160());
+			types[4] = new FileDialogFilter(StringTable.GetString161(), StringTable.GetString162());
+			types[5] = new FileDialogFilter(StringTable.GetString163(), StringTable.GetString164());
 			list.AddRange(types);
 			// The folder set repeats the first three single-file types; the last three apply only
 			// to a single file.
-			FolderFileTypeSet = new FileTypeSet();
+			FolderFileTypeSet = new FileDialogFilterCollection();
 			var list2 = FolderFileTypeSet;
-			var types2 = new FileFilterBuilder[3];
-			types2[0] = new FileFilterBuilder(StringTable.GetString153(), StringTable.GetString154());
-			types2[1] = new FileFilterBuilder(StringTable.GetString155(), StringTable.GetString156());
-			types2[2] = new FileFilterBuilder(StringTable.GetString157(), StringTable.GetString158());
+			var types2 = new FileDialogFilter[3];
+			types2[0] = new FileDialogFilter(StringTable.GetString153(), StringTable.GetString154());
+			types2[1] = new FileDialogFilter(StringTable.GetString155(), StringTable.GetString156());
+			types2[2] = new FileDialogFilter(StringTable.GetString157(), StringTable.GetString158());
 			list2.AddRange(types2);
 			string customText = StringTable.GetString165();
 			string names = StringTable.GetString166();
 			FileTypeNames = names.Split(',');
 			// The set must be loaded before the indexer lookups below can find these types.
-			AllFileTypes.Load(customText);
-			AllFileTypes[StringTable.GetString156()].MarkAsDefault(StringTable.GetString167());
-			AllFileTypes[StringTable.GetString162()].MarkAsDefault(StringTable.GetString168());
-			AllFileTypes[StringTable.GetString169()].MarkAsDefault(StringTable.GetString170());
+			AllFileTypes.AddRange(customText);
+			AllFileTypes[StringTable.GetString156()].Description = StringTable.GetString167();
+			AllFileTypes[StringTable.GetString162()].Description = StringTable.GetString168();
+			AllFileTypes[StringTable.GetString169()].Description = StringTable.GetString170();
 		}
 
 		/// <summary>
@@ -82,9 +86,9 @@ namespace App.Setup.FileTypes
 		public static bool IsRecognized(string extensionsToCheck)
 		{
 			// Returns on the first match; an empty set gives false.
-			foreach (FileFilterBuilder fileType in AllFileTypes)
+			foreach (FileDialogFilter fileType in AllFileTypes)
 			{
-				if (fileType.Matches(extensionsToCheck))
+				if (fileType.HasExtension(extensionsToCheck, true))
 				{
 					return true;
 				}
@@ -103,7 +107,7 @@ namespace App.Setup.FileTypes
             // Identity is the application name followed by the upper-cased extension. Callers pass
             // the normalized extension so IsRegistered, Register and Unregister all build the same
             // identity.
-            return DefaultPaths.GetApplicationName() + extensionName.ToUpper();
+            return DefaultPaths.AppName + extensionName.ToUpper();
         }
 
         /// <summary>
@@ -113,8 +117,8 @@ namespace App.Setup.FileTypes
         /// <returns>The file type description as string</returns>
         private static string EvaluateExtensionWithMessage(string extensionName)
         {
-            string filetypeShortDescription = AllFileTypes.GetShortDescription(extensionName);
-            return string.Format(StringTable.GetString171(), DefaultPaths.GetApplicationName(), filetypeShortDescription);
+            string filetypeShortDescription = AllFileTypes.GetDescription(extensionName);
+            return string.Format(StringTable.GetString171(), DefaultPaths.AppName, filetypeShortDescription);
         }
 
         /// <summary>
@@ -125,7 +129,7 @@ namespace App.Setup.FileTypes
         internal static bool IsRegistered(string extensionName)
         {
             extensionName = PathValidator.NormalizeExtension(extensionName);
-            return Win32InfoAssociations.CheckFileTypeAssociation(extensionName, EvaluateExtensionWithName(extensionName));
+            return FileAssociationService.IsAssociated(extensionName, EvaluateExtensionWithName(extensionName));
         }
 
         /// <summary>
@@ -138,7 +142,7 @@ namespace App.Setup.FileTypes
         internal static void Register(string extensionName, string iconPath, string executable, bool tellOs)
         {
             extensionName = PathValidator.NormalizeExtension(extensionName);
-            Win32InfoAssociations.Associate(extensionName, EvaluateExtensionWithName(extensionName),
+            FileAssociationService.Associate(extensionName, EvaluateExtensionWithName(extensionName),
                 EvaluateExtensionWithMessage(extensionName), iconPath, executable, tellOs);
         }
 
@@ -149,7 +153,7 @@ namespace App.Setup.FileTypes
         internal static void Unregister(string extensionName)
         {
             extensionName = PathValidator.NormalizeExtension(extensionName);
-            Win32InfoAssociations.RemoveAssociation(extensionName, EvaluateExtensionWithName(extensionName), false);
+            FileAssociationService.RemoveAssociate(extensionName, EvaluateExtensionWithName(extensionName), false);
         }
 
         /// <summary>
@@ -177,12 +181,12 @@ namespace App.Setup.FileTypes
             {
                 string executable = GetExecutablePath();
                 string[] folders = { GetBaseFolder(), StringTable.GetString148() };
-                string iconFolder = PathValidator.CombinePaths(folders);
+                string iconFolder = System.IO.Path.Combine(folders);
                 string defaultIconPath = System.IO.Path.Combine(iconFolder, StringTable.GetString149());
 
                 foreach (string extensionName in extensions)
                 {
-                    string iconFileName = PathValidator.GetExtensionName(extensionName) + StringTable.GetString150();
+                    string iconFileName = FileSystemUtility.UndotExt(extensionName) + StringTable.GetString150();
                     string iconPath = System.IO.Path.Combine(iconFolder, iconFileName);
                     // Same icon rule as the association dialog: per-extension icon when present,
                     // otherwise the generic one.
@@ -194,11 +198,11 @@ namespace App.Setup.FileTypes
                     Register(extensionName, iconPath, executable, false);
                 }
 
-                Win32InfoAssociations.NotifyAssociationsChanged();
+                FileAssociationService.UpdateFileAssociation();
             }
             catch (Exception ex)
             {
-                FileDialogHelper.ShowError(ex, GalroNix.WeZipEasy.Presentation.Properties.Resources.FailedToAssociateFileType);
+                CommonWidgetService.ShowError(ex, GalroNix.WeZipEasy.Presentation.Properties.Resources.FailedToAssociateFileType);
             }
         }
 
@@ -215,19 +219,19 @@ namespace App.Setup.FileTypes
         /// </summary>
         public static string GetTypeDescription(string[] paths)
         {
-            FileTypeSet set = GetFileSetType(paths);
+            FileDialogFilterCollection set = GetFileSetType(paths);
             if (set == null)
             {
                 return StringTable.GetString172();
             }
 
-            return set.GetDescription();
+            return set.CreateSaveFilter();
         }
 
         /// <summary>
         /// Gets the file type set for a single file or for folders and several files.
         /// </summary>
-        public static FileTypeSet GetFileSetType(string[] paths)
+        public static FileDialogFilterCollection GetFileSetType(string[] paths)
         {
             // A single path that is not an existing folder, including one that does not exist yet,
             // uses the single-file set; an empty array, folders and several paths use the folder
@@ -245,7 +249,7 @@ namespace App.Setup.FileTypes
         /// </summary>
         public static string GetExecutablePath()
         {
-            return HelpService.GetApplicationPath();
+            return HelpService.GetProgramPath();
         }
 
         /// <summary>
@@ -253,7 +257,7 @@ namespace App.Setup.FileTypes
         /// </summary>
         public static string GetBaseFolder()
         {
-            return HelpService.GetApplicationFolder();
+            return HelpService.GetProgramDirectory();
         }
 	}
 }

@@ -1,3 +1,5 @@
+using GalroNix.Windows.Forms;
+
 namespace App.Setup.SourceSelection
 {
     partial class SourceChooserForm
@@ -71,12 +73,12 @@ namespace App.Setup.SourceSelection
             this.contentPanel.Location = new System.Drawing.Point(0, 0);
             this.contentPanel.Name = "tbPanel";
             this.contentPanel.Size = new System.Drawing.Size(702, 510);
-            this.contentPanel.SetStyle(TabPanel.TabPanelStyles.Flat);
-            this.contentPanel.SetPanelColor(System.Drawing.Color.White);
-            this.contentPanel.SetHeaderPadding(8);
-            this.contentPanel.SetHeaderFont(new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
+            this.contentPanel.StyleType = TabPanel.TabPanelStyles.TabDialog;
+            this.contentPanel.BackColor = System.Drawing.Color.White;
+            this.contentPanel.Padding = new System.Windows.Forms.Padding(8);
+            this.contentPanel.TabFont = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.contentPanel.TabIndex = 2;
-            this.contentPanel.SetHeaderText("ADD ITEMS");
+            this.contentPanel.TabText = "ADD ITEMS";
             // 
             // fileButton
             // 

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using Localization;
 
+using GalroNix.Windows;
+
 namespace App.Setup.SourceSelection
 {
 	/// <summary>
@@ -34,7 +36,7 @@ namespace App.Setup.SourceSelection
 		{
 			// Only a confirmed choice (ShowDialog returning true) sets Directory, the OK result
 			// and closes; a null or false result keeps this form open.
-			using (var d = DialogFactory.CreateFolderBrowser(this))
+			using (var d = SystemDialogService.FolderBrowserDialog(this))
 			{
 				d.Description = StringTable.GetString120();
 
@@ -58,7 +60,7 @@ namespace App.Setup.SourceSelection
 		{
 			// Directory and Files are set by separate buttons, so after OK exactly one of them was
 			// set by this dialog.
-			using (var d = DialogFactory.CreateFilePicker(this))
+			using (var d = SystemDialogService.OpenFileDialog(this))
 			{
 				d.Multiselect = true;
 

@@ -1,3 +1,4 @@
+using GalroNix.Framework.IO;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +12,7 @@ using SevenZip;
 using GalroNix.Framework;
 using GalroNix.Framework.Collections;
 using GalroNix.Framework.ComponentModel;
+using GalroNix.Windows;
 using GalroNix.Windows.Input;
 using GalroNix.Windows.Views;
 using GalroNix.WeZipEasy.Presentation.Properties;
@@ -121,7 +123,7 @@ namespace GalroNix.Forms.Browser
 			// name.
 			while (pending.Count > 0)
 			{
-				ListExtensions.RemoveWhere<ArchiveItem>(pending, pendingItem =>
+				ListExtensions.BackwardRemove<ArchiveItem>(pending, pendingItem =>
 				{
 					ArchiveFileInfo info = pendingItem.Info;
 					string pendingParentName = Path.GetDirectoryName(info.FileName);
@@ -263,7 +265,7 @@ namespace GalroNix.Forms.Browser
 
 		private void ShowError(string message, Exception exception)
 		{
-			EventPublisher.Error(message, (string)null, (object)null);
+			MessageService.Error(message, (string)null, (object)null);
 		}
 
 		public string GetArchiveFileName()
@@ -424,7 +426,7 @@ namespace GalroNix.Forms.Browser
 				foreach (string path in service.GetOpenFiles())
 				{
 					// Only paths that pass validation are started with their associated program.
-					if (PathValidator.IsValidPath(path))
+					if (FileSystemUtility.FileExist(path))
 					{
 						Process.Start(path);
 					}

@@ -6,7 +6,7 @@ using GalroNix.Windows.Forms;
 
 namespace GalroNix.Forms.Dialogs
 {
-	public class FolderChoiceDialog : StandardDialog
+	public class FolderChoiceDialog : WForm
 	{
 		public FolderChoiceDialog()
 		{
@@ -40,11 +40,11 @@ namespace GalroNix.Forms.Dialogs
 			firstChoicePanel.Location = new Point(12, 36);
 			firstChoicePanel.Name = StringTable.GetString108();
 			firstChoicePanel.Size = new Size(438, 84);
-			firstChoicePanel.SetPanelStyle(TabPanel.TabPanelStyles.Frame);
-			firstChoicePanel.SetCaptionForeColor(SystemColors.ControlText);
-			firstChoicePanel.SetCaptionFont(new Font(StringTable.GetString109(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134));
+			firstChoicePanel.StyleType = TabPanel.TabPanelStyles.System;
+			firstChoicePanel.TabColor = SystemColors.ControlText;
+			firstChoicePanel.TabFont = new Font(StringTable.GetString109(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
 			firstChoicePanel.TabIndex = 0;
-			firstChoicePanel.SetCaption(StringTable.GetString110());
+			firstChoicePanel.TabText = StringTable.GetString110();
 			// 
 			// titleLabel
 			// 
@@ -61,11 +61,11 @@ namespace GalroNix.Forms.Dialogs
 			secondChoicePanel.Location = new Point(12, 124);
 			secondChoicePanel.Name = StringTable.GetString113();
 			secondChoicePanel.Size = new Size(438, 84);
-			secondChoicePanel.SetPanelStyle(TabPanel.TabPanelStyles.Frame);
-			secondChoicePanel.SetCaptionForeColor(SystemColors.ControlText);
-			secondChoicePanel.SetCaptionFont(new Font(StringTable.GetString109(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134));
+			secondChoicePanel.StyleType = TabPanel.TabPanelStyles.System;
+			secondChoicePanel.TabColor = SystemColors.ControlText;
+			secondChoicePanel.TabFont = new Font(StringTable.GetString109(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
 			secondChoicePanel.TabIndex = 1;
-			secondChoicePanel.SetCaption(StringTable.GetString114());
+			secondChoicePanel.TabText = StringTable.GetString114();
 			// 
 			// okButton
 			// 

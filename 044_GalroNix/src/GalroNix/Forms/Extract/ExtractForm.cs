@@ -1,3 +1,4 @@
+using GalroNix.Windows.Forms.Widgets;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,15 +8,15 @@ using GalroNix.WeZipEasy.Presentation.Properties;
 
 namespace GalroNix.Forms.Extract
 {
-	public class ExtractForm : ImageHeaderDialog
+	public class ExtractForm : SessionProgressForm
 	{
 		public ExtractForm()
 		{
 			InitializeComponent();
 			// The icon comes from the shared application context at run time, so it is set after
 			// InitializeComponent.
-			Icon = ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).GetApplicationIcon();
-			SetHeaderImage(Resources.Extract_128);
+			Icon = ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).AppIcon;
+			Image = Resources.Extract_128;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -29,17 +30,17 @@ namespace GalroNix.Forms.Extract
 
 		private void InitializeComponent()
 		{
-			((ISupportInitialize)headerPictureBox).BeginInit();
-			ContentArea.SuspendLayout();
+			bannerControl.SuspendLayout();
+			panelContent.SuspendLayout();
 			SuspendLayout();
-			messageLabel.Text = StringTable.GetString129();
+			Content = StringTable.GetString129();
 			AutoScaleDimensions = new SizeF(6f, 12f);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(520, 215);
 			Name = StringTable.GetString130();
-			((ISupportInitialize)headerPictureBox).EndInit();
-			ContentArea.ResumeLayout(false);
-			ContentArea.PerformLayout();
+			bannerControl.ResumeLayout(false);
+			panelContent.ResumeLayout(false);
+			panelContent.PerformLayout();
 			ResumeLayout(false);
 		}
 

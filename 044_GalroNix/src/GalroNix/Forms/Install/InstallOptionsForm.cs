@@ -23,14 +23,14 @@ namespace GalroNix.Forms.Install
 		{
 			((ISupportInitialize)iconPictureBox).BeginInit();
 			layoutPanel.SuspendLayout();
-			ContentArea.SuspendLayout();
+			mainPanel.SuspendLayout();
 			SuspendLayout();
 			iconPictureBox.Image = Resources.Install_128;
 			headerLabel.Text = StringTable.GetString187();
 			headerLabel.SetFontSize(20f);
 			optionCheckBox.Checked = Settings.Default.SmartInstallDisabled;
 			optionCheckBox.DataBindings.Add(new Binding(StringTable.GetString1(), Settings.Default, StringTable.GetString102(), true, DataSourceUpdateMode.OnPropertyChanged));
-			ContentArea.SetCaption(StringTable.GetString188());
+			mainPanel.TabText = StringTable.GetString188();
 			AutoScaleDimensions = new SizeF(6f, 12f);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(665, 219);
@@ -38,8 +38,8 @@ namespace GalroNix.Forms.Install
 			Text = StringTable.GetString188();
 			((ISupportInitialize)iconPictureBox).EndInit();
 			layoutPanel.ResumeLayout(false);
-			ContentArea.ResumeLayout(false);
-			ContentArea.PerformLayout();
+			mainPanel.ResumeLayout(false);
+			mainPanel.PerformLayout();
 			ResumeLayout(false);
 		}
 

@@ -14,8 +14,8 @@ namespace GalroNix.Forms.Password
 		/// </summary>
 		private void InitializeComponent()
 		{
-			((ISupportInitialize)iconPictureBox).BeginInit();
-			ContentArea.SuspendLayout();
+			((ISupportInitialize)pictureBoxImage).BeginInit();
+			mainPanel.SuspendLayout();
 			SuspendLayout();
 			showPasswordCheckBox.Checked = Settings.Default.ShowPassword;
 			showPasswordCheckBox.CheckState = CheckState.Checked;
@@ -23,16 +23,16 @@ namespace GalroNix.Forms.Password
 			AutoScaleDimensions = new SizeF(6f, 12f);
 			ClientSize = new Size(520, 215);
 			Name = StringTable.GetString151();
-			((ISupportInitialize)iconPictureBox).EndInit();
-			ContentArea.ResumeLayout(false);
-			ContentArea.PerformLayout();
+			((ISupportInitialize)pictureBoxImage).EndInit();
+			mainPanel.ResumeLayout(false);
+			mainPanel.PerformLayout();
 			ResumeLayout(false);
 		}
 
 		public ShowPasswordForm()
 		{
 			InitializeComponent();
-			Icon = ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).GetApplicationIcon();
+			Icon = ((HelpService)AppContextCommonGeneric<DefaultPaths>.Default).AppIcon;
 		}
 	}
 }

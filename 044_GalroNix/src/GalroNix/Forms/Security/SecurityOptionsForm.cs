@@ -30,7 +30,7 @@ namespace GalroNix.Forms.Security
 		{
 			((ISupportInitialize)iconPictureBox).BeginInit();
 			layoutPanel.SuspendLayout();
-			ContentArea.SuspendLayout();
+			mainPanel.SuspendLayout();
 			SuspendLayout();
 			iconPictureBox.Image = Resources.Security_128;
 			headerLabel.ForeColor = Color.Tomato;
@@ -39,7 +39,7 @@ namespace GalroNix.Forms.Security
 			subHeaderLabel.Visible = false;
 			optionCheckBox.Checked = Settings.Default.SecurityCheckDisabled;
 			optionCheckBox.DataBindings.Add(new Binding(StringTable.GetString1(), Settings.Default, StringTable.GetString2(), true, DataSourceUpdateMode.OnPropertyChanged));
-			ContentArea.SetCaption(StringTable.GetString3());
+			mainPanel.TabText = StringTable.GetString3();
 			AutoScaleDimensions = new SizeF(6f, 12f);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(665, 219);
@@ -47,8 +47,8 @@ namespace GalroNix.Forms.Security
 			Text = StringTable.GetString3();
 			((ISupportInitialize)iconPictureBox).EndInit();
 			layoutPanel.ResumeLayout(false);
-			ContentArea.ResumeLayout(false);
-			ContentArea.PerformLayout();
+			mainPanel.ResumeLayout(false);
+			mainPanel.PerformLayout();
 			ResumeLayout(false);
 		}
 

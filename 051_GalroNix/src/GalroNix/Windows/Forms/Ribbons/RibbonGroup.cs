@@ -351,8 +351,14 @@ namespace GalroNix.Windows.Forms.Ribbons
 
 			// Width is whichever is larger, the content or the caption row. Owner must be non-null
 			// here because its margins are read unguarded.
-			return new Size(Math.Max(groupSize.Width, moreButtonSize.Width), height);
+			return new Size(Math.Max(Math.Max(groupSize.Width, moreButtonSize.Width), MinimumWidth), height);
 		}
+
+		/// <summary>
+		/// The narrowest the group is measured (0: no minimum).
+		/// </summary>
+		[DefaultValue(0)]
+		public int MinimumWidth { get; set; }
 		/// <summary>
 		/// Measures the size when flowing to right.
 		/// </summary>

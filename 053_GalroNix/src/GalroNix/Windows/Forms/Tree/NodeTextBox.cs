@@ -5,7 +5,7 @@ namespace GalroNix.Windows.Forms.Tree
 	/// <summary>
 	/// A text cell, edited in a text box.
 	/// </summary>
-	public class NodeTextBox : BaseTextControl
+	public class NodeTextBox : FormattedTextControl
 	{
 		protected override Control CreateEditor(TreeNodeAdv node)
 		{

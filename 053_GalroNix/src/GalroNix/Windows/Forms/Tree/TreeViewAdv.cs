@@ -3208,6 +3208,17 @@ namespace GalroNix.Windows.Forms.Tree
 			}
 		}
 
+		/// <summary>
+		/// Compares the rows when the list is sorted by a column.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public ColumnComparer Comparer
+		{
+			get { return _columnComparer; }
+			set { _columnComparer = value; }
+		}
+
 		private void SetSort(TreeItem column, SortOrder order)
 		{
 			column.SortOrder = order;
