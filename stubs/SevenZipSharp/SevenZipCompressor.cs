@@ -28,18 +28,31 @@ namespace SevenZip
         public event EventHandler<EventArgs> FileCompressionFinished;
         public event EventHandler<EventArgs> CompressionFinished;
 
+        /// <summary>Checks the job at once (a single-file format given several, the 7-Zip command missing: SevenZipException), then runs it on WorkThread.</summary>
         public void BeginCompressFiles(string archiveName, params string[] fileFullNames)
         {
-            Begin(() => CompressFiles(archiveName, fileFullNames));
+            Begin(archiveName, FileEntries(fileFullNames));
         }
 
         public void BeginCompressDirectory(string directory, string archiveName)
         {
-            Begin(() => CompressDirectory(directory, archiveName));
+            Begin(archiveName, DirectoryEntries(directory));
         }
 
         /// <summary>Each file is stored under its path below the files' common folder; a folder brings its contents.</summary>
         public void CompressFiles(string archiveName, params string[] fileFullNames)
+        {
+            Check(FileEntries(fileFullNames));
+            Compress(archiveName, FileEntries(fileFullNames));
+        }
+
+        public void CompressDirectory(string directory, string archiveName)
+        {
+            Check(DirectoryEntries(directory));
+            Compress(archiveName, DirectoryEntries(directory));
+        }
+
+        static List<KeyValuePair<string, string>> FileEntries(string[] fileFullNames)
         {
             string root = CommonFolder(fileFullNames);
             var entries = new List<KeyValuePair<string, string>>();
@@ -52,10 +65,10 @@ namespace SevenZip
                     entries.AddRange(Below(root, full));
                 }
             }
-            Compress(archiveName, entries);
+            return entries;
         }
 
-        public void CompressDirectory(string directory, string archiveName)
+        List<KeyValuePair<string, string>> DirectoryEntries(string directory)
         {
             string full = Path.GetFullPath(directory).TrimEnd(Path.DirectorySeparatorChar);
             string root = PreserveDirectoryRoot ? Path.GetDirectoryName(full) : full;
@@ -65,16 +78,37 @@ namespace SevenZip
                 entries.Add(new KeyValuePair<string, string>(Path.GetFileName(full), full));
             }
             entries.AddRange(Below(root, full));
-            Compress(archiveName, entries);
+            return entries;
         }
 
-        void Begin(Action job)
+        /// <summary>The failures known before anything is written.</summary>
+        void Check(List<KeyValuePair<string, string>> entries)
         {
+            bool singleFile = ArchiveFormat == OutArchiveFormat.GZip || ArchiveFormat == OutArchiveFormat.BZip2 || ArchiveFormat == OutArchiveFormat.XZ;
+            if (singleFile && (entries.Count != 1 || !File.Exists(entries[0].Value)))
+            {
+                throw new SevenZipException(ArchiveFormat + " holds one file only.");
+            }
+            if ((ArchiveFormat == OutArchiveFormat.SevenZip || ArchiveFormat == OutArchiveFormat.XZ)
+                && !(Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator).Any(folder => File.Exists(Path.Combine(folder, "7z"))))
+            {
+                throw new SevenZipException("The 7-Zip command (7z) that writes " + ArchiveFormat + " is not installed.");
+            }
+        }
+
+        /// <summary>A failure while writing removes the partial archive; CompressionFinished comes either way.</summary>
+        void Begin(string archiveName, List<KeyValuePair<string, string>> entries)
+        {
+            Check(entries);
             WorkThread = new Thread(() =>
             {
                 try
                 {
-                    job();
+                    Compress(archiveName, entries);
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is SevenZipException)
+                {
+                    File.Delete(archiveName);
                 }
                 finally
                 {
@@ -144,7 +178,16 @@ namespace SevenZip
                         {
                             if (Directory.Exists(entry.Value))
                             {
-                                writer.WriteDirectory(entry.Key, Directory.GetLastWriteTime(entry.Value));
+                                // A zip folder goes in as an empty entry named "folder/" (SharpCompress's
+                                // WriteDirectory gives zip folders a header that unzip rejects).
+                                if (ArchiveFormat == OutArchiveFormat.Zip)
+                                {
+                                    writer.Write(entry.Key + "/", new MemoryStream(), Directory.GetLastWriteTime(entry.Value));
+                                }
+                                else
+                                {
+                                    writer.WriteDirectory(entry.Key, Directory.GetLastWriteTime(entry.Value));
+                                }
                                 continue;
                             }
                             if (started(entry.Key))

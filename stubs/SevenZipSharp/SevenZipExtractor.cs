@@ -11,6 +11,7 @@ using SharpCompress.Common;
 using SharpCompress.Compressors;
 using SharpCompress.Compressors.BZip2;
 using SharpCompress.Compressors.Xz;
+using SharpCompress.Crypto;
 using SharpCompress.Readers;
 
 namespace SevenZip
@@ -108,9 +109,18 @@ namespace SevenZip
                     continue;
                 }
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
-                using (Stream output = File.Create(target))
+                try
                 {
-                    CopyEntry(info, output, target);
+                    using (Stream output = File.Create(target))
+                    {
+                        CopyEntry(info, output, target);
+                    }
+                }
+                catch (SevenZipException)
+                {
+                    // No half-written file is left behind.
+                    File.Delete(target);
+                    throw;
                 }
                 done += info.Size;
                 var progress = new ProgressEventArgs((byte)(done * 100 / total), (byte)(info.Size * 100 / total));
@@ -195,7 +205,13 @@ namespace SevenZip
                 IArchiveEntry entry = archive.Entries.ElementAt(info.Index);
                 using (Stream input = entry.OpenEntryStream())
                 {
-                    input.CopyTo(output);
+                    // The data is checked against the entry's CRC where the archive keeps one.
+                    var checksum = new Crc32Stream(output);
+                    input.CopyTo(checksum);
+                    if (entry.Crc != 0 && checksum.Crc != (uint)entry.Crc)
+                    {
+                        throw new InvalidDataException("CRC mismatch");
+                    }
                 }
             }
             catch (Exception ex)

@@ -19,13 +19,9 @@ namespace GalroNix.Forms.Browser
 
 		static ArchiveItem()
 		{
-			// The browser's columns bind these members by the names its string table gives.
+			// The browser binds its icon and its time column by names its string table gives.
 			BoundNames.Add(typeof(ArchiveItem), StringTable.GetString218(), "Icon");
-			BoundNames.Add(typeof(ArchiveItem), StringTable.GetString213(), "Text");
-			BoundNames.Add(typeof(ArchiveItem), StringTable.GetString219(), "Size");
-			BoundNames.Add(typeof(ArchiveItem), StringTable.GetString215(), "Type");
-			BoundNames.Add(typeof(ArchiveItem), StringTable.GetString216(), "SizeUnit");
-			BoundNames.Add(typeof(ArchiveItem), StringTable.GetString217(), "Modified");
+			BoundNames.Add(typeof(ArchiveItem), StringTable.GetString219(), "Modified");
 		}
 
 		protected ArchiveItem()
@@ -59,23 +55,33 @@ namespace GalroNix.Forms.Browser
 			get { return Info.Size; }
 		}
 
-		public DateTime Modified
+		/// <summary>
+		/// The entry's time; none for the ".." entry and for a folder that has no entry of its own.
+		/// </summary>
+		public DateTime? Modified
 		{
-			get { return Info.LastWriteTime; }
+			get { return Info.LastWriteTime == default(DateTime) ? (DateTime?)null : Info.LastWriteTime; }
 		}
 
 		/// <summary>
-		/// The length in its largest whole unit (the Size and SizeUnit columns): 1536 bytes are "1.5" "KB".
-		/// A folder shows none.
+		/// The length in its largest unit, e.g. "1.5 KB" for 1536 bytes; a folder shows none.
 		/// </summary>
 		public string Size
 		{
-			get { return this is ArchiveDirectory ? string.Empty : ScaledLength().ToString("0.#"); }
-		}
-
-		public string SizeUnit
-		{
-			get { return this is ArchiveDirectory ? string.Empty : SizeUnits[UnitIndex()]; }
+			get
+			{
+				if (this is ArchiveDirectory)
+				{
+					return string.Empty;
+				}
+				int unit = 0;
+				double length = Length;
+				for (; length >= 1024 && unit < SizeUnits.Length - 1; length /= 1024)
+				{
+					unit++;
+				}
+				return length.ToString("0.#") + " " + SizeUnits[unit];
+			}
 		}
 
 		/// <summary>
@@ -100,21 +106,6 @@ namespace GalroNix.Forms.Browser
 			Info = info;
 			FullName = info.FileName;
 			Name = Path.GetFileName(info.FileName);
-		}
-
-		int UnitIndex()
-		{
-			int index = 0;
-			for (double length = Length; length >= 1024 && index < SizeUnits.Length - 1; length /= 1024)
-			{
-				index++;
-			}
-			return index;
-		}
-
-		double ScaledLength()
-		{
-			return Length / Math.Pow(1024, UnitIndex());
 		}
 
 		public override string ToString()

@@ -11,7 +11,7 @@ public class PasswordDialog : InputPasswordForm
 
     public PasswordDialog()
     {
-        showPasswordCheckBox = new CheckBox { Text = "Show password", AutoSize = true, Location = new Point(135, 146), BackColor = Color.Transparent };
+        showPasswordCheckBox = new CheckBox { Text = "Show password", AutoSize = true, Location = new Point(135, 180), BackColor = Color.Transparent };
         showPasswordCheckBox.CheckedChanged += (sender, e) => textBoxInput.UseSystemPasswordChar = !showPasswordCheckBox.Checked;
         mainPanel.Controls.Add(showPasswordCheckBox);
     }
