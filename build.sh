@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Installs what the suite needs and is missing (Mono, Xvfb, Mono.Addins), then builds every
+# Installs what the suite needs and is missing (Mono, Xvfb, Mono.Addins, 7-Zip), then builds every
 # assembly into out/ and the stand-in for the Windows calls (stubs/win32) beside them.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -9,6 +9,7 @@ command -v xvfb-run >/dev/null || need="$need xvfb"
 command -v xauth >/dev/null || need="$need xauth"
 command -v gcc >/dev/null || need="$need gcc"
 [ -f /usr/lib/cli/Mono.Addins-0.2/Mono.Addins.dll ] || need="$need libmono-addins-cil-dev"
+command -v 7z >/dev/null || need="$need p7zip-full"
 if [ -n "$need" ]; then
     sudo=""; [ "$(id -u)" = 0 ] || sudo=sudo
     $sudo apt-get update -q

@@ -178,13 +178,9 @@ namespace SevenZip
                         {
                             if (Directory.Exists(entry.Value))
                             {
-                                // A zip folder goes in as an empty entry named "folder/" (SharpCompress's
-                                // WriteDirectory gives zip folders a header that unzip rejects).
-                                if (ArchiveFormat == OutArchiveFormat.Zip)
-                                {
-                                    writer.Write(entry.Key + "/", new MemoryStream(), Directory.GetLastWriteTime(entry.Value));
-                                }
-                                else
+                                // A zip holds its folders through their files' paths; only an empty folder
+                                // gets an entry of its own (SharpCompress writes no "folder/" file entry).
+                                if (ArchiveFormat == OutArchiveFormat.Tar || Directory.GetFileSystemEntries(entry.Value).Length == 0)
                                 {
                                     writer.WriteDirectory(entry.Key, Directory.GetLastWriteTime(entry.Value));
                                 }

@@ -47,7 +47,8 @@ namespace SevenZip
                         {
                             Index = entries.Count,
                             FileName = entry.Key.TrimEnd('/', '\\'),
-                            IsDirectory = entry.IsDirectory,
+                            // A zip folder may come as an entry named "folder/" only.
+                            IsDirectory = entry.IsDirectory || entry.Key.EndsWith("/") || entry.Key.EndsWith("\\"),
                             Size = (ulong)Math.Max(0, entry.Size),
                             LastWriteTime = entry.LastModifiedTime ?? DateTime.MinValue,
                             Encrypted = entry.IsEncrypted,

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Localization;
 
@@ -23,8 +24,9 @@ public static class PathValidator
     }
 
     /// <summary>
-    /// The path itself when nothing is there yet; otherwise the first free one with a number added to
-    /// the name by numberFormat ({0} the name, {1} the number, from 2), the extension kept.
+    /// The path itself when nothing is there yet; otherwise the first free one numbered by numberFormat
+    /// ({0} the name without extension, {1} the number from 2, {2} the extension, kept when the format
+    /// leaves it out).
     /// </summary>
     public static string GetUniquePath(string path, string numberFormat)
     {
@@ -37,7 +39,12 @@ public static class PathValidator
         string extension = Path.GetExtension(path);
         for (int number = 2; ; number++)
         {
-            string candidate = Path.Combine(folder, string.Format(numberFormat, name, number) + extension);
+            string candidate = string.Format(numberFormat, name, number, extension);
+            if (!candidate.EndsWith(extension, StringComparison.Ordinal))
+            {
+                candidate += extension;
+            }
+            candidate = Path.Combine(folder, candidate);
             if (!File.Exists(candidate) && !Directory.Exists(candidate))
             {
                 return candidate;

@@ -7,3 +7,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyVersion("1.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
 [assembly: Guid("5d2e7a90-3c14-4b8e-a6f1-2b9c0e4d7f31")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("GalroNix.Tests")]
