@@ -43,6 +43,9 @@ namespace GalroNix.Tests.WeZipEasy
 
         public void Dispose()
         {
+            // A finished job's progress window closes through its thread's message queue, which ends with the test.
+            foreach (var window in Application.OpenForms.OfType<SessionProgressForm>().ToArray())
+                window.CloseOK();
             // Other products' tests find their own app context current.
             AppContextBase.Current = context;
             Directory.Delete(dir, true);
@@ -335,7 +338,8 @@ namespace GalroNix.Tests.WeZipEasy
 
         /// <summary>
         /// The main window zips a file dropped on its zip area and opens an archive dropped on its unzip area in the
-        /// browser. While unlicensed it keeps the output options, the location and the maintenance groups away.
+        /// browser; its security option writes the setting. While unlicensed it keeps the output options, the
+        /// location and the maintenance groups away.
         /// </summary>
         [Fact]
         public void MainWindowDropsAndItsUnlicensedRibbon()
@@ -359,6 +363,14 @@ namespace GalroNix.Tests.WeZipEasy
 
                 Drop(FormTester.Field<ImageButton>(form, "zipViewDragDropControl"), archive);
                 Assert.Equal(new[] { "single.txt" }, listed);
+
+                // The security option shows the "disabled" setting the other way round, both ways.
+                var settings = GalroNix.WeZipEasy.Presentation.Properties.Settings.Default;
+                var security = FormTester.Field<RibbonButton>(form, "cbSecurityCheckEnabled");
+                Assert.Equal(!settings.SecurityCheckDisabled, security.Checked);
+                security.Checked = !security.Checked;
+                Assert.Equal(!settings.SecurityCheckDisabled, security.Checked);
+                security.Checked = !security.Checked;
 
                 typeof(MainForm).GetMethod("UpdateRegistrationState", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 Assert.False(FormTester.Field<RibbonGroup>(form, "outputGroup").Enabled);
