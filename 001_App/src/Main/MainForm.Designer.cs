@@ -1,3 +1,9 @@
+using GalroNix.Windows.Data;
+using GalroNix.Windows.Forms;
+using GalroNix.Windows.Forms.Data;
+using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Tree;
+
 namespace Main
 {
 	partial class MainForm
@@ -15,7 +21,7 @@ namespace Main
 		{
 			this.components = new System.ComponentModel.Container();
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-			this.ribbonButtonExit = new RibbonOrbOptionButton();
+			this.ribbonButtonExit = new RibbonButton();
 			this.ribbonButtonOpenFile = new RibbonButton();
 			this.ribbonButtonSelection = new RibbonButton();
 			this.ribbonButtonSelectAll = new RibbonButton();
@@ -24,32 +30,32 @@ namespace Main
 			this.ribbonButtonHelp = new RibbonHelpButton();
 			this.ribbonButtonClearSearch = new RibbonButton();
 			this.ribbonTextBoxSearch = new RibbonTextBox();
-			this.statusBar = new StatusBar();
-			this.statusBarLabelStatus = new StatusBarLabel();
-			this.statusBarProgressBar = new StatusBarProgressBar();
-			this.statusBarLabelPermanentMessage = new StatusBarLabel();
+			this.statusBar = new WStatusStrip();
+			this.statusBarLabelStatus = new WToolStripStatusLabel();
+			this.statusBarProgressBar = new WToolStripProgressBar();
+			this.statusBarLabelPermanentMessage = new WToolStripStatusLabel();
 			this.ribbon = new GalroNix.Windows.Forms.Ribbons.Ribbon();
 			this.ribbonTabHome = new RibbonTab();
-			this.ribbonPanelMain = new RibbonPanel();
+			this.ribbonPanelMain = new RibbonGroup();
 			this.ribbonButtonClean = new RibbonButton();
 			this.ribbonButtonDelete = new RibbonButton();
 			this.ribbonButtonUninstall = new RibbonButton();
 			this.ribbonButtonClear = new RibbonButton();
 			this.ribbonButtonRefresh = new RibbonButton();
-			this.ribbonPanelFile = new RibbonPanel();
+			this.ribbonPanelFile = new RibbonGroup();
 			this.ribbonButtonProperties = new RibbonButton();
 			this.ribbonButtonVersionCheck = new RibbonButton();
 			this.ribbonButtonCopy = new RibbonButton();
 			this.ribbonButtonCopyToClipboard = new RibbonButton();
 			this.ribbonSeparatorCopy = new RibbonSeparator();
 			this.ribbonButtonChange = new RibbonButton();
-			this.ribbonButtonSupport = new RibbonMenuButton();
+			this.ribbonButtonSupport = new RibbonButton();
 			this.treeView = new GalroNix.Windows.Forms.Tree.TreeViewAdv();
 			this.treeColumnValue = new TreeColumn();
 			this.nodeTextBoxValue = new NodeTextBox();
 			this.treeColumnType = new TreeColumn();
 			this.treeColumnStatus = new TreeColumn();
-			this.contextMenu = new ContextMenuStripEx(this.components);
+			this.contextMenu = new WContextMenuStrip(this.components);
 			this.menuItemClean = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.menuItemUninstall = new System.Windows.Forms.ToolStripMenuItem();
@@ -73,7 +79,7 @@ namespace Main
 			// 
 			// ribbonButtonExit
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonExit, new CommandBinding(this.viewModelBindingSource, "CommandExit"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonExit, new ObjectBinding(this.viewModelBindingSource, "CommandExit"));
 			this.ribbonButtonExit.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Exit_16;
 			this.ribbonButtonExit.Key = "RibbonButtonExit";
 			this.ribbonButtonExit.Name = "RibbonButtonExit";
@@ -82,7 +88,7 @@ namespace Main
 			// 
 			// ribbonButtonOpenFile
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonOpenFile, new CommandBinding(this.viewModelBindingSource, "CommandOpenFile"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonOpenFile, new ObjectBinding(this.viewModelBindingSource, "CommandOpenFile"));
 			this.ribbonButtonOpenFile.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Open_32;
 			this.ribbonButtonOpenFile.Key = "RibbonButtonOpenFile";
 			this.ribbonButtonOpenFile.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -90,7 +96,7 @@ namespace Main
 			this.ribbonButtonOpenFile.Name = "RibbonButtonOpenFile";
 			this.ribbonButtonOpenFile.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Open_16;
 			this.ribbonButtonOpenFile.Text = "Open File";
-			this.ribbonButtonOpenFile.ToolTip = "RibbonButtonOpenFileLarge";
+			this.ribbonButtonOpenFile.ToolTipDescription = "RibbonButtonOpenFileLarge";
 			// 
 			// ribbonButtonSelection
 			// 
@@ -108,28 +114,28 @@ namespace Main
 			// 
 			// ribbonButtonSelectAll
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonSelectAll, new CommandBinding(this.viewModelBindingSource, "CommandSelectAll"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonSelectAll, new ObjectBinding(this.viewModelBindingSource, "CommandSelectAll"));
 			this.ribbonButtonSelectAll.Key = "RibbonButtonSelectAll";
 			this.ribbonButtonSelectAll.Name = "RibbonButtonSelectAll";
 			this.ribbonButtonSelectAll.Text = "Select All";
 			// 
 			// ribbonButtonSelectMarked
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonSelectMarked, new CommandBinding(this.viewModelBindingSource, "CommandSelectMarked"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonSelectMarked, new ObjectBinding(this.viewModelBindingSource, "CommandSelectMarked"));
 			this.ribbonButtonSelectMarked.Key = "RibbonButtonSelectMarked";
 			this.ribbonButtonSelectMarked.Name = "RibbonButtonSelectMarked";
 			this.ribbonButtonSelectMarked.Text = "Select Marked";
 			// 
 			// ribbonButtonSelectNone
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonSelectNone, new CommandBinding(this.viewModelBindingSource, "CommandSelectNone"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonSelectNone, new ObjectBinding(this.viewModelBindingSource, "CommandSelectNone"));
 			this.ribbonButtonSelectNone.Key = "RibbonButtonSelectNone";
 			this.ribbonButtonSelectNone.Name = "RibbonButtonSelectNone";
 			this.ribbonButtonSelectNone.Text = "Select None";
 			// 
 			// ribbonButtonHelp
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonHelp, new CommandBinding(this.viewModelBindingSource, "CommandHelp"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonHelp, new ObjectBinding(this.viewModelBindingSource, "CommandHelp"));
 			this.ribbonButtonHelp.Key = "RibbonButtonHelp";
 			this.ribbonButtonHelp.Name = "RibbonButtonHelp";
 			this.ribbonButtonHelp.Shortcut = System.Windows.Forms.Keys.F1;
@@ -144,7 +150,7 @@ namespace Main
 			// 
 			// ribbonTextBoxSearch
 			// 
-			this.ribbonTextBoxSearch.CueText = "Search";
+			this.ribbonTextBoxSearch.HintText = "Search";
 			this.ribbonTextBoxSearch.Key = "RibbonTextBoxSearch";
 			this.ribbonTextBoxSearch.Name = "RibbonTextBoxSearch";
 			this.ribbonTextBoxSearch.Width = 150;
@@ -174,7 +180,8 @@ namespace Main
 			// statusBarProgressBar
 			// 
 			this.statusBarProgressBar.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			this.statusBarProgressBar.DataBindings.Add(new System.Windows.Forms.Binding("[7f2324e228a7acaae4cbc4a9]", this.viewModelBindingSource, "[8b8666f24bcd7f63a4c7028f]", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+			// Out of reach: the bar binds a property and a view-model value whose names are hidden.
+			// this.statusBarProgressBar.DataBindings.Add(new System.Windows.Forms.Binding("[7f2324e228a7acaae4cbc4a9]", this.viewModelBindingSource, "[8b8666f24bcd7f63a4c7028f]", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.statusBarProgressBar.Name = "flatStatusBarProgressBarProgress";
 			this.statusBarProgressBar.Size = new System.Drawing.Size(100, 17);
 			this.statusBarProgressBar.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
@@ -190,30 +197,30 @@ namespace Main
 			// 
 			// ribbon.Orb.DropDown
 			// 
-			this.ribbon.Orb.DropDown.Location = new System.Drawing.Point(0, 0);
-			this.ribbon.Orb.DropDown.Name = "";
-			this.ribbon.Orb.DropDown.OptionItems.Add(this.ribbonButtonExit);
-			this.ribbon.Orb.DropDown.Size = new System.Drawing.Size(527, 79);
-			this.ribbon.Orb.DropDown.TabIndex = 0;
-			this.ribbon.Orb.Text = "File";
+			this.ribbon.ApplicationMenu.DropDown.Location = new System.Drawing.Point(0, 0);
+			this.ribbon.ApplicationMenu.DropDown.Name = "";
+			this.ribbon.ApplicationMenu.DropDown.OptionItems.Add(this.ribbonButtonExit);
+			this.ribbon.ApplicationMenu.DropDown.Size = new System.Drawing.Size(527, 79);
+			this.ribbon.ApplicationMenu.DropDown.TabIndex = 0;
+			this.ribbon.ApplicationMenu.Text = "File";
 			// 
 			// ribbon
 			// 
-			this.ribbon.BorderMode = GalroNix.Windows.Forms.Ribbons.RibbonWindowMode.AutomaticByOS;
+			this.ribbon.BorderMode = GalroNix.Windows.Forms.Ribbons.RibbonWindowMode.InsideWindow;
 			this.ribbon.CaptionBarVisible = false;
 			this.ribbon.Cursor = System.Windows.Forms.Cursors.Default;
 			this.ribbon.Location = new System.Drawing.Point(0, 0);
 			this.ribbon.Name = "";
-			this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.BelowRibbon;
+			this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Below;
 			this.ribbon.QuickAccessToolbar.Visible = false;
 			this.ribbon.Size = new System.Drawing.Size(800, 115);
 			this.ribbon.TabIndex = 0;
 			this.ribbon.Tabs.Add(this.ribbonTabHome);
 			this.ribbon.TabSpacing = 6;
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonButtonHelp);
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonButtonSupport);
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonButtonClearSearch);
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonTextBoxSearch);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonHelp);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonSupport);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonClearSearch);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonTextBoxSearch);
 			this.ribbon.Text = "";
 			// 
 			// ribbonTabHome
@@ -236,7 +243,7 @@ namespace Main
 			// 
 			// ribbonButtonClean
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonClean, new CommandBinding(this.viewModelBindingSource, "CommandClean"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonClean, new ObjectBinding(this.viewModelBindingSource, "CommandClean"));
 			this.ribbonButtonClean.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Ttrash_32;
 			this.ribbonButtonClean.Key = "RibbonButtonClean";
 			this.ribbonButtonClean.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -244,11 +251,11 @@ namespace Main
 			this.ribbonButtonClean.Name = "RibbonButtonClean";
 			this.ribbonButtonClean.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Ttrash_16;
 			this.ribbonButtonClean.Text = "Clean";
-			this.ribbonButtonClean.ToolTip = "RibbonButtonCleanLarge";
+			this.ribbonButtonClean.ToolTipDescription = "RibbonButtonCleanLarge";
 			// 
 			// ribbonButtonDelete
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonDelete, new CommandBinding(this.viewModelBindingSource, "CommandDelete"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonDelete, new ObjectBinding(this.viewModelBindingSource, "CommandDelete"));
 			this.ribbonButtonDelete.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_32;
 			this.ribbonButtonDelete.Key = "RibbonButtonDelete";
 			this.ribbonButtonDelete.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -259,7 +266,7 @@ namespace Main
 			// 
 			// ribbonButtonUninstall
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonUninstall, new CommandBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonUninstall, new ObjectBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
 			this.ribbonButtonUninstall.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_Registry_32;
 			this.ribbonButtonUninstall.Key = "RibbonButtonUninstall";
 			this.ribbonButtonUninstall.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -267,12 +274,12 @@ namespace Main
 			this.ribbonButtonUninstall.Name = "RibbonButtonUninstall";
 			this.ribbonButtonUninstall.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_16;
 			this.ribbonButtonUninstall.Text = "Uninstall";
-			this.ribbonButtonUninstall.ToolTip = "RibbonButtonUninstallLarge";
+			this.ribbonButtonUninstall.ToolTipDescription = "RibbonButtonUninstallLarge";
 			this.ribbonButtonUninstall.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_Registry_16;
 			// 
 			// ribbonButtonClear
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonClear, new CommandBinding(this.viewModelBindingSource, "CommandClear"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonClear, new ObjectBinding(this.viewModelBindingSource, "CommandClear"));
 			this.ribbonButtonClear.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_32;
 			this.ribbonButtonClear.Key = "RibbonButtonClear";
 			this.ribbonButtonClear.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -280,11 +287,11 @@ namespace Main
 			this.ribbonButtonClear.Name = "RibbonButtonClear";
 			this.ribbonButtonClear.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_16;
 			this.ribbonButtonClear.Text = "Clear";
-			this.ribbonButtonClear.ToolTip = "RibbonButtonClear";
+			this.ribbonButtonClear.ToolTipDescription = "RibbonButtonClear";
 			// 
 			// ribbonButtonRefresh
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonRefresh, new CommandBinding(this.viewModelBindingSource, "CommandRefresh"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonRefresh, new ObjectBinding(this.viewModelBindingSource, "CommandRefresh"));
 			this.ribbonButtonRefresh.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_32;
 			this.ribbonButtonRefresh.Key = "RibbonButtonRefresh";
 			this.ribbonButtonRefresh.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -292,7 +299,7 @@ namespace Main
 			this.ribbonButtonRefresh.Name = "RibbonButtonRefresh";
 			this.ribbonButtonRefresh.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_16;
 			this.ribbonButtonRefresh.Text = "Get the List";
-			this.ribbonButtonRefresh.ToolTip = "RibbonButtonClear";
+			this.ribbonButtonRefresh.ToolTipDescription = "RibbonButtonClear";
 			// 
 			// ribbonPanelFile
 			// 
@@ -308,7 +315,7 @@ namespace Main
 			// 
 			// ribbonButtonProperties
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonProperties, new CommandBinding(this.viewModelBindingSource, "CommandShowProperties"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonProperties, new ObjectBinding(this.viewModelBindingSource, "CommandShowProperties"));
 			this.ribbonButtonProperties.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_32;
 			this.ribbonButtonProperties.Key = "RibbonButtonProperties";
 			this.ribbonButtonProperties.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -316,12 +323,12 @@ namespace Main
 			this.ribbonButtonProperties.Name = "RibbonButtonProperties";
 			this.ribbonButtonProperties.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_16;
 			this.ribbonButtonProperties.Text = "Information";
-			this.ribbonButtonProperties.ToolTip = "RibbonButtonPropertiesLarge";
+			this.ribbonButtonProperties.ToolTipDescription = "RibbonButtonPropertiesLarge";
 			this.ribbonButtonProperties.ToolTipTitle = Labels.EmptyText();
 			// 
 			// ribbonButtonVersionCheck
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonVersionCheck, new CommandBinding(this.viewModelBindingSource, "[ba274e6c299743e7c692241b]"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonVersionCheck, new ObjectBinding(this.viewModelBindingSource, "[ba274e6c299743e7c692241b]"));
 			this.ribbonButtonVersionCheck.CheckOnClick = true;
 			this.ribbonButtonVersionCheck.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Search_Online_32;
 			this.ribbonButtonVersionCheck.Key = "RibbonButtonVersionCheck";
@@ -332,7 +339,7 @@ namespace Main
 			// 
 			// ribbonButtonCopy
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonCopy, new CommandBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonCopy, new ObjectBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
 			this.ribbonButtonCopy.DropDownItems.Add(this.ribbonButtonCopyToClipboard);
 			this.ribbonButtonCopy.DropDownItems.Add(this.ribbonSeparatorCopy);
 			this.ribbonButtonCopy.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Copy_Clipboard_32;
@@ -346,12 +353,12 @@ namespace Main
 			// 
 			// ribbonButtonCopyToClipboard
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonCopyToClipboard, new CommandBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonCopyToClipboard, new ObjectBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
 			this.ribbonButtonCopyToClipboard.Text = "Copy to Clipboard";
 			// 
 			// ribbonButtonChange
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonChange, new CommandBinding(this.viewModelBindingSource, "CommandChange"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonChange, new ObjectBinding(this.viewModelBindingSource, "CommandChange"));
 			this.ribbonButtonChange.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Edit_32;
 			this.ribbonButtonChange.Key = "RibbonButtonVersionCheck";
 			this.ribbonButtonChange.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -365,32 +372,34 @@ namespace Main
 			this.ribbonButtonSupport.Key = "RibbonButtonHelp";
 			this.ribbonButtonSupport.Name = "RibbonButtonHelp";
 			this.ribbonButtonSupport.Shortcut = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F1;
-			this.ribbonButtonSupport.ToolTip = Labels.SupportToolTip();
+			this.ribbonButtonSupport.ToolTipDescription = Labels.SupportToolTip();
 			this.ribbonButtonSupport.ToolTipTitle = Labels.SupportToolTipTitle();
 			// 
 			// treeView
 			// 
-			this.treeView.AllowColumnReorder = true;
+			this.treeView.AllowDropColumns = true;
 			this.treeView.AllowDrop = true;
-			this.treeView.AsyncExpanding = false;
+			// The tree always expands in the foreground: it has no AsyncExpanding.
 			this.treeView.BackColor = System.Drawing.SystemColors.Window;
 			this.treeView.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.treeView.ColumnHeaderHeight = 23;
+			this.treeView.SetColumnHeaderHeight(23);
 			this.treeView.Columns.Add(this.treeColumnValue);
 			this.treeView.Columns.Add(this.treeColumnType);
 			this.treeView.Columns.Add(this.treeColumnStatus);
 			this.treeView.ContextMenuStrip = this.contextMenu;
 			this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("DataSource", this.viewModelBindingSource, "WorkingModel", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("ReadOnly", this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("StateIcons", this.viewModelBindingSource, "TreeStateImages", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			// Out of reach: the tree has no ReadOnly, and the view-model value it reads is hidden.
+			// this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("ReadOnly", this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			// The tree has no StateIcons list; the state icon control reads a hidden path.
+			// this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("StateIcons", this.viewModelBindingSource, "TreeStateImages", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.treeView.DataViewProvider = this.viewModelBindingSource;
 			this.treeView.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.treeView.DragDropMarkColor = System.Drawing.Color.Black;
-			this.treeView.DisplayDraggingNodes = false;
-			this.treeView.ExpanderImageKey = "ControlImages";
+			this.treeView.DropLineColor = System.Drawing.Color.Black;
+			// The tree draws no dragged nodes: it has no DisplayDraggingNodes.
+			// The tree draws its own expander signs (off here): it has no ExpanderImageKey.
 			this.treeView.FullRowSelect = true;
 			this.treeView.GridLineStyle = GalroNix.Windows.Forms.Tree.GridLineStyle.Horizontal;
-			this.treeView.LineColor = System.Drawing.SystemColors.ControlDark;
+			this.treeView.GridLineColor = System.Drawing.SystemColors.ControlDark;
 			this.treeView.Location = new System.Drawing.Point(0, 115);
 			this.treeView.Name = "treeViewAdv1";
 			this.treeView.NodeControls.Add(this.nodeIconState);
@@ -399,10 +408,10 @@ namespace Main
 			this.treeView.NodeControls.Add(this.nodeTextBoxType);
 			this.treeView.NodeControls.Add(this.nodeTextBoxStatus);
 			this.treeView.RowHeight = 23;
-			this.treeView.RowPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
+			this.treeView.SelectionPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
 			this.treeView.SelectionMode = GalroNix.Windows.Forms.Tree.TreeSelectionMode.Multi;
 			this.treeView.ShowLines = false;
-			this.treeView.ShowPlusMinus = false;
+			this.treeView.DrawNodeSigns = false;
 			this.treeView.Size = new System.Drawing.Size(800, 462);
 			this.treeView.TabIndex = 1;
 			this.treeView.Text = "treeViewAdv1";
@@ -411,12 +420,12 @@ namespace Main
 			// treeColumnValue
 			// 
 			this.treeColumnValue.Header = "Value";
-			this.treeColumnValue.SortControl = this.nodeTextBoxValue;
+			// The column sorts by its first node control, nodeTextBoxValue: it has no SortControl.
 			this.treeColumnValue.Width = 400;
 			// 
 			// nodeTextBoxValue
 			// 
-			this.nodeTextBoxValue.BindingInfo.ValuePath = new PropertyPath("Text");
+			this.nodeTextBoxValue.BindingInfo.GetterPath = new BindingPathInfo("Text");
 			this.nodeTextBoxValue.ParentColumn = this.treeColumnValue;
 			// 
 			// treeColumnType
@@ -445,7 +454,7 @@ namespace Main
 			// 
 			// menuItemClean
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemClean, new CommandBinding(this.viewModelBindingSource, "CommandClean"));
+			this.commandManager.SetCommandBinding(this.menuItemClean, new ObjectBinding(this.viewModelBindingSource, "CommandClean"));
 			this.menuItemClean.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Ttrash_16;
 			this.menuItemClean.Name = "[13d0b563e9a8e631c518b914]";
 			this.menuItemClean.Size = new System.Drawing.Size(201, 22);
@@ -458,7 +467,7 @@ namespace Main
 			// 
 			// menuItemUninstall
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemUninstall, new CommandBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
+			this.commandManager.SetCommandBinding(this.menuItemUninstall, new ObjectBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
 			this.menuItemUninstall.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_16;
 			this.menuItemUninstall.Name = "[58bac29f70164662b866ce70]";
 			this.menuItemUninstall.Size = new System.Drawing.Size(201, 22);
@@ -466,7 +475,7 @@ namespace Main
 			// 
 			// menuItemClear
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemClear, new CommandBinding(this.viewModelBindingSource, "CommandClear"));
+			this.commandManager.SetCommandBinding(this.menuItemClear, new ObjectBinding(this.viewModelBindingSource, "CommandClear"));
 			this.menuItemClear.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_16;
 			this.menuItemClear.Name = "[5ab3e1fbfa8b3054ff5d185b]";
 			this.menuItemClear.Size = new System.Drawing.Size(201, 22);
@@ -479,7 +488,7 @@ namespace Main
 			// 
 			// menuItemOpenFile
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemOpenFile, new CommandBinding(this.viewModelBindingSource, "CommandOpenFile"));
+			this.commandManager.SetCommandBinding(this.menuItemOpenFile, new ObjectBinding(this.viewModelBindingSource, "CommandOpenFile"));
 			this.menuItemOpenFile.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Open_16;
 			this.menuItemOpenFile.Name = "[4a7feca7627f51486105fa2e]";
 			this.menuItemOpenFile.Size = new System.Drawing.Size(201, 22);
@@ -487,7 +496,7 @@ namespace Main
 			// 
 			// menuItemProperties
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemProperties, new CommandBinding(this.viewModelBindingSource, "CommandShowProperties"));
+			this.commandManager.SetCommandBinding(this.menuItemProperties, new ObjectBinding(this.viewModelBindingSource, "CommandShowProperties"));
 			this.menuItemProperties.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_16;
 			this.menuItemProperties.Name = "[02e61e3ed63859b570dfba58]";
 			this.menuItemProperties.Size = new System.Drawing.Size(201, 22);
@@ -495,13 +504,13 @@ namespace Main
 			// 
 			// nodeIconState
 			// 
-			this.nodeIconState.BindingInfo.ValuePath = new PropertyPath("[249a9edce28a05bd84b1ab91]");
+			this.nodeIconState.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIconState.LeftMargin = 1;
 			this.nodeIconState.ParentColumn = this.treeColumnValue;
 			// 
 			// nodeIcon
 			// 
-			this.nodeIcon.BindingInfo.ValuePath = new PropertyPath("[249a9edce28a05bd84b1ab91]");
+			this.nodeIcon.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIcon.ImageSize = new System.Drawing.Size(16, 16);
 			this.nodeIcon.LeftMargin = 1;
 			this.nodeIcon.ParentColumn = this.treeColumnValue;
@@ -509,13 +518,13 @@ namespace Main
 			// 
 			// nodeTextBoxType
 			// 
-			this.nodeTextBoxType.BindingInfo.Path = new PropertyPath("EntryType");
+			this.nodeTextBoxType.BindingInfo.Path = new BindingPathInfo("EntryType");
 			this.nodeTextBoxType.EditEnabled = false;
 			this.nodeTextBoxType.ParentColumn = this.treeColumnType;
 			// 
 			// nodeTextBoxStatus
 			// 
-			this.nodeTextBoxStatus.BindingInfo.Path = new PropertyPath("Status");
+			this.nodeTextBoxStatus.BindingInfo.Path = new BindingPathInfo("Status");
 			this.nodeTextBoxStatus.EditEnabled = false;
 			this.nodeTextBoxStatus.ParentColumn = this.treeColumnStatus;
 			// 

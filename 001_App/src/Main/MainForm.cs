@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GalroNix.Framework;
+using GalroNix.Windows.Forms.Ribbons;
 
 namespace Main
 {
@@ -22,7 +23,7 @@ namespace Main
 		{
 			this.ribbonButtonClearSearch.Click += new EventHandler(this.OnClearSearchClick);
 			this.ribbonTextBoxSearch.TextBoxTextChanged += new EventHandler(this.OnSearchTextChanged);
-			this.ribbonTextBoxSearch.EditEnding += new CancelEventHandler(this.OnSearchEditEnding);
+			this.ribbonTextBoxSearch.TextEnterPressed += new CancelEventHandler(this.OnSearchEditEnding);
 			// Validation reruns the same search handler, so one text can be searched twice.
 			this.ribbonTextBoxSearch.TextBoxValidated += new EventHandler(this.OnSearchTextChanged);
 			// Stays disabled until OnSearchTextChanged sees non-empty text.
@@ -98,7 +99,7 @@ namespace Main
 
 		public void SetSearchText(string text)
 		{
-			this.ribbonTextBoxSearch.UpdateText(text);
+			this.ribbonTextBoxSearch.TextBoxText = text;
 		}
 
 		protected override void OnShown(EventArgs e)

@@ -5,6 +5,7 @@ namespace Shell {
     using GalroNix.Windows;
     using GalroNix.Windows.Configuration;
     using GalroNix.Windows.Forms;
+    using MainForm = Main.MainForm;
 
     public class MainApplication: ApplicationContextWindows {
         public MainApplication()
