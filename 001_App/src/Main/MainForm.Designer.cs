@@ -504,13 +504,15 @@ namespace Main
 			// 
 			// nodeIconState
 			// 
-			this.nodeIconState.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
+			// Out of reach: the icon's value path is hidden.
+			// this.nodeIconState.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIconState.LeftMargin = 1;
 			this.nodeIconState.ParentColumn = this.treeColumnValue;
 			// 
 			// nodeIcon
 			// 
-			this.nodeIcon.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
+			// Out of reach: the icon's value path is hidden.
+			// this.nodeIcon.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIcon.ImageSize = new System.Drawing.Size(16, 16);
 			this.nodeIcon.LeftMargin = 1;
 			this.nodeIcon.ParentColumn = this.treeColumnValue;
