@@ -2,6 +2,7 @@ using GalroNix.Windows.Data;
 using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Data;
 using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Ribbons.Commands;
 using GalroNix.Windows.Forms.Tree;
 
 namespace Main
@@ -79,7 +80,7 @@ namespace Main
 			// 
 			// ribbonButtonExit
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonExit, new ObjectBinding(this.viewModelBindingSource, "CommandExit"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonExit, new CommandBinding(this.viewModelBindingSource, "CommandExit"));
 			this.ribbonButtonExit.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Exit_16;
 			this.ribbonButtonExit.Key = "RibbonButtonExit";
 			this.ribbonButtonExit.Name = "RibbonButtonExit";
@@ -88,7 +89,7 @@ namespace Main
 			// 
 			// ribbonButtonOpenFile
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonOpenFile, new ObjectBinding(this.viewModelBindingSource, "CommandOpenFile"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonOpenFile, new CommandBinding(this.viewModelBindingSource, "CommandOpenFile"));
 			this.ribbonButtonOpenFile.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Open_32;
 			this.ribbonButtonOpenFile.Key = "RibbonButtonOpenFile";
 			this.ribbonButtonOpenFile.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -114,28 +115,28 @@ namespace Main
 			// 
 			// ribbonButtonSelectAll
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonSelectAll, new ObjectBinding(this.viewModelBindingSource, "CommandSelectAll"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonSelectAll, new CommandBinding(this.viewModelBindingSource, "CommandSelectAll"));
 			this.ribbonButtonSelectAll.Key = "RibbonButtonSelectAll";
 			this.ribbonButtonSelectAll.Name = "RibbonButtonSelectAll";
 			this.ribbonButtonSelectAll.Text = "Select All";
 			// 
 			// ribbonButtonSelectMarked
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonSelectMarked, new ObjectBinding(this.viewModelBindingSource, "CommandSelectMarked"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonSelectMarked, new CommandBinding(this.viewModelBindingSource, "CommandSelectMarked"));
 			this.ribbonButtonSelectMarked.Key = "RibbonButtonSelectMarked";
 			this.ribbonButtonSelectMarked.Name = "RibbonButtonSelectMarked";
 			this.ribbonButtonSelectMarked.Text = "Select Marked";
 			// 
 			// ribbonButtonSelectNone
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonSelectNone, new ObjectBinding(this.viewModelBindingSource, "CommandSelectNone"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonSelectNone, new CommandBinding(this.viewModelBindingSource, "CommandSelectNone"));
 			this.ribbonButtonSelectNone.Key = "RibbonButtonSelectNone";
 			this.ribbonButtonSelectNone.Name = "RibbonButtonSelectNone";
 			this.ribbonButtonSelectNone.Text = "Select None";
 			// 
 			// ribbonButtonHelp
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonHelp, new ObjectBinding(this.viewModelBindingSource, "CommandHelp"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonHelp, new CommandBinding(this.viewModelBindingSource, "CommandHelp"));
 			this.ribbonButtonHelp.Key = "RibbonButtonHelp";
 			this.ribbonButtonHelp.Name = "RibbonButtonHelp";
 			this.ribbonButtonHelp.Shortcut = System.Windows.Forms.Keys.F1;
@@ -180,7 +181,8 @@ namespace Main
 			// statusBarProgressBar
 			// 
 			this.statusBarProgressBar.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			// Out of reach: the bar binds a property and a view-model value whose names are hidden.
+			// Out of reach: the bar's own property is named by the hidden table (a framework control,
+			// not a view model of this product), so the binding would throw.
 			// this.statusBarProgressBar.DataBindings.Add(new System.Windows.Forms.Binding("[7f2324e228a7acaae4cbc4a9]", this.viewModelBindingSource, "[8b8666f24bcd7f63a4c7028f]", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.statusBarProgressBar.Name = "flatStatusBarProgressBarProgress";
 			this.statusBarProgressBar.Size = new System.Drawing.Size(100, 17);
@@ -243,7 +245,7 @@ namespace Main
 			// 
 			// ribbonButtonClean
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonClean, new ObjectBinding(this.viewModelBindingSource, "CommandClean"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonClean, new CommandBinding(this.viewModelBindingSource, "CommandClean"));
 			this.ribbonButtonClean.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Ttrash_32;
 			this.ribbonButtonClean.Key = "RibbonButtonClean";
 			this.ribbonButtonClean.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -255,7 +257,7 @@ namespace Main
 			// 
 			// ribbonButtonDelete
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonDelete, new ObjectBinding(this.viewModelBindingSource, "CommandDelete"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonDelete, new CommandBinding(this.viewModelBindingSource, "CommandDelete"));
 			this.ribbonButtonDelete.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_32;
 			this.ribbonButtonDelete.Key = "RibbonButtonDelete";
 			this.ribbonButtonDelete.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -266,7 +268,7 @@ namespace Main
 			// 
 			// ribbonButtonUninstall
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonUninstall, new ObjectBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonUninstall, new CommandBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
 			this.ribbonButtonUninstall.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_Registry_32;
 			this.ribbonButtonUninstall.Key = "RibbonButtonUninstall";
 			this.ribbonButtonUninstall.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -279,7 +281,7 @@ namespace Main
 			// 
 			// ribbonButtonClear
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonClear, new ObjectBinding(this.viewModelBindingSource, "CommandClear"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonClear, new CommandBinding(this.viewModelBindingSource, "CommandClear"));
 			this.ribbonButtonClear.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_32;
 			this.ribbonButtonClear.Key = "RibbonButtonClear";
 			this.ribbonButtonClear.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -291,7 +293,7 @@ namespace Main
 			// 
 			// ribbonButtonRefresh
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonRefresh, new ObjectBinding(this.viewModelBindingSource, "CommandRefresh"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonRefresh, new CommandBinding(this.viewModelBindingSource, "CommandRefresh"));
 			this.ribbonButtonRefresh.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_32;
 			this.ribbonButtonRefresh.Key = "RibbonButtonRefresh";
 			this.ribbonButtonRefresh.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -315,7 +317,7 @@ namespace Main
 			// 
 			// ribbonButtonProperties
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonProperties, new ObjectBinding(this.viewModelBindingSource, "CommandShowProperties"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonProperties, new CommandBinding(this.viewModelBindingSource, "CommandShowProperties"));
 			this.ribbonButtonProperties.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_32;
 			this.ribbonButtonProperties.Key = "RibbonButtonProperties";
 			this.ribbonButtonProperties.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -328,7 +330,7 @@ namespace Main
 			// 
 			// ribbonButtonVersionCheck
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonVersionCheck, new ObjectBinding(this.viewModelBindingSource, "[ba274e6c299743e7c692241b]"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonVersionCheck, new CommandBinding(this.viewModelBindingSource, "[ba274e6c299743e7c692241b]"));
 			this.ribbonButtonVersionCheck.CheckOnClick = true;
 			this.ribbonButtonVersionCheck.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Search_Online_32;
 			this.ribbonButtonVersionCheck.Key = "RibbonButtonVersionCheck";
@@ -339,7 +341,7 @@ namespace Main
 			// 
 			// ribbonButtonCopy
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonCopy, new ObjectBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonCopy, new CommandBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
 			this.ribbonButtonCopy.DropDownItems.Add(this.ribbonButtonCopyToClipboard);
 			this.ribbonButtonCopy.DropDownItems.Add(this.ribbonSeparatorCopy);
 			this.ribbonButtonCopy.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Copy_Clipboard_32;
@@ -353,12 +355,12 @@ namespace Main
 			// 
 			// ribbonButtonCopyToClipboard
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonCopyToClipboard, new ObjectBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonCopyToClipboard, new CommandBinding(this.viewModelBindingSource, "CommandCopyToClipboard"));
 			this.ribbonButtonCopyToClipboard.Text = "Copy to Clipboard";
 			// 
 			// ribbonButtonChange
 			// 
-			this.commandManager.SetCommandBinding(this.ribbonButtonChange, new ObjectBinding(this.viewModelBindingSource, "CommandChange"));
+			this.commandManager.SetCommandBinding(this.ribbonButtonChange, new CommandBinding(this.viewModelBindingSource, "CommandChange"));
 			this.ribbonButtonChange.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Edit_32;
 			this.ribbonButtonChange.Key = "RibbonButtonVersionCheck";
 			this.ribbonButtonChange.MaxSizeMode = global::GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -379,7 +381,7 @@ namespace Main
 			// 
 			this.treeView.AllowDropColumns = true;
 			this.treeView.AllowDrop = true;
-			// The tree always expands in the foreground: it has no AsyncExpanding.
+			this.treeView.AsyncExpanding = false;
 			this.treeView.BackColor = System.Drawing.SystemColors.Window;
 			this.treeView.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.treeView.SetColumnHeaderHeight(23);
@@ -388,15 +390,13 @@ namespace Main
 			this.treeView.Columns.Add(this.treeColumnStatus);
 			this.treeView.ContextMenuStrip = this.contextMenu;
 			this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("DataSource", this.viewModelBindingSource, "WorkingModel", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			// Out of reach: the tree has no ReadOnly, and the view-model value it reads is hidden.
-			// this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("ReadOnly", this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			// The tree has no StateIcons list; the state icon control reads a hidden path.
-			// this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("StateIcons", this.viewModelBindingSource, "TreeStateImages", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("ReadOnly", this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("StateIcons", this.viewModelBindingSource, "TreeStateImages", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.treeView.DataViewProvider = this.viewModelBindingSource;
 			this.treeView.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.treeView.DropLineColor = System.Drawing.Color.Black;
-			// The tree draws no dragged nodes: it has no DisplayDraggingNodes.
-			// The tree draws its own expander signs (off here): it has no ExpanderImageKey.
+			this.treeView.DisplayDraggingNodes = false;
+			this.treeView.ExpanderImageKey = "ControlImages";
 			this.treeView.FullRowSelect = true;
 			this.treeView.GridLineStyle = GalroNix.Windows.Forms.Tree.GridLineStyle.Horizontal;
 			this.treeView.GridLineColor = System.Drawing.SystemColors.ControlDark;
@@ -420,7 +420,7 @@ namespace Main
 			// treeColumnValue
 			// 
 			this.treeColumnValue.Header = "Value";
-			// The column sorts by its first node control, nodeTextBoxValue: it has no SortControl.
+			this.treeColumnValue.SortControl = this.nodeTextBoxValue;
 			this.treeColumnValue.Width = 400;
 			// 
 			// nodeTextBoxValue
@@ -454,7 +454,7 @@ namespace Main
 			// 
 			// menuItemClean
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemClean, new ObjectBinding(this.viewModelBindingSource, "CommandClean"));
+			this.commandManager.SetCommandBinding(this.menuItemClean, new CommandBinding(this.viewModelBindingSource, "CommandClean"));
 			this.menuItemClean.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Ttrash_16;
 			this.menuItemClean.Name = "[13d0b563e9a8e631c518b914]";
 			this.menuItemClean.Size = new System.Drawing.Size(201, 22);
@@ -467,7 +467,7 @@ namespace Main
 			// 
 			// menuItemUninstall
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemUninstall, new ObjectBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
+			this.commandManager.SetCommandBinding(this.menuItemUninstall, new CommandBinding(this.viewModelBindingSource, "[fc65ee7f6bcdaed47491160c]"));
 			this.menuItemUninstall.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_16;
 			this.menuItemUninstall.Name = "[58bac29f70164662b866ce70]";
 			this.menuItemUninstall.Size = new System.Drawing.Size(201, 22);
@@ -475,7 +475,7 @@ namespace Main
 			// 
 			// menuItemClear
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemClear, new ObjectBinding(this.viewModelBindingSource, "CommandClear"));
+			this.commandManager.SetCommandBinding(this.menuItemClear, new CommandBinding(this.viewModelBindingSource, "CommandClear"));
 			this.menuItemClear.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_16;
 			this.menuItemClear.Name = "[5ab3e1fbfa8b3054ff5d185b]";
 			this.menuItemClear.Size = new System.Drawing.Size(201, 22);
@@ -488,7 +488,7 @@ namespace Main
 			// 
 			// menuItemOpenFile
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemOpenFile, new ObjectBinding(this.viewModelBindingSource, "CommandOpenFile"));
+			this.commandManager.SetCommandBinding(this.menuItemOpenFile, new CommandBinding(this.viewModelBindingSource, "CommandOpenFile"));
 			this.menuItemOpenFile.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Open_16;
 			this.menuItemOpenFile.Name = "[4a7feca7627f51486105fa2e]";
 			this.menuItemOpenFile.Size = new System.Drawing.Size(201, 22);
@@ -496,7 +496,7 @@ namespace Main
 			// 
 			// menuItemProperties
 			// 
-			this.commandManager.SetCommandBinding(this.menuItemProperties, new ObjectBinding(this.viewModelBindingSource, "CommandShowProperties"));
+			this.commandManager.SetCommandBinding(this.menuItemProperties, new CommandBinding(this.viewModelBindingSource, "CommandShowProperties"));
 			this.menuItemProperties.Image = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_16;
 			this.menuItemProperties.Name = "[02e61e3ed63859b570dfba58]";
 			this.menuItemProperties.Size = new System.Drawing.Size(201, 22);
@@ -504,15 +504,13 @@ namespace Main
 			// 
 			// nodeIconState
 			// 
-			// Out of reach: the icon's value path is hidden.
-			// this.nodeIconState.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
+			this.nodeIconState.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIconState.LeftMargin = 1;
 			this.nodeIconState.ParentColumn = this.treeColumnValue;
 			// 
 			// nodeIcon
 			// 
-			// Out of reach: the icon's value path is hidden.
-			// this.nodeIcon.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
+			this.nodeIcon.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIcon.ImageSize = new System.Drawing.Size(16, 16);
 			this.nodeIcon.LeftMargin = 1;
 			this.nodeIcon.ParentColumn = this.treeColumnValue;

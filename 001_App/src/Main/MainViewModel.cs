@@ -25,10 +25,22 @@ namespace Main
         private string currentState = "Scan to Check";
         private string permanentMessage = string.Empty;
 
+        static MainViewModel()
+        {
+            // The window binds the uninstall button, its menu item and the tree's read-only state
+            // by one name from its string table: the uninstall command's.
+            BoundNames.Add(typeof(MainViewModel), "[fc65ee7f6bcdaed47491160c]", "CommandUninstall");
+        }
+
         public MainViewModel()
         {
             Items.ListChanged += (sender, e) => UpdateShownItems();
+            TreeStateImages = new ImageList();
+            TreeStateImages.Images.Add(ProgramEntry.MissingStatus, ProgramEntry.MissingImage);
         }
+
+        /// <summary>The images of the entries' states, by status.</summary>
+        public ImageList TreeStateImages { get; private set; }
 
         private ProgramRepository Repository
         {

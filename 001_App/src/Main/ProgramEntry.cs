@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using GalroNix.Framework.ComponentModel;
 
 namespace Main
@@ -10,7 +11,14 @@ namespace Main
     public class ProgramEntry : ObservableObject
     {
         public const string MissingStatus = "Missing";
+        internal static readonly Image MissingImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_Registry_16;
         private string status = MissingStatus;
+
+        static ProgramEntry()
+        {
+            // The tree's icons read the entry's image by a name from the window's string table.
+            BoundNames.Add(typeof(ProgramEntry), "[249a9edce28a05bd84b1ab91]", "Image");
+        }
 
         public ProgramEntry(string entryType, string keyName, string valueName, string value)
         {
@@ -38,6 +46,12 @@ namespace Main
         {
             get { return status; }
             set { SetProperty("Status", ref status, value); }
+        }
+
+        /// <summary>The image of the entry's state: a missing program's registry value.</summary>
+        public Image Image
+        {
+            get { return Status == MissingStatus ? MissingImage : null; }
         }
 
         /// <summary>The size of the program the value starts; a missing program has none.</summary>

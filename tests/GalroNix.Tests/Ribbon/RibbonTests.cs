@@ -94,6 +94,18 @@ namespace GalroNix.Tests.Ribbon
         }
 
         [Fact]
+        public void AButtonAddedAfterTheLayoutTakesItsGroupsSizeMode()
+        {
+            // Designer code adds a group's items after the tab is on the ribbon.
+            var later = Button("Later", RibbonElementSizeMode.Large);
+            group.Items.Add(later);
+            ribbon.PerformLayout();
+            form.Refresh();
+            Application.DoEvents();
+            Assert.Equal(RibbonElementSizeMode.Large, later.SizeMode);
+        }
+
+        [Fact]
         public void TheMouseSelectsAndClicksOnlyTheButtonUnderIt()
         {
             int copyClicks = 0, cutClicks = 0;

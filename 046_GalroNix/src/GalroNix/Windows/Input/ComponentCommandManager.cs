@@ -241,6 +241,11 @@ namespace GalroNix.Windows.Input
 
 		#region SetCommandBinding
 
+		public void SetCommand(object component, GalroNix.Windows.Forms.Ribbons.Commands.CommandBinding binding)
+		{
+			SetCommandBinding(component, binding);
+		}
+
 		public void SetCommandBinding(object component, string dataMember, object param)
 		{
 			SetCommandParameter(component, param);

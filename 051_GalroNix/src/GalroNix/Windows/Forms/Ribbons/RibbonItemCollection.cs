@@ -76,7 +76,12 @@ namespace GalroNix.Windows.Forms.Ribbons
             item.SetOwner(_owner);
             item.SetOwnerTab(_ownerTab);
             if (_ownerGroup != null)
+            {
                 item.SetOwnerGroup(_ownerGroup);
+                // The group hands its size mode to its items only when the mode changes or is
+                // invalid, so an item added after a layout would keep none.
+                _ownerGroup.InvalidateSizeMode();
+            }
             if (_ownerItem != null)
                 item.SetOwnerItem(_ownerItem);
         }

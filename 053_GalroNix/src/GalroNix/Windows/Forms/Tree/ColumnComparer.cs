@@ -31,12 +31,16 @@ namespace GalroNix.Windows.Forms.Tree
 		}
 
 		/// <summary>
-		/// The value of the first node control of the column that gives one.
+		/// The value of the column's sort control, or of the first node control of the column that
+		/// gives one.
 		/// </summary>
 		protected virtual object GetSortValue(object item)
 		{
 			if (_column == null || _column.Owner == null)
 				return null;
+			TreeColumn column = _column as TreeColumn;
+			if (column != null && column.SortControl != null)
+				return column.SortControl.GetValue(item);
 			foreach (ColumnBase control in _column.Owner.NodeControls)
 			{
 				if (control.ParentColumn != _column)

@@ -28,11 +28,11 @@ namespace GalroNix.Windows.Forms.Tree
 		}
 
 		/// <summary>
-		/// Editing needs a writable binding as well as EditEnabled.
+		/// Editing needs a writable binding as well as EditEnabled, in a tree that is not read-only.
 		/// </summary>
 		protected bool CanEdit(TreeNodeAdv node)
 		{
-			return _editEnabled && node != null && node.Tag != null && BindingInfo.CanSetData;
+			return _editEnabled && (Parent == null || !Parent.ReadOnly) && node != null && node.Tag != null && BindingInfo.CanSetData;
 		}
 
 		protected abstract Control CreateEditor(TreeNodeAdv node);

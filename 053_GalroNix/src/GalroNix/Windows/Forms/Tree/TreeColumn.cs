@@ -5,5 +5,10 @@ namespace GalroNix.Windows.Forms.Tree
 	/// </summary>
 	public class TreeColumn : TreeItem
 	{
+		/// <summary>
+		/// The node control whose values the column sorts by; without one, the first of its node
+		/// controls that gives a value.
+		/// </summary>
+		public ColumnBase SortControl { get; set; }
 	}
 }

@@ -709,6 +709,38 @@ namespace GalroNix.Windows.Forms.Tree
 			set { _expandWhileMoving = value; }
 		}
 
+		/// <summary>
+		/// Whether nodes load their children on the background queue, showing the expanding icon
+		/// meanwhile (the background-expand mode of ExpandWhileMoving with ExpandOnDoubleClick).
+		/// </summary>
+		[DefaultValue(false), Category("Behavior")]
+		public bool AsyncExpanding
+		{
+			get { return ExpandWhileMoving && ExpandOnDoubleClick; }
+			set { ExpandWhileMoving = ExpandOnDoubleClick = value; }
+		}
+
+		/// <summary>
+		/// Whether the node controls' editors may open; a read-only tree only shows its values.
+		/// </summary>
+		[DefaultValue(false), Category("Behavior")]
+		public bool ReadOnly { get; set; }
+
+		/// <summary>
+		/// Whether a drag without the default feedback draws the dragged nodes under the pointer.
+		/// </summary>
+		[DefaultValue(true), Category("Behavior")]
+		public bool DisplayDraggingNodes { get; set; } = true;
+
+		/// <summary>
+		/// The images a view keeps for its nodes' states, and the key of its expander images.
+		/// </summary>
+		[DefaultValue(null)]
+		public ImageList StateIcons { get; set; }
+
+		[DefaultValue(null)]
+		public string ExpanderImageKey { get; set; }
+
 		[Obsolete("No longer used")]
 		[Category("Behavior"), DefaultValue(true)]
 		public bool EnableNodeSizing
@@ -4116,9 +4148,9 @@ namespace GalroNix.Windows.Forms.Tree
 
 		private void CreateDragBitmap(IDataObject data)
 		{
-			// The drag ghost bitmap is built only without columns, with AllowDropColumns set and
-			// the default drag feedback off. Only nodes belonging to this tree are drawn.
-			if (UseColumns || !AllowDropColumns || UseDefaultDrag)
+			// The drag ghost bitmap is built only without columns, with AllowDropColumns set,
+			// DisplayDraggingNodes on and the default drag feedback off. Only nodes belonging to this tree are drawn.
+			if (UseColumns || !AllowDropColumns || UseDefaultDrag || !DisplayDraggingNodes)
 				return;
 
 			TreeNodeAdv[] nodes = data.GetData(typeof(TreeNodeAdv[])) as TreeNodeAdv[];
