@@ -23,6 +23,8 @@ namespace Main
 		{
 			this.ribbonButtonClearSearch.Click += new EventHandler(this.OnClearSearchClick);
 			this.ribbonTextBoxSearch.TextBoxTextChanged += new EventHandler(this.OnSearchTextChanged);
+			// The box's text changes as it is typed only in its editor.
+			this.ribbonTextBoxSearch.TextBoxTextEditChanged += new EventHandler(this.OnSearchTextChanged);
 			this.ribbonTextBoxSearch.TextEnterPressed += new CancelEventHandler(this.OnSearchEditEnding);
 			// Validation reruns the same search handler, so one text can be searched twice.
 			this.ribbonTextBoxSearch.TextBoxValidated += new EventHandler(this.OnSearchTextChanged);
@@ -38,8 +40,8 @@ namespace Main
 
 		private void OnSearchTextChanged(object sender, EventArgs e)
 		{
-			this.ViewModel.Search(this.ribbonTextBoxSearch.TextBoxText);
-			this.ribbonButtonClearSearch.Enabled = !string.IsNullOrEmpty(this.ribbonTextBoxSearch.TextBoxText);
+			this.ViewModel.Search(this.ribbonTextBoxSearch.ActiveText);
+			this.ribbonButtonClearSearch.Enabled = !string.IsNullOrEmpty(this.ribbonTextBoxSearch.ActiveText);
 		}
 
 		private void OnSearchEditEnding(object sender, CancelEventArgs e)

@@ -4,6 +4,8 @@ namespace StartupManager
 	using GalroNix.Windows.Forms.Ribbons;
 	using GalroNix.Windows.Forms.Tree;
 	using GalroNix.PelvaRio.Presentation.Properties;
+	using GalroNix.Windows.Data;
+	using GalroNix.Windows.Forms.Ribbons.Commands;
 
 	public partial class StartupManagerForm
 	{
@@ -32,16 +34,16 @@ namespace StartupManager
 		    this.navigationBar = new Guifreaks.Navisuite.NaviBar(this.components);
 		    this.navigationBand = new Guifreaks.Navisuite.NaviBand(this.components);
 		    this.navigationTree = new GalroNix.Windows.Forms.Tree.TreeViewAdv();
-		    this.navigationContextMenu = new ContextMenuHost(this.components);
-		    this.pageNode = new PageNode();
-		    this.titleNode = new TreeColumn();
-		    this.pathNode = new PathColumn();
+		    this.navigationContextMenu = new WContextMenuStrip(this.components);
+		    this.pageNode = new NodeIcon();
+		    this.titleNode = new NodeTextBox();
+		    this.pathNode = new NodeTextBox();
 		    this.contentTree = new GalroNix.Windows.Forms.Tree.TreeViewAdv();
-		    this.nameColumn = new TreeColumnHeader();
-		    this.pathColumn = new TreeColumnHeader();
-		    this.dateColumn = new TreeColumnHeader();
-		    this.sizeColumn = new TreeColumnHeader();
-		    this.contentContextMenu = new ContextMenuHost(this.components);
+		    this.nameColumn = new TreeColumn();
+		    this.pathColumn = new TreeColumn();
+		    this.dateColumn = new TreeColumn();
+		    this.sizeColumn = new TreeColumn();
+		    this.contentContextMenu = new WContextMenuStrip(this.components);
 		    this.runMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		    this.separatorOne = new System.Windows.Forms.ToolStripSeparator();
 		    this.addMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -57,29 +59,29 @@ namespace StartupManager
 		    this.disableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		    this.selectAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		    this.propertiesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		    this.startupColumn = new PathColumn();
-		    this.iconColumn = new NodeIconColumn();
-		    this.titleColumn = new TreeColumn();
-		    this.descriptionColumn = new DescriptionColumn();
-		    this.pathDetailColumn = new TreeColumn();
-		    this.dateDetailColumn = new TreeColumn();
-		    this.lastRunColumn = new TreeColumn();
+		    this.startupColumn = new NodeTextBox();
+		    this.iconColumn = new NodeIcon();
+		    this.titleColumn = new NodeTextBox();
+		    this.descriptionColumn = new NodeTextBox();
+		    this.pathDetailColumn = new NodeTextBox();
+		    this.dateDetailColumn = new NodeTextBox();
+		    this.lastRunColumn = new NodeTextBox();
 		    this.navigationSplitter = new Guifreaks.Navisuite.NaviSplitter();
 		    this.ribbon = new GalroNix.Windows.Forms.Ribbons.Ribbon();
-		    this.quickAccessOption = new QuickAccessOption();
+		    this.quickAccessOption = new RibbonButton();
 		    this.homeTab = new RibbonTab();
-		    this.fileGroup = new RibbonPanel();
+		    this.fileGroup = new RibbonGroup();
 		    this.runButton = new RibbonButton();
 		    this.addButton = new RibbonButton();
 		    this.editButton = new RibbonButton();
 		    this.refreshButton = new RibbonButton();
-		    this.exportButton = new RibbonDropDown();
+		    this.exportButton = new RibbonSeparator();
 		    this.removeButton = new RibbonButton();
 		    this.clearButton = new RibbonButton();
-		    this.ribbonSeparator = new RibbonDropDown();
+		    this.ribbonSeparator = new RibbonSeparator();
 		    this.enableButton = new RibbonButton();
 		    this.disableButton = new RibbonButton();
-		    this.viewGroup = new RibbonPanel();
+		    this.viewGroup = new RibbonGroup();
 		    this.expandButton = new RibbonButton();
 		    this.collapseButton = new RibbonButton();
 		    this.selectionDropDown = new RibbonButton();
@@ -87,24 +89,24 @@ namespace StartupManager
 		    this.selectNoneItem = new RibbonButton();
 		    this.invertSelectionItem = new RibbonButton();
 		    this.optionsTab = new RibbonTab();
-		    this.toolsGroup = new RibbonPanel();
+		    this.toolsGroup = new RibbonGroup();
 		    this.openButton = new RibbonButton();
 		    this.propertiesButton = new RibbonButton();
 		    this.searchButton = new RibbonButton();
 		    this.copyDropDown = new RibbonButton();
 		    this.copyPathItem = new RibbonButton();
-		    this.copyNameItem = new RibbonDropDown();
+		    this.copyNameItem = new RibbonSeparator();
 		    this.modifyButton = new RibbonButton();
-		    this.scheduleGroup = new RibbonPanel();
+		    this.scheduleGroup = new RibbonGroup();
 		    this.scheduleButton = new RibbonButton();
 		    this.servicesButton = new RibbonButton();
-		    this.helpItem = new HelpMenuItem();
-		    this.helpShortcutItem = new HelpShortcutItem();
+		    this.helpItem = new RibbonHelpButton();
+		    this.helpShortcutItem = new RibbonMinimizeSwitchButton();
 		    this.clearSearchItem = new RibbonButton();
-		    this.searchBox = new SearchBox();
-		    this.statusStrip = new StatusStripEx();
-		    this.statusLabel = new StatusLabel();
-		    this.mainPanel = new MainPanel();
+		    this.searchBox = new RibbonTextBox();
+		    this.statusStrip = new WStatusStrip();
+		    this.statusLabel = new WToolStripStatusLabel();
+		    this.mainPanel = new WPanel();
 		    this.contentPanel = new ContentPanel();
 		    ((System.ComponentModel.ISupportInitialize)(this.commandManager)).BeginInit();
 		    ((System.ComponentModel.ISupportInitialize)(this.viewModelBindingSource)).BeginInit();
@@ -159,20 +161,20 @@ namespace StartupManager
 		    // 
 		    // navigationTree
 		    // 
-		    this.navigationTree.AllowColumnReorder = true;
+		    this.navigationTree.AllowDropColumns = true;
 		    this.navigationTree.AllowDrop = true;
 		    this.navigationTree.AutoReorder = false;
 		    this.navigationTree.BackColor = System.Drawing.SystemColors.Window;
 		    this.navigationTree.BorderStyle = System.Windows.Forms.BorderStyle.None;
-		    this.navigationTree.ChildrenBindingInfo.Path = new PropertyPath("Pages");
-		    this.navigationTree.ColumnHeaderHeight = 0;
+		    this.navigationTree.ModelDataSource.Path = new BindingPathInfo("Pages");
+		    this.navigationTree.SetColumnHeaderHeight(0);
 		    this.navigationTree.ContextMenuStrip = this.navigationContextMenu;
 		    this.navigationTree.DataBindings.Add(new System.Windows.Forms.Binding("DataSource", this.viewModelBindingSource, "CategoryGroupsDefinitionsViewSource.View", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 		    this.navigationTree.DataBindings.Add(new System.Windows.Forms.Binding("SelectionMode", this.viewModelBindingSource, "LocationSelectionMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 		    this.navigationTree.DataViewProvider = this.viewModelBindingSource;
 		    this.navigationTree.Dock = System.Windows.Forms.DockStyle.Fill;
-		    this.navigationTree.DragDropMarkColor = System.Drawing.Color.Black;
-		    this.navigationTree.DragDropMarkWidth = 0;
+		    this.navigationTree.DropLineColor = System.Drawing.Color.Black;
+		    this.navigationTree.DropLineWidth = 0;
 		    this.navigationTree.FullRowSelect = true;
 		    this.navigationTree.GridLineStyle = GalroNix.Windows.Forms.Tree.GridLineStyle.Dot;
 		    this.navigationTree.HotColumnTextColor = System.Drawing.SystemColors.ControlDark;
@@ -183,7 +185,7 @@ namespace StartupManager
 		    this.navigationTree.QuickSearch.Enabled = false;
 		    this.navigationTree.RightToLeft = System.Windows.Forms.RightToLeft.No;
 		    this.navigationTree.RowHeight = 23;
-		    this.navigationTree.ScrollBarPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
+		    this.navigationTree.SelectionPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
 		    this.navigationTree.SelectionMode = GalroNix.Windows.Forms.Tree.TreeSelectionMode.Multi;
 		    this.navigationTree.ShowBoundKeyboardFocusRectangle = false;
 		    this.navigationTree.ShowLines = true;
@@ -198,27 +200,27 @@ namespace StartupManager
 		    // 
 		    // pageNode
 		    // 
-		    this.pageNode.BindingInfo.Path = new PropertyPath("View.IconImage");
+		    this.pageNode.BindingInfo.Path = new BindingPathInfo("View.IconImage");
 		    this.pageNode.LeftMargin = 1;
 		    // 
 		    // titleNode
 		    // 
-		    this.titleNode.BindingInfo.Path = new PropertyPath("View.Location");
+		    this.titleNode.BindingInfo.Path = new BindingPathInfo("View.Location");
 		    // 
 		    // pathNode
 		    // 
-		    this.pathNode.BindingInfo.Path = new PropertyPath("View.Path");
+		    this.pathNode.BindingInfo.Path = new BindingPathInfo("View.Path");
 		    // 
 		    // contentTree
 		    // 
-		    this.contentTree.AllowColumnReorder = true;
+		    this.contentTree.AllowDropColumns = true;
 		    this.contentTree.AllowDrop = true;
 		    this.contentTree.AutoReorder = false;
-		    this.contentTree.AutoRowHeight = true;
+		    this.contentTree.AutoHeight = true;
 		    this.contentTree.BackColor = System.Drawing.SystemColors.Window;
 		    this.contentTree.BorderStyle = System.Windows.Forms.BorderStyle.None;
-		    this.contentTree.ChildrenBindingInfo.Path = new PropertyPath("Items");
-		    this.contentTree.ColumnHeaderHeight = 26;
+		    this.contentTree.ModelDataSource.Path = new BindingPathInfo("Items");
+		    this.contentTree.SetColumnHeaderHeight(26);
 		    this.contentTree.ColumnHeaderVisible = true;
 		    this.contentTree.Columns.Add(this.nameColumn);
 		    this.contentTree.Columns.Add(this.pathColumn);
@@ -226,11 +228,11 @@ namespace StartupManager
 		    this.contentTree.Columns.Add(this.sizeColumn);
 		    this.contentTree.ContextMenuStrip = this.contentContextMenu;
 		    this.contentTree.DataBindings.Add(new System.Windows.Forms.Binding("DataSource", this.viewModelBindingSource, "CategoryGroupsDefinitionsViewSource.View", true, System.Windows.Forms.DataSourceUpdateMode.Never));
-		    this.contentTree.DataBindings.Add(new System.Windows.Forms.Binding("SelectedRows", this.viewModelBindingSource, "SelectedLocationInformationSortDescriptions", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+		    this.contentTree.DataBindings.Add(new System.Windows.Forms.Binding("SelectedObjectsView", this.viewModelBindingSource, "SelectedLocationInformationSortDescriptions", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 		    this.contentTree.DataBindings.Add(new System.Windows.Forms.Binding("SelectionMode", this.viewModelBindingSource, "LocationSelectionMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 		    this.contentTree.DataViewProvider = this.viewModelBindingSource;
 		    this.contentTree.Dock = System.Windows.Forms.DockStyle.Fill;
-		    this.contentTree.DragDropMarkColor = System.Drawing.Color.Black;
+		    this.contentTree.DropLineColor = System.Drawing.Color.Black;
 		    this.contentTree.EmptyText = "No items to show";
 		    this.contentTree.FullRowSelect = true;
 		    this.contentTree.GridLineStyle = GalroNix.Windows.Forms.Tree.GridLineStyle.Dot;
@@ -246,7 +248,7 @@ namespace StartupManager
 		    this.contentTree.NodeControls.Add(this.lastRunColumn);
 		    this.contentTree.QuickSearch.Enabled = false;
 		    this.contentTree.RowHeight = 23;
-		    this.contentTree.ScrollBarPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
+		    this.contentTree.SelectionPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
 		    this.contentTree.SelectionMode = GalroNix.Windows.Forms.Tree.TreeSelectionMode.Multi;
 		    this.contentTree.ShowBoundKeyboardFocusRectangle = false;
 		    this.contentTree.ShowLines = true;
@@ -296,7 +298,7 @@ namespace StartupManager
 		    // 
 		    // runMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.runMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandRunSelectedCommand"));
+		    this.commandManager.SetCommand(this.runMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandRunSelectedCommand"));
 		    this.runMenuItem.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.ControlPlay16;
 		    this.runMenuItem.Name = "buttonExecuteCommand";
 		    this.runMenuItem.Size = new System.Drawing.Size(171, 22);
@@ -309,7 +311,7 @@ namespace StartupManager
 		    // 
 		    // addMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.addMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandDisableSelected"));
+		    this.commandManager.SetCommand(this.addMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandDisableSelected"));
 		    this.addMenuItem.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.AddFiles_16;
 		    this.addMenuItem.Name = "buttonDisable";
 		    this.addMenuItem.Size = new System.Drawing.Size(171, 22);
@@ -317,7 +319,7 @@ namespace StartupManager
 		    // 
 		    // editMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.editMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandEnableSelected"));
+		    this.commandManager.SetCommand(this.editMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandEnableSelected"));
 		    this.editMenuItem.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Edit_16;
 		    this.editMenuItem.Name = "buttonEnable";
 		    this.editMenuItem.Size = new System.Drawing.Size(171, 22);
@@ -335,7 +337,7 @@ namespace StartupManager
 		    // 
 		    // copyNameMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.copyNameMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandOpenSelectedLocationInRegistryEditor"));
+		    this.commandManager.SetCommand(this.copyNameMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandOpenSelectedLocationInRegistryEditor"));
 		    this.copyNameMenuItem.Name = "buttonCopySelectedItemToClipboard";
 		    this.copyNameMenuItem.Size = new System.Drawing.Size(119, 22);
 		    this.copyNameMenuItem.Text = "Open In Registry Editor";
@@ -352,7 +354,7 @@ namespace StartupManager
 		    // 
 		    // removeMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.removeMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandDeleteSelected"));
+		    this.commandManager.SetCommand(this.removeMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandDeleteSelected"));
 		    this.removeMenuItem.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_16;
 		    this.removeMenuItem.Name = "buttonDelete";
 		    this.removeMenuItem.Size = new System.Drawing.Size(171, 22);
@@ -360,7 +362,7 @@ namespace StartupManager
 		    // 
 		    // refreshMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.refreshMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandRefresh"));
+		    this.commandManager.SetCommand(this.refreshMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandRefresh"));
 		    this.refreshMenuItem.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_16;
 		    this.refreshMenuItem.Name = "buttonRefresh";
 		    this.refreshMenuItem.Size = new System.Drawing.Size(171, 22);
@@ -373,47 +375,47 @@ namespace StartupManager
 		    // 
 		    // enableMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.enableMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandSortItemsByCategory"));
+		    this.commandManager.SetCommand(this.enableMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandSortItemsByCategory"));
 		    this.enableMenuItem.Name = "buttonSortTreeItemsByName";
 		    this.enableMenuItem.Size = new System.Drawing.Size(171, 22);
 		    this.enableMenuItem.Text = "Sort Items By Name";
 		    // 
 		    // disableMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.disableMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandSortItemsByPath"));
+		    this.commandManager.SetCommand(this.disableMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandSortItemsByPath"));
 		    this.disableMenuItem.Name = "buttonSortTreeItemsByPath";
 		    this.disableMenuItem.Size = new System.Drawing.Size(171, 22);
 		    this.disableMenuItem.Text = "Sort Items By Path";
 		    // 
 		    // selectAllMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.selectAllMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandSortItemsByCategory"));
+		    this.commandManager.SetCommand(this.selectAllMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandSortItemsByCategory"));
 		    this.selectAllMenuItem.Name = "buttonSortTreeByLocationType";
 		    this.selectAllMenuItem.Size = new System.Drawing.Size(171, 22);
 		    this.selectAllMenuItem.Text = "Sort Items By Category";
 		    // 
 		    // propertiesMenuItem
 		    // 
-		    this.commandManager.SetCommand(this.propertiesMenuItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandRemarkColor"));
+		    this.commandManager.SetCommand(this.propertiesMenuItem, new CommandBinding(this.viewModelBindingSource, "CommandRemarkColor"));
 		    this.propertiesMenuItem.Name = "buttonRemark";
 		    this.propertiesMenuItem.Size = new System.Drawing.Size(171, 22);
 		    this.propertiesMenuItem.Text = "Remark";
 		    // 
 		    // startupColumn
 		    // 
-		    this.startupColumn.BindingInfo.Path = new PropertyPath("IsEnabled");
+		    this.startupColumn.BindingInfo.Path = new BindingPathInfo("IsEnabled");
 		    this.startupColumn.ParentColumn = this.nameColumn;
 		    // 
 		    // iconColumn
 		    // 
-		    this.iconColumn.BindingInfo.Path = new PropertyPath("View.IconImage");
+		    this.iconColumn.BindingInfo.Path = new BindingPathInfo("View.IconImage");
 		    this.iconColumn.DefaultImage = GalroNix.PelvaRio.Presentation.Properties.Resources.StartupManager_16;
 		    this.iconColumn.LeftMargin = 1;
 		    this.iconColumn.ParentColumn = this.nameColumn;
 		    // 
 		    // titleColumn
 		    // 
-		    this.titleColumn.BindingInfo.Path = new PropertyPath("Name native");
+		    this.titleColumn.BindingInfo.Path = new BindingPathInfo("Name native");
 		    this.titleColumn.ParentColumn = this.nameColumn;
 		    // 
 		    // descriptionColumn
@@ -423,21 +425,21 @@ namespace StartupManager
 		    // 
 		    // pathDetailColumn
 		    // 
-		    this.pathDetailColumn.BindingInfo.Path = new PropertyPath("Name");
+		    this.pathDetailColumn.BindingInfo.Path = new BindingPathInfo("Name");
 		    this.pathDetailColumn.LeftMargin = 10;
 		    this.pathDetailColumn.ParentColumn = this.pathColumn;
 		    this.pathDetailColumn.Trimming = System.Drawing.StringTrimming.EllipsisPath;
 		    // 
 		    // dateDetailColumn
 		    // 
-		    this.dateDetailColumn.BindingInfo.Path = new PropertyPath("Category");
+		    this.dateDetailColumn.BindingInfo.Path = new BindingPathInfo("Category");
 		    this.dateDetailColumn.EditEnabled = false;
 		    this.dateDetailColumn.Padding = new System.Windows.Forms.Padding(0, 5, 0, 5);
 		    this.dateDetailColumn.ParentColumn = this.dateColumn;
 		    // 
 		    // lastRunColumn
 		    // 
-		    this.lastRunColumn.BindingInfo.Path = new PropertyPath("Path");
+		    this.lastRunColumn.BindingInfo.Path = new BindingPathInfo("Path");
 		    this.lastRunColumn.ParentColumn = this.sizeColumn;
 		    // 
 		    // navigationSplitter
@@ -458,33 +460,33 @@ namespace StartupManager
 		    // 
 		    // ribbon.Orb.DropDown
 		    // 
-		    this.ribbon.Orb.DropDown.Location = new System.Drawing.Point(0, 0);
-		    this.ribbon.Orb.DropDown.Name = "ribbonQuickAccessToolbar";
-		    this.ribbon.Orb.DropDown.OptionItems.Add(this.quickAccessOption);
-		    this.ribbon.Orb.DropDown.Size = new System.Drawing.Size(527, 79);
-		    this.ribbon.Orb.DropDown.TabIndex = 0;
-		    this.ribbon.Orb.Text = "Quick Access Toolbar";
+		    this.ribbon.ApplicationMenu.DropDown.Location = new System.Drawing.Point(0, 0);
+		    this.ribbon.ApplicationMenu.DropDown.Name = "ribbonQuickAccessToolbar";
+		    this.ribbon.ApplicationMenu.DropDown.OptionItems.Add(this.quickAccessOption);
+		    this.ribbon.ApplicationMenu.DropDown.Size = new System.Drawing.Size(527, 79);
+		    this.ribbon.ApplicationMenu.DropDown.TabIndex = 0;
+		    this.ribbon.ApplicationMenu.Text = "Quick Access Toolbar";
 		    this.ribbon.BorderMode = GalroNix.Windows.Forms.Ribbons.RibbonWindowMode.InsideWindow;
 		    this.ribbon.CaptionBarVisible = false;
 		    this.ribbon.Cursor = System.Windows.Forms.Cursors.Default;
 		    this.ribbon.Location = new System.Drawing.Point(0, 0);
 		    this.ribbon.Name = "ribbon";
-		    this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.BelowTheRibbon;
+		    this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Below;
 		    this.ribbon.QuickAccessToolbar.Visible = false;
 		    this.ribbon.Size = new System.Drawing.Size(800, 115);
 		    this.ribbon.TabIndex = 0;
 		    this.ribbon.Tabs.Add(this.homeTab);
 		    this.ribbon.Tabs.Add(this.optionsTab);
 		    this.ribbon.TabSpacing = 6;
-		    this.ribbon.TabsRightPanel.Items.Add(this.helpItem);
-		    this.ribbon.TabsRightPanel.Items.Add(this.helpShortcutItem);
-		    this.ribbon.TabsRightPanel.Items.Add(this.clearSearchItem);
-		    this.ribbon.TabsRightPanel.Items.Add(this.searchBox);
+		    this.ribbon.TabStripAccessToolbar.Items.Add(this.helpItem);
+		    this.ribbon.TabStripAccessToolbar.Items.Add(this.helpShortcutItem);
+		    this.ribbon.TabStripAccessToolbar.Items.Add(this.clearSearchItem);
+		    this.ribbon.TabStripAccessToolbar.Items.Add(this.searchBox);
 		    this.ribbon.Text = "ribbon";
 		    // 
 		    // quickAccessOption
 		    // 
-		    this.commandManager.SetCommand(this.quickAccessOption, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandToggleNavigationPane"));
+		    this.commandManager.SetCommand(this.quickAccessOption, new CommandBinding(this.viewModelBindingSource, "CommandToggleNavigationPane"));
 		    this.quickAccessOption.Key = "ribbonOptionToggleNavigationPane";
 		    this.quickAccessOption.Name = "ribbonOptionToggleNavigationPane";
 		    this.quickAccessOption.Text = "Navigation Pane";
@@ -515,7 +517,7 @@ namespace StartupManager
 		    // 
 		    // runButton
 		    // 
-		    this.commandManager.SetCommand(this.runButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandRunSelectedCommand"));
+		    this.commandManager.SetCommand(this.runButton, new CommandBinding(this.viewModelBindingSource, "CommandRunSelectedCommand"));
 		    this.runButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.ControlPlay32;
 		    this.runButton.Key = "ribbonButtonRunCommand";
 		    this.runButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -523,11 +525,11 @@ namespace StartupManager
 		    this.runButton.Name = "ribbonButtonRunCommand";
 		    this.runButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.ControlPlay16;
 		    this.runButton.Text = "Execute This Item";
-		    this.runButton.ToolTip = "Run the Selected command";
+		    this.runButton.ToolTipDescription = "Run the Selected command";
 		    // 
 		    // addButton
 		    // 
-		    this.commandManager.SetCommand(this.addButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandDisableSelected"));
+		    this.commandManager.SetCommand(this.addButton, new CommandBinding(this.viewModelBindingSource, "CommandDisableSelected"));
 		    this.addButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.AddFiles_32;
 		    this.addButton.Key = "ribbonButtonDeleteObject";
 		    this.addButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -535,11 +537,11 @@ namespace StartupManager
 		    this.addButton.Name = "ribbonButtonDelete";
 		    this.addButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.AddFiles_16;
 		    this.addButton.Text = "Disable";
-		    this.addButton.ToolTip = "Delete the selected command";
+		    this.addButton.ToolTipDescription = "Delete the selected command";
 		    // 
 		    // editButton
 		    // 
-		    this.commandManager.SetCommand(this.editButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandEnableSelected"));
+		    this.commandManager.SetCommand(this.editButton, new CommandBinding(this.viewModelBindingSource, "CommandEnableSelected"));
 		    this.editButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Edit_Application_32;
 		    this.editButton.Key = "ribbonButtonAddCommand";
 		    this.editButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -547,11 +549,11 @@ namespace StartupManager
 		    this.editButton.Name = "ribbonButtonAddCommand";
 		    this.editButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Edit_Application_16;
 		    this.editButton.Text = "Enable";
-		    this.editButton.ToolTip = "Create a new command";
+		    this.editButton.ToolTipDescription = "Create a new command";
 		    // 
 		    // refreshButton
 		    // 
-		    this.commandManager.SetCommand(this.refreshButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandRefresh"));
+		    this.commandManager.SetCommand(this.refreshButton, new CommandBinding(this.viewModelBindingSource, "CommandRefresh"));
 		    this.refreshButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_32;
 		    this.refreshButton.Key = "ribbonButtonCommandProperties";
 		    this.refreshButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -559,7 +561,7 @@ namespace StartupManager
 		    this.refreshButton.Name = "buttonEditCommand";
 		    this.refreshButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_16;
 		    this.refreshButton.Text = "Refresh";
-		    this.refreshButton.ToolTip = "Refresh the list";
+		    this.refreshButton.ToolTipDescription = "Refresh the list";
 		    // 
 		    // exportButton
 		    // 
@@ -568,7 +570,7 @@ namespace StartupManager
 		    // 
 		    // removeButton
 		    // 
-		    this.commandManager.SetCommand(this.removeButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandDeleteSelected"));
+		    this.commandManager.SetCommand(this.removeButton, new CommandBinding(this.viewModelBindingSource, "CommandDeleteSelected"));
 		    this.removeButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_32;
 		    this.removeButton.Key = "ribbonButtonRemove";
 		    this.removeButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -576,11 +578,11 @@ namespace StartupManager
 		    this.removeButton.Name = "ribbonButtonRemove";
 		    this.removeButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_16;
 		    this.removeButton.Text = "Delete";
-		    this.removeButton.ToolTip = "Delete the selected item";
+		    this.removeButton.ToolTipDescription = "Delete the selected item";
 		    // 
 		    // clearButton
 		    // 
-		    this.commandManager.SetCommand(this.clearButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandClear"));
+		    this.commandManager.SetCommand(this.clearButton, new CommandBinding(this.viewModelBindingSource, "CommandClear"));
 		    this.clearButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_32;
 		    this.clearButton.Key = "ribbonButtonClear";
 		    this.clearButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -588,7 +590,7 @@ namespace StartupManager
 		    this.clearButton.Name = "ribbonButtonClear";
 		    this.clearButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_16;
 		    this.clearButton.Text = "Clear";
-		    this.clearButton.ToolTip = "Clear the list";
+		    this.clearButton.ToolTipDescription = "Clear the list";
 		    // 
 		    // ribbonSeparator
 		    // 
@@ -597,7 +599,7 @@ namespace StartupManager
 		    // 
 		    // enableButton
 		    // 
-		    this.commandManager.SetCommand(this.enableButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandShowEnabled"));
+		    this.commandManager.SetCommand(this.enableButton, new CommandBinding(this.viewModelBindingSource, "CommandShowEnabled"));
 		    this.enableButton.CheckOnClick = true;
 		    this.enableButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Enable_48;
 		    this.enableButton.Key = "ribbonButtonShowEnabled";
@@ -605,11 +607,11 @@ namespace StartupManager
 		    this.enableButton.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
 		    this.enableButton.Name = "ribbonButtonShowEnabled";
 		    this.enableButton.Text = "Enabled";
-		    this.enableButton.ToolTip = "Show enabled items";
+		    this.enableButton.ToolTipDescription = "Show enabled items";
 		    // 
 		    // disableButton
 		    // 
-		    this.commandManager.SetCommand(this.disableButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandShowDisabled"));
+		    this.commandManager.SetCommand(this.disableButton, new CommandBinding(this.viewModelBindingSource, "CommandShowDisabled"));
 		    this.disableButton.CheckOnClick = true;
 		    this.disableButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Disable_48;
 		    this.disableButton.Key = "ribbonButtonShowDisabled";
@@ -617,7 +619,7 @@ namespace StartupManager
 		    this.disableButton.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
 		    this.disableButton.Name = "ribbonButtonShowDisabled";
 		    this.disableButton.Text = "Disabled";
-		    this.disableButton.ToolTip = "Show disabled items";
+		    this.disableButton.ToolTipDescription = "Show disabled items";
 		    // 
 		    // viewGroup
 		    // 
@@ -630,7 +632,7 @@ namespace StartupManager
 		    // 
 		    // expandButton
 		    // 
-		    this.commandManager.SetCommand(this.expandButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandExpandAll"));
+		    this.commandManager.SetCommand(this.expandButton, new CommandBinding(this.viewModelBindingSource, "CommandExpandAll"));
 		    this.expandButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Expand_32;
 		    this.expandButton.Key = "ribbonButtonExpandAll";
 		    this.expandButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -641,7 +643,7 @@ namespace StartupManager
 		    // 
 		    // collapseButton
 		    // 
-		    this.commandManager.SetCommand(this.collapseButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandCollapseAll"));
+		    this.commandManager.SetCommand(this.collapseButton, new CommandBinding(this.viewModelBindingSource, "CommandCollapseAll"));
 		    this.collapseButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Collapse_32;
 		    this.collapseButton.Key = "ribbonButtonCollapseAll";
 		    this.collapseButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -666,21 +668,21 @@ namespace StartupManager
 		    // 
 		    // selectAllItem
 		    // 
-		    this.commandManager.SetCommand(this.selectAllItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandSelectDefaultStrategy"));
+		    this.commandManager.SetCommand(this.selectAllItem, new CommandBinding(this.viewModelBindingSource, "CommandSelectDefaultStrategy"));
 		    this.selectAllItem.Key = "ribbonButtonFileOpen";
 		    this.selectAllItem.Name = "ribbonButtonFileOpen";
 		    this.selectAllItem.Text = "All";
 		    // 
 		    // selectNoneItem
 		    // 
-		    this.commandManager.SetCommand(this.selectNoneItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandSelectRunOnceStrategy"));
+		    this.commandManager.SetCommand(this.selectNoneItem, new CommandBinding(this.viewModelBindingSource, "CommandSelectRunOnceStrategy"));
 		    this.selectNoneItem.Key = "ribbonButtonFileSetCurrentFile";
 		    this.selectNoneItem.Name = "ribbonButtonFileSetCurrentFile";
 		    this.selectNoneItem.Text = "Run Once";
 		    // 
 		    // invertSelectionItem
 		    // 
-		    this.commandManager.SetCommand(this.invertSelectionItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandSelectRestartStrategy"));
+		    this.commandManager.SetCommand(this.invertSelectionItem, new CommandBinding(this.viewModelBindingSource, "CommandSelectRestartStrategy"));
 		    this.invertSelectionItem.Key = "ribbonButtonFileExport";
 		    this.invertSelectionItem.Name = "ribbonButtonFileExport";
 		    this.invertSelectionItem.Text = "Restart";
@@ -706,7 +708,7 @@ namespace StartupManager
 		    // 
 		    // openButton
 		    // 
-		    this.commandManager.SetCommand(this.openButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandOpen"));
+		    this.commandManager.SetCommand(this.openButton, new CommandBinding(this.viewModelBindingSource, "CommandOpen"));
 		    this.openButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Open_32;
 		    this.openButton.Key = "ribbonButtonOpen";
 		    this.openButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -714,11 +716,11 @@ namespace StartupManager
 		    this.openButton.Name = "ribbonButtonOpen";
 		    this.openButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Open_16;
 		    this.openButton.Text = "Open";
-		    this.openButton.ToolTip = "Open the selected item";
+		    this.openButton.ToolTipDescription = "Open the selected item";
 		    // 
 		    // propertiesButton
 		    // 
-		    this.commandManager.SetCommand(this.propertiesButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandShowProperties"));
+		    this.commandManager.SetCommand(this.propertiesButton, new CommandBinding(this.viewModelBindingSource, "CommandShowProperties"));
 		    this.propertiesButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_32;
 		    this.propertiesButton.Key = "ribbonButtonProperties";
 		    this.propertiesButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -726,12 +728,12 @@ namespace StartupManager
 		    this.propertiesButton.Name = "ribbonButtonProperties";
 		    this.propertiesButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_16;
 		    this.propertiesButton.Text = "Properties";
-		    this.propertiesButton.ToolTip = "Show the properties of the selected item";
+		    this.propertiesButton.ToolTipDescription = "Show the properties of the selected item";
 		    this.propertiesButton.ToolTipTitle = "";
 		    // 
 		    // searchButton
 		    // 
-		    this.commandManager.SetCommand(this.searchButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandSortItemsByCategory"));
+		    this.commandManager.SetCommand(this.searchButton, new CommandBinding(this.viewModelBindingSource, "CommandSortItemsByCategory"));
 		    this.searchButton.CheckOnClick = true;
 		    this.searchButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Search_Online_32;
 		    this.searchButton.Key = "ribbonButtonAll";
@@ -739,11 +741,11 @@ namespace StartupManager
 		    this.searchButton.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
 		    this.searchButton.Name = "ribbonRadioButtonNoFilter";
 		    this.searchButton.Text = "All";
-		    this.searchButton.ToolTip = "Show All";
+		    this.searchButton.ToolTipDescription = "Show All";
 		    // 
 		    // copyDropDown
 		    // 
-		    this.commandManager.SetCommand(this.copyDropDown, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandOpenSelectedLocationInRegistryEditor"));
+		    this.commandManager.SetCommand(this.copyDropDown, new CommandBinding(this.viewModelBindingSource, "CommandOpenSelectedLocationInRegistryEditor"));
 		    this.copyDropDown.DropDownItems.Add(this.copyPathItem);
 		    this.copyDropDown.DropDownItems.Add(this.copyNameItem);
 		    this.copyDropDown.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Copy_Clipboard_32;
@@ -754,16 +756,16 @@ namespace StartupManager
 		    this.copyDropDown.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Copy_Clipboard_16;
 		    this.copyDropDown.Style = GalroNix.Windows.Forms.Ribbons.RibbonButtonStyle.SplitDropDown;
 		    this.copyDropDown.Text = "Copy to Clipboard";
-		    this.copyDropDown.ToolTip = "Copy selected item to clipboard";
+		    this.copyDropDown.ToolTipDescription = "Copy selected item to clipboard";
 		    // 
 		    // copyPathItem
 		    // 
-		    this.commandManager.SetCommand(this.copyPathItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandOpenSelectedLocationInRegistryEditor"));
+		    this.commandManager.SetCommand(this.copyPathItem, new CommandBinding(this.viewModelBindingSource, "CommandOpenSelectedLocationInRegistryEditor"));
 		    this.copyPathItem.Text = "Open In Registry Editor";
 		    // 
 		    // modifyButton
 		    // 
-		    this.commandManager.SetCommand(this.modifyButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandRemarkColor"));
+		    this.commandManager.SetCommand(this.modifyButton, new CommandBinding(this.viewModelBindingSource, "CommandRemarkColor"));
 		    this.modifyButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.Edit_32;
 		    this.modifyButton.Key = "ribbonRadioButtonFilterOutDisabledItems";
 		    this.modifyButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
@@ -771,7 +773,7 @@ namespace StartupManager
 		    this.modifyButton.Name = "ribbonRadioButtonFilterOutDisabledItems";
 		    this.modifyButton.SmallImage = GalroNix.PelvaRio.Presentation.Properties.Resources.Edit_16;
 		    this.modifyButton.Text = "Remark";
-		    this.modifyButton.ToolTip = "Remark Command";
+		    this.modifyButton.ToolTipDescription = "Remark Command";
 		    // 
 		    // scheduleGroup
 		    // 
@@ -783,29 +785,29 @@ namespace StartupManager
 		    // 
 		    // scheduleButton
 		    // 
-		    this.commandManager.SetCommand(this.scheduleButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandOpenTaskScheduler"));
+		    this.commandManager.SetCommand(this.scheduleButton, new CommandBinding(this.viewModelBindingSource, "CommandOpenTaskScheduler"));
 		    this.scheduleButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources._1326377027_sheduled_task;
 		    this.scheduleButton.Key = "ribbonButtonScheduledTasks";
 		    this.scheduleButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
 		    this.scheduleButton.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
 		    this.scheduleButton.Name = "ribbonButtonScheduledTasks";
 		    this.scheduleButton.Text = "Scheduled Tasks";
-		    this.scheduleButton.ToolTip = "Open the scheduled tasks";
+		    this.scheduleButton.ToolTipDescription = "Open the scheduled tasks";
 		    // 
 		    // servicesButton
 		    // 
-		    this.commandManager.SetCommand(this.servicesButton, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandOpenServices"));
+		    this.commandManager.SetCommand(this.servicesButton, new CommandBinding(this.viewModelBindingSource, "CommandOpenServices"));
 		    this.servicesButton.Image = GalroNix.PelvaRio.Presentation.Properties.Resources.kservices;
 		    this.servicesButton.Key = "ribbonButtonServices";
 		    this.servicesButton.MaxSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Large;
 		    this.servicesButton.MinSizeMode = GalroNix.Windows.Forms.Ribbons.RibbonElementSizeMode.Medium;
 		    this.servicesButton.Name = "ribbonButtonServices";
 		    this.servicesButton.Text = "Services";
-		    this.servicesButton.ToolTip = "Open the services console";
+		    this.servicesButton.ToolTipDescription = "Open the services console";
 		    // 
 		    // helpItem
 		    // 
-		    this.commandManager.SetCommand(this.helpItem, new GalroNix.Windows.Forms.CommandBindingInfo(this.viewModelBindingSource, "CommandShowHelp"));
+		    this.commandManager.SetCommand(this.helpItem, new CommandBinding(this.viewModelBindingSource, "CommandShowHelp"));
 		    this.helpItem.Shortcut = System.Windows.Forms.Keys.F1;
 		    this.helpItem.Text = "Help";
 		    // 
@@ -814,7 +816,7 @@ namespace StartupManager
 		    this.helpShortcutItem.Key = "ribbonButtonHelpShortcut";
 		    this.helpShortcutItem.Name = "ribbonButtonHelpShortcut";
 		    this.helpShortcutItem.Shortcut = System.Windows.Forms.Keys.F1 | System.Windows.Forms.Keys.Control;
-		    this.helpShortcutItem.ToolTip = "Help";
+		    this.helpShortcutItem.ToolTipDescription = "Help";
 		    this.helpShortcutItem.ToolTipTitle = "Show the help";
 		    // 
 		    // clearSearchItem

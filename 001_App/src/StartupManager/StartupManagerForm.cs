@@ -18,7 +18,7 @@ namespace StartupManager
             this.InitializeComponent();
 
             this.Icon = GalroNix.PelvaRio.Presentation.Properties.Resources.StartupManager;
-            DefaultComponents.SetRibbonStyle(RibbonStyle.Office2010);
+            DefaultComponents.SetRibbonStyle(RibbonStyle.Office2010Blue);
             DefaultComponents.ApplyDefaultsToForm(this);
             this.InitializeCategoryTree();
 
@@ -28,7 +28,7 @@ namespace StartupManager
             this.contentPanel.GradientEndColor = DefaultComponents.CurrentTheme.FormBackground;
             this.navigationSplitter.BorderColor = DefaultComponents.CurrentTheme.NaviBar.Border;
             this.contentTree.ColumnEditorShowing += this.NodeControlPermissions_EditorShowing;
-            this.contentTree.DragDropMarkWidth = 0;
+            this.contentTree.DropLineWidth = 0;
             this.startupColumn.IncrementalSearchEnabled = true;
             this.startupColumn.DisplayHiddenContentInToolTip = true;
 
@@ -63,7 +63,7 @@ namespace StartupManager
             }
         }
 
-        private void NodeControlPermissions_EditorShowing(object sender, TreeColumnEditorShowingEventArgs e)
+        private void NodeControlPermissions_EditorShowing(object sender, EditorCreatingEventArgs e)
         {
         }
 
@@ -85,13 +85,13 @@ namespace StartupManager
                 button.Text = strategie.Name;
                 button.Tag = strategie;
                 this.copyDropDown.DropDownItems.Add(button);
-                this.commandManager.BindCommand(button, this.ViewModel.CommandCopyToClipboard);
+                this.commandManager.SetCommand(button, this.ViewModel.CommandCopyToClipboard);
 
                 var menuItem = new ToolStripMenuItem();
                 menuItem.Text = strategie.Name;
                 menuItem.Tag = strategie;
                 this.copyMenuItem.DropDownItems.Add(menuItem);
-                this.commandManager.BindCommand(menuItem, this.ViewModel.CommandCopyToClipboard);
+                this.commandManager.SetCommand(menuItem, this.ViewModel.CommandCopyToClipboard);
             }
         }
 
@@ -125,11 +125,11 @@ namespace StartupManager
         private void InitializeCategoryTree()
         {
             this.clearSearchItem.Click += this.BtnClearSearchTextOnClick;
-            this.searchBox.TextChanged += this.SearchBoxOnTextChanged;
-            this.searchBox.EndEditing += this.CommandBarControlOnEndEdit;
+            this.searchBox.TextBoxTextEditChanged += this.SearchBoxOnTextChanged;
+            this.searchBox.TextEnterPressed += this.CommandBarControlOnEndEdit;
             // Both typing and an explicit search request run the same handler, so the search runs
             // on every keystroke.
-            this.searchBox.SearchRequested += this.SearchBoxOnTextChanged;
+            this.searchBox.TextBoxTextChanged += this.SearchBoxOnTextChanged;
             // Stays disabled until the search text is non-empty, and SearchBoxOnTextChanged keeps
             // it in step with the text.
             this.clearSearchItem.Enabled = false;
@@ -137,16 +137,16 @@ namespace StartupManager
 
         private void BtnClearSearchTextOnClick(object sender, EventArgs eventArgs)
         {
-            this.searchBox.Focus();
+            this.searchBox.StartEdit();
             // Setting Text raises TextChanged, which runs an empty search and disables the clear
             // button again.
-            this.searchBox.Text = string.Empty;
+            this.searchBox.TextBoxText = string.Empty;
         }
 
         private void SearchBoxOnTextChanged(object sender, EventArgs eventArgs)
         {
-            this.ViewModel.Search(this.searchBox.Text);
-            this.clearSearchItem.Enabled = !string.IsNullOrEmpty(this.searchBox.Text);
+            this.ViewModel.Search(this.searchBox.ActiveText);
+            this.clearSearchItem.Enabled = !string.IsNullOrEmpty(this.searchBox.ActiveText);
         }
 
         private void CommandBarControlOnEndEdit(object sender, CancelEventArgs eventArgs)

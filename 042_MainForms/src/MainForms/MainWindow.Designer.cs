@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Caching;
 using StartupManagement;
 using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Ribbons.Commands;
 
 namespace MainForms
 {
@@ -16,7 +17,7 @@ namespace MainForms
         private RibbonButton showStartupManagerButton;
         private RibbonButton placeholderButton1;
         private RibbonButton placeholderButton2;
-        private RibbonControlItem controlItem;
+        private RibbonLabel controlItem;
 
         /// <summary>
         /// Releases the resources used by the form.
@@ -39,20 +40,20 @@ namespace MainForms
             this.showStartupManagerButton = new RibbonButton();
             this.placeholderButton1 = new RibbonButton();
             this.placeholderButton2 = new RibbonButton();
-            this.controlItem = new RibbonControlItem();
+            this.controlItem = new RibbonLabel();
             ((ISupportInitialize)this.commandManager).BeginInit();
             ((ISupportInitialize)this.viewModelBindingSource).BeginInit();
             this.SuspendLayout();
             // 
             // ribbonControl
             // 
-            this.ribbonControl.GetOrbItem().GetDropDown().Location = new Point(0, 0);
-            this.ribbonControl.GetOrbItem().GetDropDown().Name = EncodedStringCache.GetCachedString14();
-            this.ribbonControl.GetOrbItem().GetDropDown().Size = new Size(527, 79);
-            this.ribbonControl.GetOrbItem().GetDropDown().TabIndex = 0;
-            this.ribbonControl.GetOrbItem().Text = EncodedStringCache.GetCachedString15();
-            this.ribbonControl.GetQuickAccessToolbar().Position = RibbonQuickAccessToolbarPosition.Bottom;
-            this.ribbonControl.GetQuickAccessToolbar().Visible = false;
+            this.ribbonControl.ApplicationMenu.DropDown.Location = new Point(0, 0);
+            this.ribbonControl.ApplicationMenu.DropDown.Name = EncodedStringCache.GetCachedString14();
+            this.ribbonControl.ApplicationMenu.DropDown.Size = new Size(527, 79);
+            this.ribbonControl.ApplicationMenu.DropDown.TabIndex = 0;
+            this.ribbonControl.ApplicationMenu.Text = EncodedStringCache.GetCachedString15();
+            this.ribbonControl.QuickAccessToolbar.Position = RibbonQuickAccessToolbarPosition.Bottom;
+            this.ribbonControl.QuickAccessToolbar.Visible = false;
             this.ribbonControl.Tabs.Add(this.startupManagerTab);
             // 
             // viewModelBindingSource
@@ -81,17 +82,17 @@ namespace MainForms
             this.commandManager.SetCommandBinding(this.showStartupManagerButton, new CommandBinding(this.viewModelBindingSource, EncodedStringCache.GetCachedString20()));
             this.showStartupManagerButton.Image = GalroNix.WeUninstaller.Presentation.Properties.Resources.StartupManager_32;
             this.showStartupManagerButton.Key = EncodedStringCache.GetCachedString21();
-            this.showStartupManagerButton.SetMaxSizeMode(RibbonElementSizeMode.Large);
-            this.showStartupManagerButton.SetMinSizeMode(RibbonElementSizeMode.Medium);
+            this.showStartupManagerButton.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.showStartupManagerButton.MinSizeMode = RibbonElementSizeMode.Medium;
             this.showStartupManagerButton.Name = EncodedStringCache.GetCachedString21();
-            this.showStartupManagerButton.SetSmallImage(GalroNix.WeUninstaller.Presentation.Properties.Resources.StartupManager_16);
+            this.showStartupManagerButton.SmallImage = GalroNix.WeUninstaller.Presentation.Properties.Resources.StartupManager_16;
             this.showStartupManagerButton.Text = EncodedStringCache.GetCachedString22();
             // 
             // placeholderButton1
             // 
             this.placeholderButton1.Key = EncodedStringCache.GetCachedString23();
-            this.placeholderButton1.SetMaxSizeMode(RibbonElementSizeMode.Large);
-            this.placeholderButton1.SetMinSizeMode(RibbonElementSizeMode.Medium);
+            this.placeholderButton1.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.placeholderButton1.MinSizeMode = RibbonElementSizeMode.Medium;
             this.placeholderButton1.Name = EncodedStringCache.GetCachedString23();
             this.placeholderButton1.Text = EncodedStringCache.GetCachedString23();
             this.placeholderButton1.Visible = false;
@@ -99,8 +100,8 @@ namespace MainForms
             // placeholderButton2
             // 
             this.placeholderButton2.Key = EncodedStringCache.GetCachedString24();
-            this.placeholderButton2.SetMaxSizeMode(RibbonElementSizeMode.Large);
-            this.placeholderButton2.SetMinSizeMode(RibbonElementSizeMode.Medium);
+            this.placeholderButton2.MaxSizeMode = RibbonElementSizeMode.Large;
+            this.placeholderButton2.MinSizeMode = RibbonElementSizeMode.Medium;
             this.placeholderButton2.Name = EncodedStringCache.GetCachedString24();
             this.placeholderButton2.Text = EncodedStringCache.GetCachedString24();
             this.placeholderButton2.Visible = false;

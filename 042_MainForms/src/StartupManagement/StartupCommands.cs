@@ -10,12 +10,12 @@ namespace StartupManagement
     {
         #region Tabs
 
-        private StartupManagerCommand commandShowStartupManager;
+        private IViewCommand commandShowStartupManager;
 
         /// <summary>
         /// The Open command in the Startup Manager tab.
         /// </summary>
-        public StartupManagerCommand CommandShowStartupManager
+        public IViewCommand CommandShowStartupManager
         {
             get
             {
@@ -23,7 +23,7 @@ namespace StartupManagement
                 // instance.
                 if (commandShowStartupManager == null)
                 {
-                    commandShowStartupManager = BuildCommand(
+                    commandShowStartupManager = CreateViewCommand(
                         EncodedStringCache.GetCachedString13(),
                         ShowStartupManager_Executed,
                         null,
@@ -42,7 +42,7 @@ namespace StartupManagement
         {
             // Each execution opens a new, separate window; repeated clicks do not reuse an open
             // one.
-            var Form = new StartupManagerWindow();
+            var Form = new StartupManager.StartupManagerForm();
             Form.Show();
         }
 

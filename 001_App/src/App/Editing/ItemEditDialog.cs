@@ -2,6 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using GalroNix.Windows;
+using GalroNix.Windows.Forms;
+using GalroNix.Windows.Forms.Ribbons.Commands;
 
 namespace App.Editing
 {
@@ -15,7 +18,7 @@ namespace App.Editing
         private Button cancelButton;
         private Button selectFileButton;
         private TextBox subKey;
-        private ComboBoxEx keyType;
+        private WComboBox keyType;
         private PictureBox keyIcon;
         private Button extraButton;
         private TextBox valueData;
@@ -39,14 +42,14 @@ namespace App.Editing
         /// </summary>
         private void SelectFile_Click(object sender, EventArgs e)
         {
-            using (FileOpenDialog dialog = DialogFactory.CreateFileOpenDialog())
+            using (IOpenFileView dialog = SystemDialogService.OpenFileDialog(this))
             {
                 dialog.Title = UiText.SelectFileTitle();
                 dialog.Filter = UiText.SelectFileFilter();
 
                 // Only a confirmed choice loads the file; cancelling leaves the value data
                 // unchanged.
-                if (dialog.ShowDialog(this) == true)
+                if (dialog.ShowDialog() == true)
                 {
                     ViewModel.LoadKeyValueFromFile(dialog.FileName);
                 }
@@ -102,7 +105,7 @@ namespace App.Editing
             this.cancelButton = new Button();
             this.selectFileButton = new Button();
             this.subKey = new TextBox();
-            this.keyType = new ComboBoxEx();
+            this.keyType = new WComboBox();
             this.keyIcon = new PictureBox();
             this.extraButton = new Button();
             this.valueData = new TextBox();

@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using GalroNix.Windows.Forms.Tree;
 using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Ribbons.Commands;
+using GalroNix.Windows.Forms;
+using GalroNix.Windows.Data;
 
 namespace App.Main
 {
@@ -10,7 +13,7 @@ namespace App.Main
    {
       private System.ComponentModel.IContainer components = null;
 
-      private RibbonOrbOptionButton ribbonButtonOptionExit;
+      private RibbonButton ribbonButtonOptionExit;
       private RibbonButton ribbonButtonCopyInformation;
       private RibbonButton ribbonButtonSelection;
       private RibbonButton ribbonButtonSelectAll;
@@ -19,11 +22,11 @@ namespace App.Main
       private RibbonHelpButton ribbonButtonHelp;
       private RibbonButton ribbonButtonClearSearch;
       private RibbonTextBox ribbonTextBoxSearch;
-      private StatusStripEx statusStrip;
-      private BindableToolStripStatusLabel toolStripStatusLabel1;
-      private BindableToolStripProgressBar toolStripProgressBar;
-      private BindableToolStripStatusLabel toolStripStatusLabelStatus;
-      private Ribbon ribbon;
+      private WStatusStrip statusStrip;
+      private WToolStripStatusLabel toolStripStatusLabel1;
+      private WToolStripProgressBar toolStripProgressBar;
+      private WToolStripStatusLabel toolStripStatusLabelStatus;
+      protected Ribbon ribbon;
       private RibbonTab ribbonTabMain;
       private RibbonGroup ribbonGroupOperations;
       private RibbonButton ribbonButtonUninstall;
@@ -38,13 +41,13 @@ namespace App.Main
       private RibbonButton ribbonButtonCopyName;
       private RibbonSeparator ribbonSeparatorCopy;
       private RibbonButton ribbonButtonEdit;
-      private RibbonMinimizeButton ribbonButtonMinimize;
+      private RibbonMinimizeSwitchButton ribbonButtonMinimize;
       private TreeViewAdv treeViewAdv1;
       private TreeColumn treeColumnProviderNameHeader;
       private NodeTextBox nodeControlTextBoxProviderName;
       private TreeColumn treeColumnNameHeader;
       private TreeColumn treeColumnVersionHeader;
-      private CommandContextMenuStrip contextMenuStrip1;
+      private WContextMenuStrip contextMenuStrip1;
       private ToolStripMenuItem ribbonButtonUninstallContextMenu;
       private ToolStripSeparator toolStripMenuItem1;
       private ToolStripMenuItem ribbonButtonEditInventoryContextMenu;
@@ -52,8 +55,8 @@ namespace App.Main
       private ToolStripSeparator toolStripMenuItem2;
       private ToolStripMenuItem ribbonButtonCopyInformationContextMenu;
       private ToolStripMenuItem ribbonButtonInstalledProgramPropertiesContextMenu;
-      private NodeImage nodeControlImageOrDataType;
-      private NodeImage nodeControlProviderImageOrData;
+      private NodeIcon nodeControlImageOrDataType;
+      private NodeIcon nodeControlProviderImageOrData;
       private NodeTextBox nodeControlName;
       private NodeTextBox nodeControlVersion;
 
@@ -67,7 +70,7 @@ namespace App.Main
       {
          this.components = new System.ComponentModel.Container();
          System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-         this.ribbonButtonOptionExit = new RibbonOrbOptionButton();
+         this.ribbonButtonOptionExit = new RibbonButton();
          this.ribbonButtonCopyInformation = new RibbonButton();
          this.ribbonButtonSelection = new RibbonButton();
          this.ribbonButtonSelectAll = new RibbonButton();
@@ -76,10 +79,10 @@ namespace App.Main
          this.ribbonButtonHelp = new RibbonHelpButton();
          this.ribbonButtonClearSearch = new RibbonButton();
          this.ribbonTextBoxSearch = new RibbonTextBox();
-         this.statusStrip = new StatusStripEx();
-         this.toolStripStatusLabel1 = new BindableToolStripStatusLabel();
-         this.toolStripProgressBar = new BindableToolStripProgressBar();
-         this.toolStripStatusLabelStatus = new BindableToolStripStatusLabel();
+         this.statusStrip = new WStatusStrip();
+         this.toolStripStatusLabel1 = new WToolStripStatusLabel();
+         this.toolStripProgressBar = new WToolStripProgressBar();
+         this.toolStripStatusLabelStatus = new WToolStripStatusLabel();
          this.ribbon = new GalroNix.Windows.Forms.Ribbons.Ribbon();
          this.ribbonTabMain = new RibbonTab();
          this.ribbonGroupOperations = new RibbonGroup();
@@ -95,13 +98,13 @@ namespace App.Main
          this.ribbonButtonCopyName = new RibbonButton();
          this.ribbonSeparatorCopy = new RibbonSeparator();
          this.ribbonButtonEdit = new RibbonButton();
-         this.ribbonButtonMinimize = new RibbonMinimizeButton();
+         this.ribbonButtonMinimize = new RibbonMinimizeSwitchButton();
          this.treeViewAdv1 = new GalroNix.Windows.Forms.Tree.TreeViewAdv();
          this.treeColumnProviderNameHeader = new TreeColumn();
          this.nodeControlTextBoxProviderName = new NodeTextBox();
          this.treeColumnNameHeader = new TreeColumn();
          this.treeColumnVersionHeader = new TreeColumn();
-         this.contextMenuStrip1 = new CommandContextMenuStrip(this.components);
+         this.contextMenuStrip1 = new WContextMenuStrip(this.components);
          this.ribbonButtonUninstallContextMenu = new System.Windows.Forms.ToolStripMenuItem();
          this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
          this.ribbonButtonEditInventoryContextMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -109,8 +112,8 @@ namespace App.Main
          this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
          this.ribbonButtonCopyInformationContextMenu = new System.Windows.Forms.ToolStripMenuItem();
          this.ribbonButtonInstalledProgramPropertiesContextMenu = new System.Windows.Forms.ToolStripMenuItem();
-         this.nodeControlImageOrDataType = new NodeImage();
-         this.nodeControlProviderImageOrData = new NodeImage();
+         this.nodeControlImageOrDataType = new NodeIcon();
+         this.nodeControlProviderImageOrData = new NodeIcon();
          this.nodeControlName = new NodeTextBox();
          this.nodeControlVersion = new NodeTextBox();
          ((ISupportInitialize)(this.commandManager)).BeginInit();
@@ -142,7 +145,7 @@ namespace App.Main
          this.ribbonButtonCopyInformation.Name = UiText.CopyInformationKey();
          this.ribbonButtonCopyInformation.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Open_16;
          this.ribbonButtonCopyInformation.Text = UiText.CopyInformationText();
-         this.ribbonButtonCopyInformation.ToolTip = UiText.CopyInformationToolTip();
+         this.ribbonButtonCopyInformation.ToolTipDescription = UiText.CopyInformationToolTip();
          // 
          // ribbonButtonSelection
          // 
@@ -196,7 +199,7 @@ namespace App.Main
          // 
          // ribbonTextBoxSearch
          // 
-         this.ribbonTextBoxSearch.PromptText = UiText.SearchPromptText();
+         this.ribbonTextBoxSearch.HintText = UiText.SearchPromptText();
          this.ribbonTextBoxSearch.Key = UiText.SearchKey();
          this.ribbonTextBoxSearch.Name = UiText.SearchKey();
          this.ribbonTextBoxSearch.TextBoxWidth = 150;
@@ -241,12 +244,12 @@ namespace App.Main
          // 
          // ribbon
          // 
-         this.ribbon.OrbButton.DropDown.Location = new System.Drawing.Point(0, 0);
-         this.ribbon.OrbButton.DropDown.Name = UiText.OrbDropDownName();
-         this.ribbon.OrbButton.DropDown.OptionItems.Add(this.ribbonButtonOptionExit);
-         this.ribbon.OrbButton.DropDown.Size = new System.Drawing.Size(527, 79);
-         this.ribbon.OrbButton.DropDown.TabIndex = 0;
-         this.ribbon.OrbButton.Text = UiText.OrbText();
+         this.ribbon.ApplicationMenu.DropDown.Location = new System.Drawing.Point(0, 0);
+         this.ribbon.ApplicationMenu.DropDown.Name = UiText.OrbDropDownName();
+         this.ribbon.ApplicationMenu.DropDown.OptionItems.Add(this.ribbonButtonOptionExit);
+         this.ribbon.ApplicationMenu.DropDown.Size = new System.Drawing.Size(527, 79);
+         this.ribbon.ApplicationMenu.DropDown.TabIndex = 0;
+         this.ribbon.ApplicationMenu.Text = UiText.OrbText();
          this.ribbon.BorderMode = RibbonWindowMode.InsideWindow;
          this.ribbon.CaptionBarVisible = false;
          this.ribbon.Cursor = Cursors.Default;
@@ -258,10 +261,10 @@ namespace App.Main
          this.ribbon.TabIndex = 0;
          this.ribbon.Tabs.Add(this.ribbonTabMain);
          this.ribbon.TabSpacing = 6;
-         this.ribbon.TabStripRightPanel.Items.Add(this.ribbonButtonHelp);
-         this.ribbon.TabStripRightPanel.Items.Add(this.ribbonButtonMinimize);
-         this.ribbon.TabStripRightPanel.Items.Add(this.ribbonButtonClearSearch);
-         this.ribbon.TabStripRightPanel.Items.Add(this.ribbonTextBoxSearch);
+         this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonHelp);
+         this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonMinimize);
+         this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonClearSearch);
+         this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonTextBoxSearch);
          this.ribbon.Text = UiText.RibbonName();
          // 
          // ribbonTabMain
@@ -292,7 +295,7 @@ namespace App.Main
          this.ribbonButtonUninstall.Name = UiText.UninstallKey();
          this.ribbonButtonUninstall.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Ttrash_16;
          this.ribbonButtonUninstall.Text = UiText.UninstallText();
-         this.ribbonButtonUninstall.ToolTip = UiText.UninstallToolTip();
+         this.ribbonButtonUninstall.ToolTipDescription = UiText.UninstallToolTip();
          // 
          // ribbonButtonViewData
          // 
@@ -315,7 +318,7 @@ namespace App.Main
          this.ribbonButtonEditInventory.Name = UiText.EditInventoryKey();
          this.ribbonButtonEditInventory.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_16;
          this.ribbonButtonEditInventory.Text = UiText.EditInventoryText();
-         this.ribbonButtonEditInventory.ToolTip = UiText.EditInventoryToolTip();
+         this.ribbonButtonEditInventory.ToolTipDescription = UiText.EditInventoryToolTip();
          this.ribbonButtonEditInventory.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_Registry_16;
          // 
          // ribbonButtonClear
@@ -328,7 +331,7 @@ namespace App.Main
          this.ribbonButtonClear.Name = UiText.ClearKey();
          this.ribbonButtonClear.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_16;
          this.ribbonButtonClear.Text = UiText.ClearText();
-         this.ribbonButtonClear.ToolTip = UiText.ClearAndRefreshToolTip();
+         this.ribbonButtonClear.ToolTipDescription = UiText.ClearAndRefreshToolTip();
          // 
          // ribbonButtonRefresh
          // 
@@ -340,7 +343,7 @@ namespace App.Main
          this.ribbonButtonRefresh.Name = UiText.RefreshKey();
          this.ribbonButtonRefresh.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_16;
          this.ribbonButtonRefresh.Text = UiText.RefreshText();
-         this.ribbonButtonRefresh.ToolTip = UiText.ClearAndRefreshToolTip();
+         this.ribbonButtonRefresh.ToolTipDescription = UiText.ClearAndRefreshToolTip();
          // 
          // ribbonGroupItem
          // 
@@ -364,7 +367,7 @@ namespace App.Main
          this.ribbonButtonProperties.Name = UiText.PropertiesKey();
          this.ribbonButtonProperties.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_16;
          this.ribbonButtonProperties.Text = UiText.PropertiesText();
-         this.ribbonButtonProperties.ToolTip = UiText.PropertiesToolTip();
+         this.ribbonButtonProperties.ToolTipDescription = UiText.PropertiesToolTip();
          this.ribbonButtonProperties.ToolTipTitle = UiText.EmptyText();
          // 
          // ribbonButtonSearchOnline
@@ -413,17 +416,17 @@ namespace App.Main
          this.ribbonButtonMinimize.Key = UiText.MinimizeRibbonKey();
          this.ribbonButtonMinimize.Name = UiText.MinimizeRibbonKey();
          this.ribbonButtonMinimize.Shortcut = Keys.F1 | Keys.Control;
-         this.ribbonButtonMinimize.ToolTip = UiText.MinimizeRibbonToolTip();
+         this.ribbonButtonMinimize.ToolTipDescription = UiText.MinimizeRibbonToolTip();
          this.ribbonButtonMinimize.ToolTipTitle = UiText.MinimizeRibbonToolTipTitle();
          // 
          // treeViewAdv1
          // 
-         this.treeViewAdv1.AllowColumnReorder = true;
+         this.treeViewAdv1.AllowDropColumns = true;
          this.treeViewAdv1.AllowDrop = true;
          this.treeViewAdv1.AllowGroupCollapse = false;
          this.treeViewAdv1.BackColor = System.Drawing.SystemColors.Window;
          this.treeViewAdv1.BorderStyle = BorderStyle.None;
-         this.treeViewAdv1.ColumnHeaderHeight = 23;
+         this.treeViewAdv1.SetColumnHeaderHeight(23);
          this.treeViewAdv1.Columns.Add(this.treeColumnProviderNameHeader);
          this.treeViewAdv1.Columns.Add(this.treeColumnNameHeader);
          this.treeViewAdv1.Columns.Add(this.treeColumnVersionHeader);
@@ -433,12 +436,12 @@ namespace App.Main
          this.treeViewAdv1.DataBindings.Add(new System.Windows.Forms.Binding(UiText.TreeBinding3Property(), this.viewModelBindingSource, UiText.TreeBinding3Path(), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
          this.treeViewAdv1.DataViewProvider = this.viewModelBindingSource;
          this.treeViewAdv1.Dock = DockStyle.Fill;
-         this.treeViewAdv1.DragDropMarkColor = System.Drawing.Color.Black;
+         this.treeViewAdv1.DropLineColor = System.Drawing.Color.Black;
          this.treeViewAdv1.FocusSelectionOnMouseOver = false;
          this.treeViewAdv1.FooterText = UiText.TreeFooterText();
          this.treeViewAdv1.FullRowSelect = true;
          this.treeViewAdv1.GridLineStyle = GridLineStyle.Horizontal;
-         this.treeViewAdv1.LineColor = System.Drawing.SystemColors.ControlDark;
+         this.treeViewAdv1.GridLineColor = System.Drawing.SystemColors.ControlDark;
          this.treeViewAdv1.Location = new System.Drawing.Point(0, 115);
          this.treeViewAdv1.Name = UiText.TreeName();
          this.treeViewAdv1.NodeControls.Add(this.nodeControlImageOrDataType);
@@ -447,10 +450,10 @@ namespace App.Main
          this.treeViewAdv1.NodeControls.Add(this.nodeControlName);
          this.treeViewAdv1.NodeControls.Add(this.nodeControlVersion);
          this.treeViewAdv1.RowHeight = 23;
-         this.treeViewAdv1.RowPadding = new Padding(1, 0, 5, 0);
+         this.treeViewAdv1.SelectionPadding = new Padding(1, 0, 5, 0);
          this.treeViewAdv1.SelectionMode = TreeSelectionMode.Multi;
          this.treeViewAdv1.ShowLines = false;
-         this.treeViewAdv1.ShowPlusMinus = false;
+         this.treeViewAdv1.DrawNodeSigns = false;
          this.treeViewAdv1.Size = new System.Drawing.Size(800, 462);
          this.treeViewAdv1.TabIndex = 1;
          this.treeViewAdv1.Text = UiText.TreeName();
@@ -459,12 +462,12 @@ namespace App.Main
          // treeColumnProviderNameHeader
          // 
          this.treeColumnProviderNameHeader.Header = UiText.ProgramColumnHeader();
-         this.treeColumnProviderNameHeader.SortNodeControl = this.nodeControlTextBoxProviderName;
+         this.treeColumnProviderNameHeader.SortControl = this.nodeControlTextBoxProviderName;
          this.treeColumnProviderNameHeader.Width = 400;
          // 
          // nodeControlTextBoxProviderName
          // 
-         this.nodeControlTextBoxProviderName.BindingInfo.Path = new BindingPath(UiText.TextPropertyName());
+         this.nodeControlTextBoxProviderName.BindingInfo.Path = new BindingPathInfo(UiText.TextPropertyName());
          this.nodeControlTextBoxProviderName.ParentColumn = this.treeColumnProviderNameHeader;
          // 
          // treeColumnNameHeader
@@ -542,13 +545,13 @@ namespace App.Main
          // 
          // nodeControlImageOrDataType
          // 
-         this.nodeControlImageOrDataType.BindingInfo.Path = new BindingPath(UiText.DataTypeImagePath());
+         this.nodeControlImageOrDataType.BindingInfo.Path = new BindingPathInfo(UiText.DataTypeImagePath());
          this.nodeControlImageOrDataType.LeftMargin = 1;
          this.nodeControlImageOrDataType.ParentColumn = this.treeColumnProviderNameHeader;
          // 
          // nodeControlProviderImageOrData
          // 
-         this.nodeControlProviderImageOrData.BindingInfo.Path = new BindingPath(UiText.ProviderImagePath());
+         this.nodeControlProviderImageOrData.BindingInfo.Path = new BindingPathInfo(UiText.ProviderImagePath());
          this.nodeControlProviderImageOrData.ImageSize = new System.Drawing.Size(16, 16);
          this.nodeControlProviderImageOrData.LeftMargin = 1;
          this.nodeControlProviderImageOrData.ParentColumn = this.treeColumnProviderNameHeader;
@@ -556,13 +559,13 @@ namespace App.Main
          // 
          // nodeControlName
          // 
-         this.nodeControlName.BindingInfo.Path = new BindingPath(UiText.NamePath());
+         this.nodeControlName.BindingInfo.Path = new BindingPathInfo(UiText.NamePath());
          this.nodeControlName.EditEnabled = false;
          this.nodeControlName.ParentColumn = this.treeColumnNameHeader;
          // 
          // nodeControlVersion
          // 
-         this.nodeControlVersion.BindingInfo.Path = new BindingPath(UiText.VersionColumnHeader());
+         this.nodeControlVersion.BindingInfo.Path = new BindingPathInfo(UiText.VersionColumnHeader());
          this.nodeControlVersion.EditEnabled = false;
          this.nodeControlVersion.ParentColumn = this.treeColumnVersionHeader;
          // 

@@ -29,23 +29,25 @@ namespace App.Main
          // Validation reuses the text-changed handler, so the search runs again when the box is
          // validated.
          ribbonTextBoxSearch.TextBoxValidated += ribbonTextBoxSearch_TextBoxTextChanged;
-         ribbonTextBoxSearch.EditEnding += ribbonTextBoxSearch_EditEnding;
+         ribbonTextBoxSearch.TextEnterPressed += ribbonTextBoxSearch_EditEnding;
          ribbonTextBoxSearch.TextBoxTextChanged += ribbonTextBoxSearch_TextBoxTextChanged;
+         // The box's text changes as it is typed only in its editor.
+         ribbonTextBoxSearch.TextBoxTextEditChanged += ribbonTextBoxSearch_TextBoxTextChanged;
          // Stays disabled until the text-changed handler sees non-empty search text.
          ribbonButtonClearSearch.Enabled = false;
       }
 
       private void ribbonButtonClearSearch_Click(object sender, EventArgs e)
       {
-         ribbonTextBoxSearch.ClearContextMenuSelection();
+         ribbonTextBoxSearch.EndEdit();
          ribbonTextBoxSearch.TextBoxText = UiText.EmptyText();
       }
 
       private void ribbonTextBoxSearch_TextBoxTextChanged(object sender, EventArgs e)
       {
          // Runs a search on every text change; an empty text also goes to Search.
-         ViewModel.Search(ribbonTextBoxSearch.TextBoxText);
-         ribbonButtonClearSearch.Enabled = !string.IsNullOrEmpty(ribbonTextBoxSearch.TextBoxText);
+         ViewModel.Search(ribbonTextBoxSearch.ActiveText);
+         ribbonButtonClearSearch.Enabled = !string.IsNullOrEmpty(ribbonTextBoxSearch.ActiveText);
       }
 
       private void ribbonTextBoxSearch_EditEnding(object sender, CancelEventArgs e)

@@ -52,6 +52,38 @@ namespace GalroNix.PelvaRio.Presentation.Properties
 
 		internal static Bitmap Ttrash_32 { get { return new Bitmap(GetStream("Ttrash_32.png")); } }
 
+		internal static Bitmap ControlPlay16 { get { return new Bitmap(GetStream("ControlPlay16.png")); } }
+
+		internal static Bitmap ControlPlay32 { get { return new Bitmap(GetStream("ControlPlay32.png")); } }
+
+		internal static Bitmap AddFiles_16 { get { return new Bitmap(GetStream("AddFiles_16.png")); } }
+
+		internal static Bitmap AddFiles_32 { get { return new Bitmap(GetStream("AddFiles_32.png")); } }
+
+		internal static Bitmap StartupManager_16 { get { return new Bitmap(GetStream("StartupManager_16.png")); } }
+
+		internal static Bitmap Edit_Application_16 { get { return new Bitmap(GetStream("Edit_Application_16.png")); } }
+
+		internal static Bitmap Edit_Application_32 { get { return new Bitmap(GetStream("Edit_Application_32.png")); } }
+
+		internal static Bitmap Enable_48 { get { return new Bitmap(GetStream("Enable_48.png")); } }
+
+		internal static Bitmap Disable_48 { get { return new Bitmap(GetStream("Disable_48.png")); } }
+
+		internal static Bitmap Expand_16 { get { return new Bitmap(GetStream("Expand_16.png")); } }
+
+		internal static Bitmap Expand_32 { get { return new Bitmap(GetStream("Expand_32.png")); } }
+
+		internal static Bitmap Collapse_16 { get { return new Bitmap(GetStream("Collapse_16.png")); } }
+
+		internal static Bitmap Collapse_32 { get { return new Bitmap(GetStream("Collapse_32.png")); } }
+
+		internal static Bitmap _1326377027_sheduled_task { get { return new Bitmap(GetStream("_1326377027_sheduled_task.png")); } }
+
+		internal static Bitmap kservices { get { return new Bitmap(GetStream("kservices.png")); } }
+
+		internal static Icon StartupManager { get { return new Icon(GetStream("StartupManager.ico")); } }
+
 		static Stream GetStream(string name)
 		{
 			return typeof(Resources).Assembly.GetManifestResourceStream(typeof(Resources).Namespace + "." + name);

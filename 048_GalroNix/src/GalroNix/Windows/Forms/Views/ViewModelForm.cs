@@ -234,6 +234,7 @@ namespace GalroNix.Windows.Forms.Views
             {
                 SetDataSourceNullValues(this, this.viewModelBindingSource);
                 this.viewModelBindingSource.DataSource = this.ViewModel;
+                RebindNestedPaths(this, this.viewModelBindingSource, this.ViewModel);
                 this.ViewModel.PropertyChanged += new PropertyChangedEventHandler(ViewModel_PropertyChanged);
             }
             else
@@ -258,6 +259,27 @@ namespace GalroNix.Windows.Forms.Views
             foreach (Control child in control.Controls)
             {
                 SetDataSourceNullValues(child, source);
+            }
+        }
+
+        /// <summary>
+        /// A binding by a nested path ("Source.Items") binds under Mono only when it is made over a
+        /// view model, not over the binding source that held its type when the designer code made
+        /// it: it is made again over the view model.
+        /// </summary>
+        static void RebindNestedPaths(Control control, BindingSource source, object viewModel)
+        {
+            foreach (Binding binding in new System.Collections.ArrayList(control.DataBindings))
+            {
+                if (binding.DataSource == source && binding.BindingMemberInfo.BindingMember.Contains("."))
+                {
+                    control.DataBindings.Remove(binding);
+                    control.DataBindings.Add(new Binding(binding.PropertyName, viewModel, binding.BindingMemberInfo.BindingMember, binding.FormattingEnabled, binding.DataSourceUpdateMode));
+                }
+            }
+            foreach (Control child in control.Controls)
+            {
+                RebindNestedPaths(child, source, viewModel);
             }
         }
 

@@ -27,6 +27,37 @@ namespace GalroNix.Windows.Forms.Tree
 			_trimming = trimming;
 		}
 
+		[DefaultValue(StringTrimming.EllipsisCharacter)]
+		public StringTrimming Trimming
+		{
+			get { return _trimming; }
+			set { _trimming = value; }
+		}
+
+		/// <summary>
+		/// The text's colour; the tree's when empty.
+		/// </summary>
+		public Color ForeColor { get; set; }
+
+		/// <summary>
+		/// Space around the text, and whether the tree's incremental search looks at this text.
+		/// </summary>
+		public Padding Padding { get; set; }
+
+		[DefaultValue(true)]
+		public bool IncrementalSearchEnabled { get; set; } = true;
+
+		/// <summary>
+		/// Writes the values as text; without one, a value's own text is shown.
+		/// </summary>
+		[DefaultValue(null)]
+		public IFormatProvider Formatter { get; set; }
+
+		/// <summary>
+		/// Raised before a node's text is drawn, so a handler can change its colour and font.
+		/// </summary>
+		public event EventHandler<DisplayHelperBackColorChangedEventArgs> DrawText;
+
 		/// <summary>
 		/// The text shown for the node.
 		/// </summary>
@@ -37,7 +68,10 @@ namespace GalroNix.Windows.Forms.Tree
 
 		protected virtual string FormatLabel(object value)
 		{
-			return value == null ? string.Empty : value.ToString();
+			if (value == null)
+				return string.Empty;
+			ICustomFormatter formatter = Formatter == null ? null : Formatter.GetFormat(typeof(ICustomFormatter)) as ICustomFormatter;
+			return formatter != null ? formatter.Format(null, value, Formatter) : value.ToString();
 		}
 
 		public override Size GetNodeSize(TreeNodeAdv node, NodePaintContext context)
@@ -56,7 +90,15 @@ namespace GalroNix.Windows.Forms.Tree
 				return;
 
 			Rectangle bounds = GetContentBounds(context);
-			Color textColor = context.Enabled ? Parent.ForeColor : SystemColors.GrayText;
+			Color textColor = context.Enabled ? (ForeColor.IsEmpty ? Parent.ForeColor : ForeColor) : SystemColors.GrayText;
+			Font font = context.Font;
+			if (DrawText != null)
+			{
+				var args = new DisplayHelperBackColorChangedEventArgs(node, font, textColor);
+				DrawText(this, args);
+				font = args.Font;
+				textColor = args.TextColor;
+			}
 			DrawSelectionMode selection = context.GetDrawSelection();
 			if (selection == DrawSelectionMode.Active)
 			{
@@ -66,7 +108,7 @@ namespace GalroNix.Windows.Forms.Tree
 			else if (selection == DrawSelectionMode.Inactive)
 				context.Graphics.FillRectangle(SystemBrushes.InactiveBorder, bounds);
 
-			TextRenderer.DrawText(context.Graphics, GetLabel(node, false), context.Font, Rectangle.Inflate(bounds, -TextPadding / 2, 0), textColor, GetFormatFlags());
+			TextRenderer.DrawText(context.Graphics, GetLabel(node, false), font, Rectangle.Inflate(bounds, -TextPadding / 2, 0), textColor, GetFormatFlags());
 
 			if (context.IsDrawFocus())
 				ControlPaint.DrawFocusRectangle(context.Graphics, bounds);
@@ -86,5 +128,24 @@ namespace GalroNix.Windows.Forms.Tree
 			}
 			return flags;
 		}
+	}
+
+	/// <summary>
+	/// The colour and font a node's text is about to be drawn in; a handler may change them.
+	/// </summary>
+	public class DisplayHelperBackColorChangedEventArgs : EventArgs
+	{
+		public DisplayHelperBackColorChangedEventArgs(TreeNodeAdv node, Font font, Color textColor)
+		{
+			Node = node;
+			Font = font;
+			TextColor = textColor;
+		}
+
+		public TreeNodeAdv Node { get; private set; }
+
+		public Font Font { get; set; }
+
+		public Color TextColor { get; set; }
 	}
 }

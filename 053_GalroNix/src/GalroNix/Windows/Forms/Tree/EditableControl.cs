@@ -50,8 +50,10 @@ namespace GalroNix.Windows.Forms.Tree
 			if (!CanEdit(node))
 				return;
 			Control editor = CreateEditor(node);
+			var args = new EditorCreatingEventArgs(editor, node);
 			if (EditorCreating != null)
-				EditorCreating(this, new EditorCreatingEventArgs(editor, node));
+				EditorCreating(this, args);
+			Parent.RaiseColumnEditorShowing(this, args);
 			_editNode = node;
 			Parent.ShowEditor(editor, this);
 		}

@@ -11,6 +11,8 @@ namespace GalroNix.Windows.Forms.Tree
         None = 0,
         Horizontal = 1,
         Vertical = 2,
-        HorizontalAndVertical = 3
+        HorizontalAndVertical = 3,
+        // Horizontal lines in a dotted look; the tree's painter draws them as plain lines.
+        Dot = Horizontal | 4
     }
 }

@@ -5,7 +5,8 @@ namespace GalroNix.Windows.Forms.Tree
 {
 	/// <summary>
 	/// Type-ahead: the letters typed within a second of each other make a prefix, and the first
-	/// row from the focused one whose text starts with it is selected.
+	/// row from the focused one whose text (of the first text control that takes part) starts with
+	/// it is selected.
 	/// </summary>
 	public class IncrementalSearch
 	{
@@ -18,11 +19,14 @@ namespace GalroNix.Windows.Forms.Tree
 		public IncrementalSearch(TreeViewAdv tree)
 		{
 			_tree = tree;
+			Enabled = true;
 		}
+
+		public bool Enabled { get; set; }
 
 		public void Search(char value)
 		{
-			if (char.IsControl(value))
+			if (!Enabled || char.IsControl(value))
 				return;
 			DateTime now = DateTime.Now;
 			if (now - _lastKey > KeyDelay)
@@ -58,7 +62,7 @@ namespace GalroNix.Windows.Forms.Tree
 			foreach (ColumnBase control in _tree.NodeControls)
 			{
 				BaseTextControl text = control as BaseTextControl;
-				if (text == null)
+				if (text == null || !text.IncrementalSearchEnabled)
 					continue;
 				return text.GetLabel(node, false).StartsWith(_prefix, StringComparison.CurrentCultureIgnoreCase);
 			}

@@ -26,6 +26,12 @@ namespace GalroNix.Windows.Forms.Tree
 			set { _sizeMode = value; }
 		}
 
+		/// <summary>
+		/// The image drawn for a node that gives none.
+		/// </summary>
+		[DefaultValue(null)]
+		public Image DefaultImage { get; set; }
+
 		public override Size GetNodeSize(TreeNodeAdv node, NodePaintContext context)
 		{
 			return new Size(_imageSize.Width + GetLeftMargin(), _imageSize.Height);
@@ -36,7 +42,7 @@ namespace GalroNix.Windows.Forms.Tree
 			object value = GetValue(node);
 			Rectangle bounds = GetContentBounds(context);
 			Rectangle box = new Rectangle(bounds.X, bounds.Y + (bounds.Height - _imageSize.Height) / 2, _imageSize.Width, _imageSize.Height);
-			Image image = value as Image;
+			Image image = (value ?? DefaultImage) as Image;
 			if (image != null)
 			{
 				context.Graphics.DrawImage(image, ImageLayoutUtil.ImageRectangleFromSizeMode(_sizeMode, image.Size, box));

@@ -741,6 +741,55 @@ namespace GalroNix.Windows.Forms.Tree
 		[DefaultValue(null)]
 		public string ExpanderImageKey { get; set; }
 
+		/// <summary>
+		/// Designer settings of the views that this tree keeps without using them: whether groups
+		/// may collapse, whether the pointer moves the focus, a footer text, whether dropped rows
+		/// are reordered, the hot column's text colour, the bound focus rectangle, the column
+		/// header's visibility and a 3D look.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AllowGroupCollapse { get; set; } = true;
+
+		[DefaultValue(true)]
+		public bool FocusSelectionOnMouseOver { get; set; } = true;
+
+		[DefaultValue(null)]
+		public string FooterText { get; set; }
+
+		[DefaultValue(true)]
+		public bool AutoReorder { get; set; } = true;
+
+		public Color HotColumnTextColor { get; set; }
+
+		[DefaultValue(true)]
+		public bool ShowBoundKeyboardFocusRectangle { get; set; } = true;
+
+		[DefaultValue(true)]
+		public bool ColumnHeaderVisible { get; set; } = true;
+
+		[DefaultValue(false)]
+		public bool Use3DVisual { get; set; }
+
+		/// <summary>
+		/// The type-ahead search over the rows' text.
+		/// </summary>
+		[Browsable(false)]
+		public IncrementalSearch QuickSearch
+		{
+			get { return _search; }
+		}
+
+		/// <summary>
+		/// Raised when one of the node controls has made an editor for a node, before it is shown.
+		/// </summary>
+		public event EventHandler<EditorCreatingEventArgs> ColumnEditorShowing;
+
+		internal void RaiseColumnEditorShowing(ColumnBase control, EditorCreatingEventArgs e)
+		{
+			if (ColumnEditorShowing != null)
+				ColumnEditorShowing(control, e);
+		}
+
 		[Obsolete("No longer used")]
 		[Category("Behavior"), DefaultValue(true)]
 		public bool EnableNodeSizing
