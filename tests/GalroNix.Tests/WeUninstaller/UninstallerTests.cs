@@ -79,13 +79,12 @@ namespace GalroNix.Tests.WeUninstaller
         public void StartOpensTheMainWindowOverTheProgramListUnlicensed()
         {
             var startup = new WeUninstaller::GalroNix.WeUninstaller.Startup.AppStartup();
-            using (var form = (Form)typeof(WeUninstaller::GalroNix.WeUninstaller.Startup.AppStartup).GetMethod("OnCreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(startup, null))
-            {
-                Assert.IsType<MainWindow>(form);
-                // The startup tab's commands sit beside the list's: one view model serves both.
-                Assert.Equal(typeof(StartupCommands), ((ViewModelFormCommon)form).ViewModelType);
-                Assert.True(typeof(MainFormViewModel).IsAssignableFrom(typeof(StartupCommands)));
-            }
+            // Not closed: closing the main window ends the program, and with it this test run.
+            var form = (Form)typeof(WeUninstaller::GalroNix.WeUninstaller.Startup.AppStartup).GetMethod("OnCreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(startup, null);
+            Assert.IsType<MainWindow>(form);
+            // The startup tab's commands sit beside the list's: one view model serves both.
+            Assert.Equal(typeof(StartupCommands), ((ViewModelFormCommon)form).ViewModelType);
+            Assert.True(typeof(MainFormViewModel).IsAssignableFrom(typeof(StartupCommands)));
             Assert.False(AppContextBase.Current.IsLicensed);
         }
 
