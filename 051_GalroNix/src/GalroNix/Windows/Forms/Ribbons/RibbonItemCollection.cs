@@ -78,8 +78,8 @@ namespace GalroNix.Windows.Forms.Ribbons
             if (_ownerGroup != null)
             {
                 item.SetOwnerGroup(_ownerGroup);
-                // The group hands its size mode to its items only when the mode changes or is
-                // invalid, so an item added after a layout would keep none.
+                // An item added after the group was laid out takes the group's size mode at the
+                // next layout.
                 _ownerGroup.InvalidateSizeMode();
             }
             if (_ownerItem != null)
