@@ -67,6 +67,22 @@ namespace GalroNix.Tests.PelvaRio
             Assert.False(AppContextBase.Current.IsLicensed);
         }
 
+        /// <summary>The window binds its Uninstall button by a name from its string table.</summary>
+        [Fact]
+        public void TheUninstallButtonRunsTheCommandItsHiddenNameStandsFor()
+        {
+            GalroNix.Tests.Controls.User.Startup();
+            var app = new Shell.MainApplication();
+            using (var form = (MainForm)typeof(Shell.MainApplication).GetMethod("CreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, null))
+            {
+                form.ViewModel = new MainViewModel();
+                var commands = FormTester.Field<GalroNix.Windows.Input.ComponentCommandManager>(form, "commandManager");
+                var binding = commands.GetCommandBinding(FormTester.Field<object>(form, "ribbonButtonUninstall"));
+                binding.Activate();
+                Assert.Same(form.ViewModel.CommandUninstall, binding.Data);
+            }
+        }
+
         [Fact]
         public void ScanListsTheStartupValuesWhoseProgramIsMissing()
         {
