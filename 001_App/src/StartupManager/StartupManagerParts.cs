@@ -123,15 +123,12 @@ namespace StartupManager
 	}
 
 	/// <summary>
-	/// How the detail columns write values: a category row states its kind, a disabled entry's
-	/// path is marked.
+	/// How the detail columns write their values: as text in the formatter's culture.
 	/// </summary>
 	public class StartupValueConverter : TypeConverter
 	{
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
 		{
-			if (destinationType == typeof(string) && value is bool)
-				return (bool)value ? "Enabled" : "Disabled";
 			return Convert.ToString(value, culture);
 		}
 	}
