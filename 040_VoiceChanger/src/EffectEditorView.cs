@@ -23,6 +23,6 @@ public partial class EffectEditorView : ViewModelControlBase
 	{
 		base.OnSetViewModel();
 		// Needs a VoiceChangerViewModel; any other view model makes ViewModel null here.
-		this.ViewModel.fj().bs(this.infoTextBox);
+		this.ViewModel.fj().BindLogOutput(this.infoTextBox);
 	}
 }

@@ -7,14 +7,16 @@ namespace RibbonStyling
 {
     public partial class RibbonNaviStyler : ControlStyleable<RibbonTarget.LeftSidebarPanel>
     {
+        private PairedControl.SplitterBar gw;
+
         public RibbonNaviStyler(RibbonTarget.LeftSidebarPanel target, PairedControl.SplitterBar pairedControl = null) : base(target)
         {
             this.gw = pairedControl;
         }
 
-        protected override void ApplyStyle()
+        protected override void DoUpdate()
         {
-            base.ApplyStyle();
+            base.DoUpdate();
             this.Target.__na583fea8153e189ba4405a86(this.ToNaviLayoutStyle(RibbonOptions.ServiceLocator.__nd6d423b1bed8a8aeb9daa8b7()));
             // The splitter is optional; without one only the sidebar is restyled.
             if (this.gw != null)

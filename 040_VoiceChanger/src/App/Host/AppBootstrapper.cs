@@ -1,6 +1,7 @@
 using System;
 using GalroNix.WeVoiceChanger.Core;
 using System.ComponentModel.Composition;
+using System.ComponentModel.Composition.Hosting;
 using System.Windows.Forms;
 using VoiceChanger.Ui.Main;
 
@@ -16,6 +17,7 @@ namespace App.Host
             AppBootstrapper bootstrapper = new AppBootstrapper();
             bootstrapper.Run();
             Submit();
+            Application.Run(bootstrapper.MainForm);
         }
         public static MainForm CreateWindow()
         {
@@ -34,9 +36,9 @@ namespace App.Host
         {           
             // Parts come from this assembly and from the assembly that defines Effect, merged into
             // one catalog.
-            var catalog = new AggregatingComposablePartCatalog();
-            var DirectoryCatalog1 = new AttributedAssemblyPartCatalog(this.GetType().Assembly);
-            var DirectoryCatalog2 = new AttributedAssemblyPartCatalog(typeof(Effect).Assembly);
+            var catalog = new AggregateCatalog();
+            var DirectoryCatalog1 = new AssemblyCatalog(this.GetType().Assembly);
+            var DirectoryCatalog2 = new AssemblyCatalog(typeof(Effect).Assembly);
 
             catalog.Catalogs.Add(DirectoryCatalog1);
             catalog.Catalogs.Add(DirectoryCatalog2);
@@ -44,9 +46,9 @@ namespace App.Host
             CompositionContainer conteiner = new CompositionContainer(catalog);
             // The bootstrapper itself is added as a part, so composition can act on it along with
             // the parts from both catalogs.
-            conteiner.AddPart(this);
-            conteiner.Compose();
+            conteiner.ComposeParts(this);
         }
+        [Import]
         public Form MainForm
         {
             get { return _form; }
@@ -57,6 +59,7 @@ namespace App.Host
         }
         private void SetSkin()
         {
+            GalroNix.Windows.Forms.WinFormAppRuntime.Startup(true);
         }
     }
 }

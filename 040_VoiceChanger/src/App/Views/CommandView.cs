@@ -229,7 +229,7 @@ namespace App.Views
     {
       // Null when the base view model is some other IViewModel type.
       get { return base.ViewModel as VoiceChangerViewModel; }
-      set { base.ViewModel = (IViewModel)value; }
+      set { base.ViewModel = value; }
     }
 	}
 	

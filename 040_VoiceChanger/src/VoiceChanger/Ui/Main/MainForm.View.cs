@@ -4,21 +4,23 @@ using System.ComponentModel.Composition;
 using System.Windows.Forms;
 using App.Ribbon;
 using RibbonStyling;
+using RibbonOptions;
 using GalroNix.WeVoiceChanger.Core;
 namespace VoiceChanger.Ui.Main
 {
+	[Export(typeof(Form))]
 	public partial class MainForm
 	{
 		/// <summary>
 		/// Assigned only in BindLogOutput.
 		/// </summary>
 		private LogController m_effectsSystemMonitor;
-		private ICollection<Effect> m_effects;
+		private ICollection<Effect> m_effects = new List<Effect>();
 
 		/// <summary>
 		/// 효과(<see cref="Effect"/>) 개체의 열거형 개체를 가져오거나 설정합니다.
 		/// </summary>
-		[Import()]
+		[ImportMany]
 		public ICollection<Effect> Effects
 		{
 			get
@@ -41,6 +43,13 @@ namespace VoiceChanger.Ui.Main
 			this.viewControlContainer.ViewControlType = typeof(EffectEditorView);
 			RibbonThemeManager.RegisterThemeHandler();
 			ServiceLocator.NullReferenceCheckedSatisfyImportsOnce(new RibbonNaviStyler(this.overlayPanel1, this.navisuiteSplitter1));
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			foreach (Effect effect in m_effects)
+				EffectsListBox.Items.Add(effect);
 		}
 
 		public void BindLogOutput(RichTextBox richTextBox)

@@ -1,3 +1,6 @@
+using RibbonTarget;
+using PairedControl;
+
 namespace VoiceChanger.Ui.Main
 {
 	/// <summary>

@@ -13,6 +13,31 @@ public class ViewModelForm : GalroNix.Windows.Forms.Views.ViewModelFormCommon
 /// </summary>
 public class ViewModelBaseForm : GalroNix.Windows.Forms.Views.ViewModelFormCommon
 {
+    /// <summary>
+    /// Where a button that keeps the window on top goes: other than No, into the tab strip of the
+    /// first ribbon on the window, once it loads.
+    /// </summary>
+    [System.ComponentModel.DefaultValue(GalroNix.Windows.Forms.Ribbons.RibbonTopMostButtonAppendStyle.No)]
+    public GalroNix.Windows.Forms.Ribbons.RibbonTopMostButtonAppendStyle ExposedToTopMostButton { get; set; }
+
+    protected override void OnLoad(System.EventArgs e)
+    {
+        base.OnLoad(e);
+        var ribbon = FindRibbon(this);
+        if (ExposedToTopMostButton != GalroNix.Windows.Forms.Ribbons.RibbonTopMostButtonAppendStyle.No && ribbon != null)
+            ribbon.TabStripAccessToolbar.Items.Insert(0, new GalroNix.Windows.Forms.Ribbons.RibbonTopMostButton());
+    }
+
+    static GalroNix.Windows.Forms.Ribbons.Ribbon FindRibbon(System.Windows.Forms.Control control)
+    {
+        foreach (System.Windows.Forms.Control child in control.Controls)
+        {
+            var ribbon = child as GalroNix.Windows.Forms.Ribbons.Ribbon ?? FindRibbon(child);
+            if (ribbon != null)
+                return ribbon;
+        }
+        return null;
+    }
 }
 
 /// <summary>

@@ -115,6 +115,8 @@ namespace GalroNix.Windows.Forms.Ribbons
     public enum RibbonTopMostButtonAppendStyle
     {
         No,
-        Dialog
+        Dialog,
+        // At the right corner of the window's ribbon, beside its tabs.
+        RightCorner
     }
 }

@@ -267,6 +267,9 @@ namespace GalroNix.Windows.Forms.Ribbons
 			set
 			{
 				_maxSize = value;
+				// The group hands its size mode, clamped anew, to its items at the next layout.
+				if (_ownerGroup != null)
+					_ownerGroup.InvalidateSizeMode();
 				NotifyOwnerRegionsChanged();
 			}
 		}
@@ -279,6 +282,9 @@ namespace GalroNix.Windows.Forms.Ribbons
 			set
 			{
 				_minSize = value;
+				// The group hands its size mode, clamped anew, to its items at the next layout.
+				if (_ownerGroup != null)
+					_ownerGroup.InvalidateSizeMode();
 				NotifyOwnerRegionsChanged();
 			}
 		}

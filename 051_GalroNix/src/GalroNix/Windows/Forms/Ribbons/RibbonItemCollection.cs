@@ -76,7 +76,11 @@ namespace GalroNix.Windows.Forms.Ribbons
             item.SetOwner(_owner);
             item.SetOwnerTab(_ownerTab);
             if (_ownerGroup != null)
+            {
                 item.SetOwnerGroup(_ownerGroup);
+                // An item added after the group took its size mode gets that mode at the next layout.
+                _ownerGroup.InvalidateSizeMode();
+            }
             if (_ownerItem != null)
                 item.SetOwnerItem(_ownerItem);
         }
