@@ -98,7 +98,7 @@ public class VoiceChangerViewModel : ItemsViewModelBase<string>
 		if (files == null)
 			return;
 		player.Close();
-		Items.Clear();
+		Clear();
 		AddPlayable(files);
 	}
 
@@ -140,7 +140,6 @@ public class VoiceChangerViewModel : ItemsViewModelBase<string>
 		}
 		if (added.Count > 0)
 			SelectedItems = new ItemList<string>(added.Take(1));
-		TracePlayList();
 	}
 
 	void Remove()
@@ -152,7 +151,6 @@ public class VoiceChangerViewModel : ItemsViewModelBase<string>
 			Items.Remove(file);
 		}
 		Deselect();
-		TracePlayList();
 	}
 
 	void Play()
@@ -181,9 +179,14 @@ public class VoiceChangerViewModel : ItemsViewModelBase<string>
 		Play();
 	}
 
-	void TracePlayList()
+	/// <summary>
+	/// Each change of the selection (adding, removing, moving or playing a file) shows the list.
+	/// </summary>
+	protected override void OnPropertyChanged(string propertyName)
 	{
-		Trace.WriteLine("Play list: " + string.Join(", ", Items.Select(file =>
+		base.OnPropertyChanged(propertyName);
+		if (propertyName == "SelectedItems")
+			Trace.WriteLine("Play list: " + string.Join(", ", Items.Select(file =>
 			(SelectedItems.Contains(file) ? "> " : "") + Path.GetFileName(file))));
 	}
 }

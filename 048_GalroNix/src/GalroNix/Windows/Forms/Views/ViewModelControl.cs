@@ -62,14 +62,31 @@ namespace GalroNix.Windows.Forms.Views
             this.commandManager.AddCommandBinding(new ObjectBinding(this.viewModelBindingSource, commandName));
         }
 
+        protected override void OnViewModelChanging()
+        {
+            base.OnViewModelChanging();
+            if (HasViewModel)
+                this.viewModel.PropertyChanged -= ViewModel_PropertyChanged;
+        }
+
         protected override void OnViewModelChanged()
         {
             if (this.viewModelBindingSource != null)
             {
                 this.viewModelBindingSource.DataSource = HasViewModel ? (object)this.viewModel : this.ViewModelType;
             }
+            if (HasViewModel)
+                this.viewModel.PropertyChanged += ViewModel_PropertyChanged;
 
             base.OnViewModelChanged();
+        }
+
+        /// <summary>
+        /// The bindings of a changed view-model property read it again, as on a view-model form.
+        /// </summary>
+        void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            ViewModelForm<ViewModelBase>.ReadChangedValues(this.viewModelBindingSource, e.PropertyName);
         }
 
         [Browsable(false)]

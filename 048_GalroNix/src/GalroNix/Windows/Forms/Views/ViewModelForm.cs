@@ -281,7 +281,7 @@ namespace GalroNix.Windows.Forms.Views
         /// The bindings of a changed view-model property read it again, as .NET's BindingSource has
         /// them do for a source that raises PropertyChanged; Mono's BindingSource does not.
         /// </summary>
-        static void ReadChangedValues(BindingSource source, string propertyName)
+        internal static void ReadChangedValues(BindingSource source, string propertyName)
         {
             foreach (Binding binding in source.CurrencyManager.Bindings)
             {
