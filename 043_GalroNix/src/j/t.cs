@@ -10,7 +10,6 @@ namespace j
 
         public t(float defaultValue, float minimum, float maximum, float step, string name)
         {
-            DefaultValue = defaultValue;
             Minimum = minimum;
             Maximum = maximum;
             Step = step;
@@ -18,7 +17,6 @@ namespace j
             m_value = defaultValue;
         }
 
-        public float DefaultValue { get; private set; }
         public float Minimum { get; private set; }
         public float Maximum { get; private set; }
         public float Step { get; private set; }
