@@ -1,4 +1,4 @@
-using App.Storage.Folders;namespace App.Storage.Items{public interface IStorageItem{
+namespace GalroNix.WeCloud.Domain{public interface IStorageItem{
 /// <summary>
 /// Shared is the only settable member; the rest are read-only here.
 /// </summary>

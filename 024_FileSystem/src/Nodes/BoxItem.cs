@@ -21,6 +21,7 @@ namespace Nodes
 
         public string Name { get; set; }
         public bool Shared { get; set; }
+        public string Canupload { get; set; }
 
         private string _Path;
 

@@ -293,7 +293,7 @@ namespace WeBoxClient
             if (!User.Free && item.Shared)
             {
                 // item.Path is read before the item is added to its parent.
-                item.DirectLink = string.Format(Resources.DirectLinkFormat, XmlHelper.CheckEncodeUrl(item.Path), XmlHelper.CheckEncodeFilename(item.Name));
+                item.DirectLink = string.Format(Resources.DirectLinkFormat, XmlHelper.CheckEncodeUrl(item.GetPath()), XmlHelper.CheckEncodeFilename(item.Name));
             }
             return item;
         }
@@ -478,7 +478,7 @@ namespace WeBoxClient
                 if (XmlHelper.CheckStatus(xml.SelectSingleNode("response/status")).ToLower() == "m_move_node")
                 {
                     //Удаляем элемент из родительских данных и добавляем их в конечную папку
-                    moveItem.DeletePath();
+                    moveItem.Remove2();
                     destination.Add(moveItem);
                 }
                 else

@@ -1,4 +1,4 @@
-namespace App.Storage{using App.Storage.Folders;using App.Storage.Items;using App.Storage.Files;public interface ICloudDrive{IStorageFolder RootDirectory{get;}void LoadDirectories();void LoadChildren(IStorageFolder folder);bool IsLoggedIn{get;}void Logout();
+namespace GalroNix.WeCloud.Domain{public interface ICloudDrive{IStorageFolder RootDirectory{get;}void LoadDirectories();void LoadChildren(IStorageFolder folder);bool IsLoggedIn{get;}void Logout();
 void Login(string userName,string password);string UserName{get;}bool UserFree{get;}long SpaceAmount{get;}void CreateDirectory(IStorageFolder parent,string name);void Delete(IStorageItem item);
 void Share(IStorageItem item);void Unshare(IStorageItem item);
 /// <summary>

@@ -1,4 +1,4 @@
-namespace App.Storage.Files{using App.Storage.Items;
+namespace GalroNix.WeCloud.Domain{
 public interface IStorageFile:IStorageItem{
 /// <summary>
 /// Size is a long, so sizes above the int range fit.

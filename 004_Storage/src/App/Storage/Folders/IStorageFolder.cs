@@ -1,4 +1,4 @@
-namespace App.Storage.Folders{using System.Collections;using App.Storage.Items;public interface IStorageFolder:IStorageItem{
+namespace GalroNix.WeCloud.Domain{using System.Collections;public interface IStorageFolder:IStorageItem{
 /// <summary>
 /// These are non-generic sequences, so callers must cast each element themselves.
 /// </summary>
