@@ -5,5 +5,6 @@ cd "$(dirname "$0")"
 name=${1:?usage: ./start.sh PROGRAM [arguments]}; shift
 [ -f "out/$name.exe" ] || ./build.sh
 export MONO_IOMAP=all
-if [ -n "${DISPLAY:-}" ]; then exec mono "out/$name.exe" "$@"; fi
-exec xvfb-run -a mono "out/$name.exe" "$@"
+# A program that talks to a local stand-in server has a hook that starts it (and stops it at the end).
+if [ -f "stubs/start/$name.sh" ]; then . "stubs/start/$name.sh"; fi
+if [ -n "${DISPLAY:-}" ]; then mono "out/$name.exe" "$@"; else xvfb-run -a mono "out/$name.exe" "$@"; fi

@@ -18,6 +18,9 @@ namespace GalroNix.Windows.Input
 		{
 			if (commandInfo.Command is ViewCommand)
 				DoBindViewCommand(target, commandInfo.Command as ViewCommand);
+			else
+				// Any other command starts from what it can do now, as its later changes set it.
+				SetEnabled(target, commandInfo.Command.CanExecute(null));
 
 			DoBindTarget(target, commandInfo);
 		}

@@ -30,6 +30,9 @@ namespace GalroNix.Windows.Forms.DataBindingServices
             DataSourceUpdateMode dataSourceUpdateMode) :
                 base(propertyName, dataSource, dataMember, formattingEnabled, dataSourceUpdateMode)
         {
+            // Mono's constructor drops formattingEnabled; without it a Format handler's null (e.g. "no
+            // image") is converted from the source value again and throws.
+            this.FormattingEnabled = formattingEnabled;
         }
 
         public AppBinding(String propertyName, Object dataSource, String dataMember, Boolean formattingEnabled,

@@ -143,7 +143,7 @@ namespace GalroNix.Windows.Forms.Widgets
             // 
             this.checkBoxRememberUserName.AutoSize = true;
             this.checkBoxRememberUserName.BackColor = System.Drawing.Color.Transparent;
-            this.checkBoxRememberUserName.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.viewModelBindingSource, "RememberUserName", true));
+            this.checkBoxRememberUserName.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.viewModelBindingSource, "RememberUserName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.checkBoxRememberUserName.Location = new System.Drawing.Point(378, 64);
             this.checkBoxRememberUserName.Name = "checkBoxRememberUserName";
             this.checkBoxRememberUserName.Size = new System.Drawing.Size(126, 16);
@@ -155,7 +155,7 @@ namespace GalroNix.Windows.Forms.Widgets
             // 
             this.checkBoxRememberToken.AutoSize = true;
             this.checkBoxRememberToken.BackColor = System.Drawing.Color.Transparent;
-            this.checkBoxRememberToken.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.viewModelBindingSource, "RememberPassword", true));
+            this.checkBoxRememberToken.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.viewModelBindingSource, "RememberPassword", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.checkBoxRememberToken.Location = new System.Drawing.Point(378, 98);
             this.checkBoxRememberToken.Name = "checkBoxRememberToken";
             this.checkBoxRememberToken.Size = new System.Drawing.Size(108, 16);
