@@ -65,43 +65,46 @@ namespace BoxServer
             }
         }
 
+        /// <summary>Answers one request; a request that fails (or whose client goes away) is aborted.</summary>
         private void Serve(HttpListenerContext context)
         {
-            string[] path = context.Request.Url.AbsolutePath.Trim('/').Split('/');
-            string call = path.Length > 2 ? path[2] : string.Empty;
             try
             {
-                XElement reply;
-                if (call == "download" && path.Length == 5)
-                {
-                    Download(context.Response, path[3], path[4]);
-                    return;
-                }
-                else if (call == "upload" && path.Length == 4)
-                    reply = Upload(context.Request, path[3]);
-                else if (call == "login")
-                    reply = Login(XElement.Load(context.Request.InputStream));
-                else if (call == "xml")
-                    reply = Call(context.Request.QueryString["auth_token"], XElement.Load(context.Request.InputStream));
-                else
-                {
-                    context.Response.StatusCode = 404;
-                    return;
-                }
-                Console.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, reply.Element("status").Value);
-                byte[] body = Encoding.UTF8.GetBytes(reply.ToString());
-                context.Response.ContentType = "text/xml; charset=utf-8";
-                context.Response.OutputStream.Write(body, 0, body.Length);
+                Answer(context);
+                context.Response.Close();
             }
             catch (Exception e)
             {
                 Console.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, e.Message);
-                context.Response.StatusCode = 500;
+                context.Response.Abort();
             }
-            finally
+        }
+
+        private void Answer(HttpListenerContext context)
+        {
+            string[] path = context.Request.Url.AbsolutePath.Trim('/').Split('/');
+            string call = path.Length > 2 ? path[2] : string.Empty;
+            XElement reply;
+            if (call == "download" && path.Length == 5)
             {
-                context.Response.Close();
+                Download(context.Response, path[3], path[4]);
+                return;
             }
+            else if (call == "upload" && path.Length == 4)
+                reply = Upload(context.Request, path[3]);
+            else if (call == "login")
+                reply = Login(XElement.Load(context.Request.InputStream));
+            else if (call == "xml")
+                reply = Call(context.Request.QueryString["auth_token"], XElement.Load(context.Request.InputStream));
+            else
+            {
+                context.Response.StatusCode = 404;
+                return;
+            }
+            Console.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, reply.Element("status").Value);
+            byte[] body = Encoding.UTF8.GetBytes(reply.ToString());
+            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.OutputStream.Write(body, 0, body.Length);
         }
 
         private static XElement Reply(string status, params object[] content)
@@ -185,6 +188,7 @@ namespace BoxServer
                 if (token == null || !sessions.TryGetValue(token, out login))
                     return Reply("not_logged_in");
                 XElement account = LoadAccount(login);
+                XElement rootFolder = account.Element("folder");
                 XElement item = Find(account, (string)request.Element("target"), (string)request.Element("target_id"));
                 XElement reply;
                 switch (action)
@@ -204,14 +208,14 @@ namespace BoxServer
                         break;
                     case "move":
                         XElement destination = Find(account, "folder", (string)request.Element("destination_id"));
-                        if (item == null || item.Parent == null || destination == null || destination.AncestorsAndSelf().Contains(item))
+                        if (item == null || item == rootFolder || destination == null || destination.AncestorsAndSelf().Contains(item))
                             return Reply("e_move_node");
                         item.Remove();
                         destination.Add(item);
                         reply = Reply("m_move_node");
                         break;
                     case "delete":
-                        if (item == null || item.Parent == null)
+                        if (item == null || item == rootFolder)
                             return Reply("e_delete_node");
                         foreach (XElement file in item.DescendantsAndSelf("file"))
                             File.Delete(ContentFile(login, (string)file.Attribute("id")));
