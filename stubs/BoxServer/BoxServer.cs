@@ -7,7 +7,8 @@
 // Calls: POST api/1.0/login (authorization), POST api/1.0/xml?auth_token=T (register_new_user,
 // get_account_tree, create_folder, rename, move, delete, public_share, public_unshare), POST
 // api/1.0/upload/T (multipart: folder_id and the file), GET api/1.0/download/T/ID.
-// Sessions live while the server runs. Usage: mono BoxServer.exe ROOT [URL] (URL: http://localhost:8215/).
+// Sessions live while the server runs. Usage: mono BoxServer.exe ROOT [URL] (URL: http://localhost:8215/);
+// each call and its answer are written to the console.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,6 +27,7 @@ namespace BoxServer
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
         private readonly object gate = new object();
+        private TextWriter log = TextWriter.Null;
 
         public BoxServer(string root, string url)
         {
@@ -38,6 +40,7 @@ namespace BoxServer
         {
             using (BoxServer server = new BoxServer(args[0], args.Length > 1 ? args[1] : "http://localhost:8215/"))
             {
+                server.log = Console.Out;
                 server.Start();
                 Thread.Sleep(Timeout.Infinite);
             }
@@ -75,7 +78,7 @@ namespace BoxServer
             }
             catch (Exception e)
             {
-                Console.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, e.Message);
+                log.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, e.Message);
                 context.Response.Abort();
             }
         }
@@ -101,7 +104,7 @@ namespace BoxServer
                 context.Response.StatusCode = 404;
                 return;
             }
-            Console.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, reply.Element("status").Value);
+            log.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, reply.Element("status").Value);
             byte[] body = Encoding.UTF8.GetBytes(reply.ToString());
             context.Response.ContentType = "text/xml; charset=utf-8";
             context.Response.OutputStream.Write(body, 0, body.Length);
