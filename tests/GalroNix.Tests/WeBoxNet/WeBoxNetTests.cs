@@ -119,39 +119,49 @@ namespace GalroNix.Tests.WeBoxNet
             session.CreateFolder(session.User.Box, "Photos");
             session.UploadFile(session.User.Box, MakeFile("notes.txt", 300));
             session.Logout();
-            new AccountSettings { IsAutoLogin = false };
-
-            using (var user = new User(window =>
-            {
-                if (!(window is LoginForm)) return;
-                FormTester.Field<Control>(window, "textBoxUserName").Text = login;
-                FormTester.Field<Control>(window, "textBoxPassword").Text = "secret";
-                FormTester.Field<CheckBox>(window, "checkBoxRememberUserName").Checked = true;
-                FormTester.Field<CheckBox>(window, "checkBoxRememberToken").Checked = true;
-                FormTester.Field<Button>(window, "buttonOK").PerformClick();
-            }))
-            using (var dialog = new ProfileDialog())
-            {
-                dialog.Show();
-                Until(() => Tree(dialog).Nodes.Count == 1);
-                Assert.Equal(new[] { login, "Photos (shared)", "notes.txt" }, Nodes(Tree(dialog).Nodes).Select(n => n.Text));
-                Assert.True(FormTester.Field<Listing>(dialog, "listing").Visible);
-                Assert.False(user.GaveUp);
-            }
-
+            // The program's own registry key: what it kept before goes back at the end.
             var account = new AccountSettings();
-            Assert.Equal(login, account.Username);
-            Assert.Equal("secret", account.Password);
-            Assert.True(account.IsAutoLogin);
-
-            session.Logout();
-            using (var dialog = new ProfileDialog())
-            {
-                dialog.Show();
-                Until(() => session.IsLoggedIn);
-                Assert.Equal(login, session.User.Login);
-            }
+            string keptName = account.Username, keptPassword = account.Password;
+            bool keptAutoLogin = account.IsAutoLogin;
             account.IsAutoLogin = false;
+            try
+            {
+                using (var user = new User(window =>
+                {
+                    if (!(window is LoginForm)) return;
+                    FormTester.Field<Control>(window, "textBoxUserName").Text = login;
+                    FormTester.Field<Control>(window, "textBoxPassword").Text = "secret";
+                    FormTester.Field<CheckBox>(window, "checkBoxRememberUserName").Checked = true;
+                    FormTester.Field<CheckBox>(window, "checkBoxRememberToken").Checked = true;
+                    FormTester.Field<Button>(window, "buttonOK").PerformClick();
+                }))
+                using (var dialog = new ProfileDialog())
+                {
+                    dialog.Show();
+                    Until(() => Tree(dialog).Nodes.Count == 1);
+                    Assert.Equal(new[] { login, "Photos (shared)", "notes.txt" }, Nodes(Tree(dialog).Nodes).Select(n => n.Text));
+                    Assert.True(FormTester.Field<Listing>(dialog, "listing").Visible);
+                    Assert.False(user.GaveUp);
+                }
+
+                Assert.Equal(login, account.Username);
+                Assert.Equal("secret", account.Password);
+                Assert.True(account.IsAutoLogin);
+
+                session.Logout();
+                using (var dialog = new ProfileDialog())
+                {
+                    dialog.Show();
+                    Until(() => session.IsLoggedIn);
+                    Assert.Equal(login, session.User.Login);
+                }
+            }
+            finally
+            {
+                account.Username = keptName;
+                account.Password = keptPassword;
+                account.IsAutoLogin = keptAutoLogin;
+            }
         }
 
         /// <summary>A wrong password gives the service's answer and keeps the session there was; an empty
