@@ -167,7 +167,12 @@ namespace GalroNix.Framework.Reflection
 
         private static PropertyInfo FindProperty(Type type, string name)
         {
-            name = GalroNix.Framework.ComponentModel.BoundNames.Resolve(type, name) ?? name;
+            string member = GalroNix.Framework.ComponentModel.BoundNames.Resolve(type, name);
+            return FindPropertyNamed(type, name) ?? (member == null ? null : FindPropertyNamed(type, member));
+        }
+
+        private static PropertyInfo FindPropertyNamed(Type type, string name)
+        {
             for (Type t = type; t != null; t = t.BaseType)
             {
                 PropertyInfo property = t.GetProperty(name, InstanceFlags | BindingFlags.DeclaredOnly);
@@ -179,7 +184,12 @@ namespace GalroNix.Framework.Reflection
 
         private static FieldInfo FindField(Type type, string name)
         {
-            name = GalroNix.Framework.ComponentModel.BoundNames.Resolve(type, name) ?? name;
+            string member = GalroNix.Framework.ComponentModel.BoundNames.Resolve(type, name);
+            return FindFieldNamed(type, name) ?? (member == null ? null : FindFieldNamed(type, member));
+        }
+
+        private static FieldInfo FindFieldNamed(Type type, string name)
+        {
             for (Type t = type; t != null; t = t.BaseType)
             {
                 FieldInfo field = t.GetField(name, InstanceFlags | BindingFlags.DeclaredOnly);
