@@ -15,6 +15,7 @@ using App.Settings2;
 using ImagePdfForms;
 using Localization;
 using ViewModels;
+using TargetRadioButton = GalroNix.Windows.Forms.WRadioButton;
 
 namespace Dialogs
 {
@@ -48,7 +49,7 @@ namespace Dialogs
             // OneToOne. The other box may stay empty.
             if (GetOutputMode() == PDFOutputMode.AllToOne && String.IsNullOrEmpty(txtOutputFile.Text))
             {
-                MessageAlert.Error(
+                MessageService.Error(
                     StringResources.GetString79(), null, null);
                 // Returning without setting DialogResult keeps the dialog open so the user can
                 // fill in the missing path.
@@ -56,7 +57,7 @@ namespace Dialogs
             }
             if (GetOutputMode() == PDFOutputMode.OneToOne && String.IsNullOrEmpty(txtOutputFolder.Text))
             {
-                MessageAlert.Error(
+                MessageService.Error(
                     StringResources.GetString80(), null, null);
                 return;
             }
@@ -375,7 +376,7 @@ namespace Dialogs
             this.radAllToOne.Checked = true;
             this.radAllToOne.Location = new System.Drawing.Point(25, 24);
             this.radAllToOne.Name = StringResources.GetString94();
-            this.radAllToOne.Panel = this.pnlOutputFile;
+            this.radAllToOne.AssociateControl = this.pnlOutputFile;
             this.radAllToOne.Size = new System.Drawing.Size(228, 17);
             this.radAllToOne.TabIndex = 37;
             this.radAllToOne.TabStop = true;
@@ -387,7 +388,7 @@ namespace Dialogs
             this.radOneToOne.AutoSize = true;
             this.radOneToOne.Location = new System.Drawing.Point(25, 103);
             this.radOneToOne.Name = StringResources.GetString96();
-            this.radOneToOne.Panel = this.pnlOutputFolder;
+            this.radOneToOne.AssociateControl = this.pnlOutputFolder;
             this.radOneToOne.Size = new System.Drawing.Size(345, 17);
             this.radOneToOne.TabIndex = 38;
             this.radOneToOne.Text = StringResources.GetString97();

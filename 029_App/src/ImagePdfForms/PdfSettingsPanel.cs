@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Localization;
 using GalroNix.WeImageToPDF.Presentation;
 using PdfSharp;
+using TargetRadioButton = GalroNix.Windows.Forms.WRadioButton;
+using PageSizeComboBox = GalroNix.Windows.Forms.WEnumComboBox;
 
 namespace ImagePdfForms
 {
@@ -141,7 +143,7 @@ namespace ImagePdfForms
             fixedPageSizeRadio.AutoSize = true;
             fixedPageSizeRadio.Location = new Point(331, 39);
             fixedPageSizeRadio.Name = StringResources.GetString16();
-            fixedPageSizeRadio.SetTarget((Control)fixedPageSizeComboBox);
+            fixedPageSizeRadio.AssociateControl = (Control)fixedPageSizeComboBox;
             fixedPageSizeRadio.Size = new Size(55, 19);
             fixedPageSizeRadio.TabIndex = 2;
             fixedPageSizeRadio.Text = StringResources.GetString17();
@@ -212,7 +214,7 @@ namespace ImagePdfForms
             customPositionRadio.AutoSize = true;
             customPositionRadio.Location = new Point(239, 37);
             customPositionRadio.Name = StringResources.GetString32();
-            customPositionRadio.SetTarget((Control)customPositionPanel);
+            customPositionRadio.AssociateControl = (Control)customPositionPanel;
             customPositionRadio.Size = new Size(67, 19);
             customPositionRadio.TabIndex = 6;
             customPositionRadio.Text = StringResources.GetString33();
@@ -289,7 +291,7 @@ namespace ImagePdfForms
             customSizeRadio.AutoSize = true;
             customSizeRadio.Location = new Point(299, 34);
             customSizeRadio.Name = StringResources.GetString50();
-            customSizeRadio.SetTarget((Control)customSizePanel);
+            customSizeRadio.AssociateControl = (Control)customSizePanel;
             customSizeRadio.Size = new Size(67, 19);
             customSizeRadio.TabIndex = 12;
             customSizeRadio.Text = StringResources.GetString33();
@@ -460,7 +462,7 @@ namespace ImagePdfForms
             heightInput.Minimum = 100;
             heightInput.Value = 100;
             // PageSize 
-            fixedPageSizeComboBox.Enum( typeof( PdfSharp.PageSize ) );
+            fixedPageSizeComboBox.EnumType = typeof( PdfSharp.PageSize );
             fixedPageSizeComboBox.SelectedItem = PageSize.A4;
         }
 

@@ -36,7 +36,7 @@ namespace ImageToPdf
             {
                 case PDFImageSizeMode.ZoomToFit:
                     // The page size is truncated to whole points before fitting.
-                    r.Size = SizeCalculator.ZoomToFit(imageRect.Size, new Size((int)page.Width.Value, (int)page.Height.Value));
+                    r.Size = GalroNix.Drawing.SizeUtils.ZoomFit(imageRect.Size, new Size((int)page.Width.Value, (int)page.Height.Value));
                     break;
 
                 case PDFImageSizeMode.OriginalSize:
@@ -77,7 +77,7 @@ namespace ImageToPdf
             {
                 // The whole image (imageRect) is mapped into r, so r alone sets scale and
                 // position.
-                xGraphics.DrawImage(image, r, imageRect, XGraphicsUnit.Point);
+                xGraphics.DrawImage(XImageConverter.FromImage(image), XImageConverter.FromRectangle(r), XImageConverter.FromRectangle(imageRect), XGraphicsUnit.Point);
             }
         }
 
@@ -85,7 +85,7 @@ namespace ImageToPdf
         {
             using (XGraphics xGraphics = XGraphics.FromPdfPage(page))
             {
-                xGraphics.DrawImage(image, x, y, width, height);
+                xGraphics.DrawImage(XImageConverter.FromImage(image), x, y, width, height);
             }
         }
 
@@ -93,7 +93,7 @@ namespace ImageToPdf
         {
             using (XGraphics xGraphics = XGraphics.FromPdfPage(page))
             {
-                xGraphics.DrawImage(image, imageRect);
+                xGraphics.DrawImage(XImageConverter.FromImage(image), XImageConverter.FromRectangle(imageRect));
             }
         }
 
@@ -118,7 +118,7 @@ namespace ImageToPdf
                 gfx.TranslateTransform(-Convert.ToDouble(page.Width) / 2, -Convert.ToDouble(page.Height) / 2);
                 // Offsets by half the measured text so the string is centred on the page centre.
                 XPoint point = new XPoint((Convert.ToDouble(page.Width) - size.Width) / 2, (Convert.ToDouble(page.Height) - size.Height) / 2);
-                gfx.DrawString(text, font, Brushes.Red, point, XStringFormat.Default);
+                gfx.DrawString(text, font, XBrushes.Red, point, XStringFormats.Default);
             }
         }
     }

@@ -28,23 +28,23 @@ namespace Conversion
 
         private string name = StringTable.GetString172();
         [DefaultValue("")]
-        public string Name { get { return name; } set { Set(StringTable.GetString213(), ref name, value); } }
+        public string Name { get { return name; } set { SetPropertyValue(StringTable.GetString213(), ref name, value); } }
 
         private string fullName = StringTable.GetString172();
         [DefaultValue("")]
-        public string FullName { get { return fullName; } set { Set(StringTable.GetString217(), ref fullName, value); } }
+        public string FullName { get { return fullName; } set { SetPropertyValue(StringTable.GetString217(), ref fullName, value); } }
 
         private string length = StringTable.GetString172();
         [DefaultValue("")]
-        public string Length { get { return length; } set { Set(StringTable.GetString384(), ref length, value); } }
+        public string Length { get { return length; } set { SetPropertyValue(StringTable.GetString384(), ref length, value); } }
 
         private string format = StringTable.GetString172();
         [DefaultValue("")]
-        public string Format { get { return format; } set { Set(StringTable.GetString385(), ref format, value); } }
+        public string Format { get { return format; } set { SetPropertyValue(StringTable.GetString385(), ref format, value); } }
 
         private FileItemState status = FileItemState.Idle;
         [DefaultValue("")]
-        public FileItemState Status { get { return status; } set { Set(StringTable.GetString386(), ref status, value); } }
+        public FileItemState Status { get { return status; } set { SetPropertyValue(StringTable.GetString386(), ref status, value); } }
 
         private string error = null;
         /// <summary>
@@ -54,7 +54,7 @@ namespace Conversion
 
         private string resultFile = StringTable.GetString172();
         [DefaultValue("")]
-        public string ResultFile { get { return resultFile; } set { Set(StringTable.GetString387(), ref resultFile, value); } }
+        public string ResultFile { get { return resultFile; } set { SetPropertyValue(StringTable.GetString387(), ref resultFile, value); } }
 
         /// <summary>
         /// 获取一个值，该值指定当前文件是否已经被转换过

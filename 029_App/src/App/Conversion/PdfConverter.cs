@@ -122,7 +122,7 @@ namespace App.Conversion
         {
             // The watermark is drawn before passwords and metadata are set, and only when the
             // license check reports unregistered.
-            if (!((ILicenseStatus)AppContextCommonGeneric<LicenseStatusSource>.Default).IsRegistered())
+            if (!AppContextBase.Current.IsLicensed)
             {
                 PdfImageTools.DrawWatermark(pdf, StringResources.GetString110());
             }
