@@ -705,7 +705,7 @@ public partial class MainForm : ViewModelForm
     public MainForm() 
     { 
         InitializeComponent();
-        GalroNix.Framework.DefaultObject<LicenseInfo>.Default.Init(AppContextBase.Current.LicenseManager, this);
+        GalroNix.Framework.DefaultObject<LicenseInfo>.Default.Init(GalroNix.AppFramework.AppContextCommonGeneric<ConverterApp>.Default.LicenseManager, this);
         base.Icon = ((AppIconProvider)GalroNix.AppFramework.AppContextCommonGeneric<ConverterApp>.Default).AppIcon;
         new WindowStateSettingSaver(this).SetAutoLoadAndSave();
         addFilesHintButton.Text += a.au.wx() + GalroNix.Framework.DefaultObject<LicenseInfo>.Default.GetLicenseText();

@@ -152,7 +152,7 @@ namespace a
         internal static string uk() { return "Options"; }
         internal static string ul() { return "optionsGroup"; }
         internal static string um() { return "Output File"; }
-        internal static string un() { return "SelectedValue"; }
+        internal static string un() { return "SelectedItem"; }
         internal static string uo() { return "fileExistsActionBox"; }
         internal static string up() { return "If file exists:"; }
         internal static string uq() { return "What to do when the output file already exists"; }

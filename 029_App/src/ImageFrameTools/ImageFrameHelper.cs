@@ -13,7 +13,9 @@ namespace ImageFrameTools
             {
                 using (Image image = Image.FromFile(path))
                 {
-                    return image.GetFrameCount(FrameDimension.Page);
+                    // The frames are counted along the first dimension, as GetFrame selects them: a
+                    // GIF's frames are along Time and it has no Page dimension.
+                    return image.GetFrameCount(new FrameDimension(image.FrameDimensionsList[0]));
                 }
             }
             catch (Exception)

@@ -44,6 +44,8 @@ namespace GalroNix.WeImageToPDF.Startup
 		/// </summary>
 		public static void Attach(GalroNix.WeConvert.Presentation.MainViewModel model, IWin32Window owner)
 		{
+			if (PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver == null)
+				PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new ImageToPdf.FontFileResolver();
 			var converter = new PdfConverter { TargetExtension = ".pdf" };
 			model.Transform = converter;
 			model.Starting += (sender, e) =>
