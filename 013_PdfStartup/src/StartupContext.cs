@@ -7,6 +7,8 @@ using GalroNix.Windows.Forms.Ribbons;
 using GalroNix.WePDFCompressor.Startup.Properties;
 using GalroNix.WePDFCompressor.Presentation;
 using GalroNix.WeConvert.Presentation;
+using AppContext = GalroNix.WeConvert.Presentation.ConverterApp;
+using MainWindow = global::MainForm;
 
 namespace Pdf.Startup
 {
@@ -25,8 +27,8 @@ namespace Pdf.Startup
 
             AppStartup.Default.RegisterAppToDomains();
 
-            IAppContext.ResourceShortName = AppInfo.App.SIA.ShortName;
-            IAppContext.ResourceLongName = AppInfo.App.SIA.LongName;
+            IAppContext.ResourceShortName = Program.AppResourceShortName;
+            IAppContext.ResourceLongName = Application.ProductName;
             FormHelper.SetAppName(Program.AppResourceShortName);
 
             IAppContext.ShouldActivateOnStartup = true;
@@ -71,7 +73,7 @@ namespace Pdf.Startup
                                         null,
                                         null);
 
-            ((IButtonControl)mstrFrm.GetStartButton()).Text = Resources.StartOptimization;
+            mstrFrm.GetStartButton().Text = Resources.StartOptimization;
 
             // Three columns are added with empty headers and widths of 100, 100 and 60.
             mstrFrm.AddColumn("", 100, "", mstrFrm.FileListView);

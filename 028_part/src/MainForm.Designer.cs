@@ -705,9 +705,9 @@ public partial class MainForm : ViewModelForm
     public MainForm() 
     { 
         InitializeComponent();
-        GalroNix.Framework.DefaultObject<LicenseInfo>.Default.Init(GalroNix.AppFramework.AppContextCommonGeneric<ConverterApp>.Default.LicenseManager, this);
-        base.Icon = ((AppIconProvider)GalroNix.AppFramework.AppContextCommonGeneric<ConverterApp>.Default).AppIcon;
-        new WindowStateSettingSaver(this).SetAutoLoadAndSave();
+        GalroNix.Framework.DefaultObject<LicenseInfo>.Default.Init(AppContextBase.Current.LicenseManager, this);
+        base.Icon = ((AppIconProvider)AppContextBase.Current).AppIcon;
+        EnableRestoreStateSetting = true;
         addFilesHintButton.Text += a.au.wx() + GalroNix.Framework.DefaultObject<LicenseInfo>.Default.GetLicenseText();
         fileTree.EmptyPlaceholder = addFilesHintButton; 
         fileTree.DragEnter += new System.Windows.Forms.DragEventHandler(OnTreeDragEnter);
@@ -776,7 +776,7 @@ public partial class MainForm : ViewModelForm
     protected override void OnShown(System.EventArgs e) 
     { 
         base.OnShown(e);
-        ((AppStartup)GalroNix.AppFramework.AppContextCommonGeneric<ConverterApp>.Default).Startup();
+        ((AppStartup)AppContextBase.Current).Startup();
         BackgroundServices.NotifySplashClose();
     }
     private void OnItemActivated(object sender, SelectedItemEventArgs e) 

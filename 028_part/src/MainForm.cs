@@ -104,3 +104,70 @@ public partial class MainForm
     private WPanel contentPanel;
     private RibbonItemRadioGrouper outputModeGrouper;
 }
+
+/// <summary>
+/// What a program's start reaches of the window.
+/// </summary>
+public partial class MainForm
+{
+    public TreeViewAdv FileListView
+    {
+        get { return fileTree; }
+    }
+
+    /// <summary>
+    /// Whether the window comes back where and as large as it was left.
+    /// </summary>
+    public bool EnableRestoreStateSetting
+    {
+        get { return windowStateSaver != null; }
+        set
+        {
+            if (value == EnableRestoreStateSetting)
+                return;
+            windowStateSaver = value ? new WindowStateSettingSaver(this) : null;
+            if (value)
+                windowStateSaver.SetAutoLoadAndSave();
+        }
+    }
+
+    WindowStateSettingSaver windowStateSaver;
+
+    public RibbonButton GetStartButton()
+    {
+        return startButton;
+    }
+
+    public GalroNix.WeConvert.Presentation.IWindowHost GetWindowHost()
+    {
+        return ViewModel;
+    }
+
+    /// <summary>
+    /// The start button's tool tip: its title, image and, when given, its description.
+    /// </summary>
+    public void SetMessageFormStuff(string title, System.Drawing.Image image, string description)
+    {
+        startButton.ToolTipTitle = title;
+        startButton.ToolTipImage = image;
+        if (description != null)
+            startButton.ToolTipDescription = description;
+    }
+
+    /// <summary>
+    /// A further column of the list, showing the items' member at path (none when it is empty).
+    /// </summary>
+    public void AddColumn(string header, int width, string path, TreeViewAdv tree)
+    {
+        var column = new TreeColumn();
+        column.Header = header;
+        column.Width = width;
+        tree.Columns.Add(column);
+        if (string.IsNullOrEmpty(path))
+            return;
+        var control = new NodeTextBox();
+        control.BindingInfo.Path = new GalroNix.Windows.Data.BindingPathInfo(path);
+        control.ParentColumn = column;
+        tree.NodeControls.Add(control);
+    }
+}

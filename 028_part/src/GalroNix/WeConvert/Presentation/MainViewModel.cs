@@ -20,10 +20,25 @@ namespace GalroNix.WeConvert.Presentation
 	/// </summary>
 	public class MainViewModel : ItemsViewModelBase<FileTreeItem>, ISearchable, IWindowHost
 	{
+		WeConvertTransform transform;
+
 		/// <summary>
-		/// The program's conversion.
+		/// The program's conversion: the one it hands over, else the one its presenter registered.
 		/// </summary>
-		public WeConvertTransform Transform;
+		public WeConvertTransform Transform
+		{
+			get
+			{
+				if (transform == null)
+				{
+					var presenter = GalroNix.Framework.DefaultObject<ServiceLocator>.Default.Resolve<IPresenter>();
+					if (presenter != null)
+						transform = presenter.Transform;
+				}
+				return transform;
+			}
+			set { transform = value; }
+		}
 
 		/// <summary>
 		/// Raised before a run starts; a handler may cancel it.

@@ -34,6 +34,7 @@ namespace GalroNix.WeImageToPDF.Startup
 
 		protected override Form OnCreateMainForm()
 		{
+			AppContextBase.Current = AppContextCommonGeneric<GalroNix.WeConvert.Presentation.ConverterApp>.Default;
 			var form = new MainForm();
 			Attach(form.ViewModel, form);
 			return form;
