@@ -36,7 +36,6 @@ namespace GalroNix.WePDFImageExtractor.Presentation
 			int saved = 0;
 			try
 			{
-				Directory.CreateDirectory(target);
 				for (int number = 1; number < reader.XrefSize; number++)
 				{
 					var stream = reader.GetPdfObject(number) as PrStream;
@@ -60,6 +59,7 @@ namespace GalroNix.WePDFImageExtractor.Presentation
 			var filters = filter as PdfArray;
 			if (filters != null && filters.Size == 1)
 				filter = PdfReader.GetPdfObject(filters[0]);
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
 			if (PdfName.Dctdecode.Equals(filter))
 			{
 				File.WriteAllBytes(path + ".jpg", PdfReader.GetStreamBytesRaw(stream));
