@@ -36,8 +36,9 @@ namespace ImageFrameTools
 
             // The stream is deliberately left open because GDI+ needs it for the lifetime of the
             // returned image.
+            // Copied as PNG: the frame alone, in a form libgdiplus can also write for GIF and TIFF frames.
             var stream = new MemoryStream();
-            image.Save(stream, ImageFormat.Tiff);
+            image.Save(stream, ImageFormat.Png);
             return Image.FromStream(stream);
         }
 
