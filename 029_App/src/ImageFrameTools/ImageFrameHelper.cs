@@ -13,7 +13,9 @@ namespace ImageFrameTools
             {
                 using (Image image = Image.FromFile(path))
                 {
-                    return image.GetFrameCount(FrameDimension.Page);
+                    // The frames are counted along the first dimension, as GetFrame selects them: a
+                    // GIF's frames are along Time and it has no Page dimension.
+                    return image.GetFrameCount(new FrameDimension(image.FrameDimensionsList[0]));
                 }
             }
             catch (Exception)
@@ -34,8 +36,9 @@ namespace ImageFrameTools
 
             // The stream is deliberately left open because GDI+ needs it for the lifetime of the
             // returned image.
+            // Copied as PNG: the frame alone, in a form libgdiplus can also write for GIF and TIFF frames.
             var stream = new MemoryStream();
-            image.Save(stream, ImageFormat.Tiff);
+            image.Save(stream, ImageFormat.Png);
             return Image.FromStream(stream);
         }
 

@@ -1,3 +1,5 @@
+extern alias PelvaRio;
+
 namespace GalroNix.Tests.PelvaRio
 {
     using System;
@@ -7,7 +9,7 @@ namespace GalroNix.Tests.PelvaRio
     using System.Windows.Forms;
     using GalroNix.AppFramework;
     using GalroNix.Windows.Forms.Views;
-    using global::Main;
+    using PelvaRio::Main;
     using Microsoft.Win32;
     using Xunit;
 
@@ -58,8 +60,8 @@ namespace GalroNix.Tests.PelvaRio
         [Fact]
         public void StartOpensTheCleanerWindowUnlicensed()
         {
-            var app = new Shell.MainApplication();
-            using (var form = (Form)typeof(Shell.MainApplication).GetMethod("CreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, null))
+            var app = new PelvaRio::Shell.MainApplication();
+            using (var form = (Form)typeof(PelvaRio::Shell.MainApplication).GetMethod("CreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, null))
             {
                 Assert.IsType<MainForm>(form);
                 Assert.Equal(typeof(MainViewModel), ((ViewModelFormCommon)form).ViewModelType);
@@ -72,8 +74,8 @@ namespace GalroNix.Tests.PelvaRio
         public void TheUninstallButtonRunsTheCommandItsHiddenNameStandsFor()
         {
             GalroNix.Tests.Controls.User.Startup();
-            var app = new Shell.MainApplication();
-            using (var form = (MainForm)typeof(Shell.MainApplication).GetMethod("CreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, null))
+            var app = new PelvaRio::Shell.MainApplication();
+            using (var form = (MainForm)typeof(PelvaRio::Shell.MainApplication).GetMethod("CreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, null))
             {
                 form.ViewModel = new MainViewModel();
                 var commands = FormTester.Field<GalroNix.Windows.Input.ComponentCommandManager>(form, "commandManager");
