@@ -21,7 +21,7 @@ namespace FileFormats
 
         protected override Document OnLoad(Stream input)
         {
-            Svg.SvgDocument svgDocument = Svg.SvgDocument.Open(input);
+            Svg.SvgDocument svgDocument = Svg.SvgDocument.Open<Svg.SvgDocument>(input);
 
             // A null document or bitmap yields null instead of a Document.
             if (svgDocument == null)

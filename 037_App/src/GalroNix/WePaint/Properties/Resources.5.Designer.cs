@@ -1,5 +1,5 @@
 namespace GalroNix.WePaint.Properties {
-    using Strings;
+    using global::Strings;
     
     
     /// <summary>

@@ -1,7 +1,7 @@
 namespace GalroNix.WePaint.Properties
 {
     using System.Drawing;
-    using Strings;
+    using global::Strings;
 
     internal partial class Resources
     {

@@ -1,0 +1,119 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace GalroNix.WePaint.PresentationCore
+{
+    /// <summary>
+    /// The selected area of a document as a path, clipped to the document's bounds. An empty
+    /// selection stands for the whole document when a region is asked for.
+    /// </summary>
+    public class Selection
+    {
+        private GraphicsPath path;
+        private Rectangle clipRectangle;
+
+        public event EventHandler Changed;
+
+        public Rectangle ClipRectangle
+        {
+            get { return this.clipRectangle; }
+            set
+            {
+                this.clipRectangle = value;
+                OnChanged();
+            }
+        }
+
+        public bool IsEmpty
+        {
+            get { return this.path == null; }
+        }
+
+        public void Reset()
+        {
+            this.path = null;
+            OnChanged();
+        }
+
+        public void SelectExclusive(Rectangle rect)
+        {
+            rect.Intersect(this.clipRectangle);
+            GraphicsPath newPath = new GraphicsPath();
+            newPath.AddRectangle(rect);
+            SetPath(rect.IsEmpty ? null : newPath);
+        }
+
+        /// <summary>
+        /// Selects the inside of the polygons; a polygon inside another one is a hole.
+        /// </summary>
+        public void SelectExclusive(Point[][] polygons)
+        {
+            GraphicsPath newPath = new GraphicsPath(FillMode.Alternate);
+            foreach (Point[] polygon in polygons)
+            {
+                if (polygon.Length > 2)
+                {
+                    newPath.AddPolygon(polygon);
+                }
+            }
+            SetPath(newPath.PointCount == 0 ? null : newPath);
+        }
+
+        /// <summary>
+        /// Selects what was not selected; inverting an empty selection selects nothing.
+        /// </summary>
+        public void Invert()
+        {
+            if (IsEmpty)
+            {
+                return;
+            }
+            GraphicsPath newPath = new GraphicsPath(FillMode.Alternate);
+            newPath.AddRectangle(this.clipRectangle);
+            newPath.AddPath(this.path, false);
+            SetPath(newPath);
+        }
+
+        private void SetPath(GraphicsPath newPath)
+        {
+            if (this.path != null)
+            {
+                this.path.Dispose();
+            }
+            this.path = newPath;
+            OnChanged();
+        }
+
+        /// <summary>
+        /// A copy of the outline, or null when nothing is selected.
+        /// </summary>
+        public GraphicsPath CreatePath()
+        {
+            return this.path == null ? null : (GraphicsPath)this.path.Clone();
+        }
+
+        public PdnRegion CreateRegion()
+        {
+            PdnRegion region = this.path == null ? new PdnRegion(this.clipRectangle) : new PdnRegion(this.path);
+            region.Intersect(this.clipRectangle);
+            return region;
+        }
+
+        public Rectangle GetBounds()
+        {
+            using (PdnRegion region = CreateRegion())
+            {
+                return region.GetBoundsInt();
+            }
+        }
+
+        protected virtual void OnChanged()
+        {
+            if (Changed != null)
+            {
+                Changed(this, EventArgs.Empty);
+            }
+        }
+    }
+}
