@@ -42,6 +42,14 @@ namespace GalroNix.Drawing
             return new Rectangle(center.X - size.Width / 2, center.Y - size.Height / 2, size.Width, size.Height);
         }
 
+        /// <summary>
+        /// A square of side twice the radius, centred on center.
+        /// </summary>
+        public static RectangleF RectangleFromCenter(PointF center, float radius)
+        {
+            return new RectangleF(center.X - radius, center.Y - radius, radius * 2, radius * 2);
+        }
+
         static Point GetLocation(Rectangle container, Size size, ContentAlignment alignment)
         {
             int x, y;

@@ -9,6 +9,7 @@ namespace ColorWheelPicker
     using ColorSpaceConversion;
     using GalroNix.WePaint.ColorWheels;
     using GalroNix.WePaint.ColorWheels.Properties;
+    using m;
     
     public partial class ColorPickerControl : UserControl
     {

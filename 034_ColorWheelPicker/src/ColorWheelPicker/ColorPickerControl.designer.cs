@@ -1,6 +1,7 @@
 namespace ColorWheelPicker
 {
     using GalroNix.WePaint.ColorWheels;
+    using m;
 
     partial class ColorPickerControl
     {

@@ -14,6 +14,11 @@ namespace ControlsEx
 		/// Масштаб 1 к 1.
 		/// </summary>
 		public static readonly ScaleFactor Identity = new ScaleFactor(1, 1);
+
+		/// <summary>
+		/// The zoom steps offered to the user, smallest first, as scales (1 is actual size).
+		/// </summary>
+		public static readonly double[] PresetValues = { 0.05, 0.1, 0.25, 0.5, 0.75, 1, 1.5, 2, 3, 4, 6, 8, 12, 16 };
 		
 		/// <summary>
 		/// Both parts are always positive when the value is built through the constructor.

@@ -10,7 +10,6 @@ using GalroNix.Windows;
 using GalroNix.Windows.Forms;
 using GalroNix.WePaint;
 using bg;
-using GalroNix.WePaint.Resources;
 using GalroNix.WePaint.PresentationCore;
 
 namespace CanvasDialogs

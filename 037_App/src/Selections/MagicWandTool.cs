@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using GalroNix.WePaint.PresentationCore;
+using cx;
 
 namespace Selections
 {

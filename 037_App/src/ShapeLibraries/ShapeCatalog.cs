@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System;
 using App.Groups;
 using db;
-using q;
 
 namespace ShapeLibraries
 {

@@ -2,11 +2,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Security;
 using System.Windows.Forms;
-using GalroNix.Framework.Core;
-using GalroNix.Framework.Tools.Drawing;
-using GalroNix.Framework.Tools.Initialization;
-using GalroNix.Framework.Tools.Window;
-using GalroNix.Framework.Tools.Img;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 namespace App.Strings

@@ -1,5 +1,4 @@
 using GalroNix.Framework.ComponentModel;
-using GalroNix.WePaint.Data.Content;
 
 namespace App.Groups {
     public class LayerGroups {

@@ -1,6 +1,7 @@
 using System.Drawing;
 using GalroNix.WePaint;
 using GalroNix.WePaint.PresentationCore;
+using cx;
 
 namespace App.Selection
 {

@@ -6,7 +6,7 @@ namespace App.Bootstrap
     static class Bootstrapper
     {
         [STAThread]
-        static void Start(string[] args)
+        static void Main(string[] args)
         {
             // Entry runs on an STA thread before handing control over.
             Program.Main(args);

@@ -1,4 +1,5 @@
 using GalroNix.WePaint;
+using kf;
 
 namespace App.Actions.Open
 {

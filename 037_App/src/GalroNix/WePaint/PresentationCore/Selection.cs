@@ -75,6 +75,14 @@ namespace GalroNix.WePaint.PresentationCore
             SetPath(newPath);
         }
 
+        /// <summary>
+        /// Puts back an outline CreatePath gave (null for nothing selected).
+        /// </summary>
+        public void Restore(GraphicsPath savedPath)
+        {
+            SetPath(savedPath == null ? null : (GraphicsPath)savedPath.Clone());
+        }
+
         private void SetPath(GraphicsPath newPath)
         {
             if (this.path != null)
