@@ -117,6 +117,14 @@ namespace GalroNix.Drawing
             return bounds.X + bounds.Width / 2;
         }
 
+        /// <summary>
+        /// Whether the point lies between the left and right edges, both edges included; its Y is not looked at.
+        /// </summary>
+        public static bool HContains(this Rectangle bounds, Point point)
+        {
+            return point.X >= bounds.Left && point.X <= bounds.Right;
+        }
+
         public static int YCenter(this Rectangle bounds)
         {
             return bounds.Y + bounds.Height / 2;
