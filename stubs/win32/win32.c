@@ -5,13 +5,15 @@
  * drawing may be held back): it keeps them for the life of the process, starting from the
  * linear ramp and full brightness, and answers as Windows would. For shell32's ShellExecuteEx
  * (the "properties" sheet of a file) it names the verb and the file on stderr, as the shell's
- * answer where there is no property sheet to show. Built by the project's
+ * answer where there is no property sheet to show. The window picker's questions (which window
+ * lies under a point, its class, title and bounds) are answered from the X server. Built by the project's
  * scripts into out/libgalronixwin32.so; each calling assembly maps the DLL names to it
  * with <dllmap> in its .dll.config / .exe.config.
  */
 #include <stdint.h>
 #include <string.h>
 #include <stdio.h>
+#include <dlfcn.h>
 
 typedef int BOOL;
 typedef uint32_t DWORD;
@@ -118,5 +120,113 @@ BOOL ShellExecuteExW(SHELLEXECUTEINFOW *info)
     fputs(" of ", stderr);
     put_utf16(info->lpFile);
     fputc('\n', stderr);
+    return 1;
+}
+
+/* ---- user32: the windows on the screen, read from the X server ----
+ * A window is named by its X window id (Mono's window handles are X ids too). The X library is
+ * opened when first needed, with an error handler that answers "no such window" for a window
+ * gone in the meantime instead of ending the process. */
+typedef unsigned long XID;
+typedef struct { char *res_name, *res_class; } XCLASSHINT;
+typedef struct { int32_t x, y; } POINT;
+typedef struct { int32_t left, top, right, bottom; } RECT;
+
+static void *x11, *display;
+static XID root;
+static int (*pXTranslateCoordinates)(void *, XID, XID, int, int, int *, int *, XID *);
+static int (*pXQueryTree)(void *, XID, XID *, XID *, XID **, unsigned *);
+static int (*pXGetGeometry)(void *, XID, XID *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *);
+static int (*pXFetchName)(void *, XID, char **);
+static int (*pXGetClassHint)(void *, XID, XCLASSHINT *);
+static int (*pXFree)(void *);
+
+static int ignore_x_error(void *d, void *e) { (void)d; (void)e; return 0; }
+
+static int open_x(void)
+{
+    if (display) return 1;
+    if (!x11 && !(x11 = dlopen("libX11.so.6", RTLD_NOW))) return 0;
+    void *(*pXOpenDisplay)(const char *) = dlsym(x11, "XOpenDisplay");
+    XID (*pXDefaultRootWindow)(void *) = dlsym(x11, "XDefaultRootWindow");
+    void *(*pXSetErrorHandler)(int (*)(void *, void *)) = dlsym(x11, "XSetErrorHandler");
+    pXTranslateCoordinates = dlsym(x11, "XTranslateCoordinates");
+    pXQueryTree = dlsym(x11, "XQueryTree");
+    pXGetGeometry = dlsym(x11, "XGetGeometry");
+    pXFetchName = dlsym(x11, "XFetchName");
+    pXGetClassHint = dlsym(x11, "XGetClassHint");
+    pXFree = dlsym(x11, "XFree");
+    if (!(display = pXOpenDisplay(NULL))) return 0;
+    pXSetErrorHandler(ignore_x_error);
+    root = pXDefaultRootWindow(display);
+    return 1;
+}
+
+/* The deepest window under the point; the root window (the desktop) where there is none. */
+HANDLE WindowFromPoint(POINT pt)
+{
+    if (!open_x()) return NULL;
+    XID window = root, child = 0;
+    int x, y;
+    while (pXTranslateCoordinates(display, root, window, pt.x, pt.y, &x, &y, &child) && child)
+        window = child;
+    return (HANDLE)window;
+}
+
+/* The top-level window (GA_ROOT, the only kind asked for) that holds the window; the desktop has none. */
+HANDLE GetAncestor(HANDLE hwnd, unsigned flags)
+{
+    XID window = (XID)hwnd, rootw, parent, *children;
+    unsigned count;
+    (void)flags;
+    if (!open_x() || window == root) return NULL;
+    while (pXQueryTree(display, window, &rootw, &parent, &children, &count)) {
+        if (children) pXFree(children);
+        if (parent == root) return (HANDLE)window;
+        window = parent;
+    }
+    return NULL;
+}
+
+static int copy_text(char *text, char *out, int max)
+{
+    int n = 0;
+    if (max <= 0) return 0;
+    if (text) { strncpy(out, text, max - 1); out[max - 1] = 0; n = (int)strlen(out); }
+    else out[0] = 0;
+    return n;
+}
+
+/* The class a window was made with (WM_CLASS). */
+int GetClassNameA(HANDLE hwnd, char *out, int max)
+{
+    XCLASSHINT hint = { 0, 0 };
+    if (!open_x() || !pXGetClassHint(display, (XID)hwnd, &hint)) return copy_text(NULL, out, max);
+    int n = copy_text(hint.res_class, out, max);
+    if (hint.res_name) pXFree(hint.res_name);
+    if (hint.res_class) pXFree(hint.res_class);
+    return n;
+}
+
+/* The window's title (WM_NAME). */
+int GetWindowTextA(HANDLE hwnd, char *out, int max)
+{
+    char *name = NULL;
+    if (!open_x() || !pXFetchName(display, (XID)hwnd, &name)) return copy_text(NULL, out, max);
+    int n = copy_text(name, out, max);
+    pXFree(name);
+    return n;
+}
+
+/* The window's bounds on the screen, its border included. */
+BOOL GetWindowRect(HANDLE hwnd, RECT *rect)
+{
+    XID rootw, child;
+    int x, y, sx, sy;
+    unsigned w, h, border, depth;
+    if (!open_x() || !pXGetGeometry(display, (XID)hwnd, &rootw, &x, &y, &w, &h, &border, &depth)) return 0;
+    if (!pXTranslateCoordinates(display, (XID)hwnd, root, -(int)border, -(int)border, &sx, &sy, &child)) return 0;
+    rect->left = sx; rect->top = sy;
+    rect->right = sx + (int)(w + 2 * border); rect->bottom = sy + (int)(h + 2 * border);
     return 1;
 }

@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using k;
 using p;
-using s;
+using App.ImageSizing;
 using GalroNix.WeClip.PresentationCore;
 using GalroNix.WeClip.PresentationCore.Properties;
 // ReSharper disable once CheckNamespace
