@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using GalroNix.Windows.RecentItemManagement;
+using GalroNix.WePaint;
+using GalroNix.WePaint.Effects;
+using GalroNix.WePaint.HistoryMementos;
+using GalroNix.WePaint.PresentationCore;
+
+namespace App.Views
+{
+    /// <summary>
+    /// Fills the Effects menu (Target) with the effects of the plug-in assemblies in the Effects
+    /// folder beside the program, in submenus by their SubMenuName, and runs a chosen effect on the
+    /// active layer of the active document: a configurable one through its config dialog, which
+    /// shows the effect on the image as it is set, the rest at once. An effect applied is one undo
+    /// step and goes to the top of the recently used effects (View), which the ribbon's
+    /// recent-effects gallery repeats.
+    /// </summary>
+    internal class EffectsMenuBinder
+    {
+        private WorkspaceHost workspaceHost;
+
+        public ToolStripMenuItem Target { get; set; }
+
+        public RecentItemManager<ImageEntry> View { get; set; }
+
+        public void SetWorkspaceHost(WorkspaceHost host)
+        {
+            this.workspaceHost = host;
+        }
+
+        /// <summary>
+        /// The folder effect plug-ins are loaded from.
+        /// </summary>
+        public static string EffectsFolder
+        {
+            get { return Path.Combine(Application.StartupPath, "Effects"); }
+        }
+
+        /// <summary>
+        /// The effects of the plug-in assemblies in the folder, one of each type, sorted by name; a
+        /// plug-in that can't be loaded, or an effect that can't be made, is left out.
+        /// </summary>
+        public static List<Effect> LoadEffects(string folder)
+        {
+            List<Effect> effects = new List<Effect>();
+            if (!Directory.Exists(folder))
+            {
+                return effects;
+            }
+            foreach (string file in Directory.GetFiles(folder, "*.dll"))
+            {
+                try
+                {
+                    foreach (Type type in Assembly.LoadFrom(file).GetTypes())
+                    {
+                        if (type.IsSubclassOf(typeof(Effect)) && !type.IsAbstract)
+                        {
+                            effects.Add((Effect)Activator.CreateInstance(type));
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Trace.WriteLine(string.Format(GalroNix.WePaint.Strings.DocumentWorkspace_InitializeEffects_DllLoadFailed_Format, file) + Environment.NewLine + ex);
+                }
+            }
+            effects.Sort((a, b) => string.Compare(a.Name, b.Name, StringComparison.CurrentCulture));
+            return effects;
+        }
+
+        public void LoadMenu()
+        {
+            foreach (Effect effect in LoadEffects(EffectsFolder))
+            {
+                if (effect.Category == EffectCategory.DoNotDisplay)
+                {
+                    continue;
+                }
+                ToolStripMenuItem menu = Target;
+                if (!string.IsNullOrEmpty(effect.SubMenuName))
+                {
+                    menu = FindSubMenu(effect.SubMenuName);
+                }
+                string text = effect.CheckForEffectFlags(EffectFlags.Configurable)
+                    ? string.Format(GalroNix.WePaint.Strings.Effects_Name_Format_Configurable, effect.Name)
+                    : effect.Name;
+                Type effectType = effect.GetType();
+                ToolStripMenuItem item = new ToolStripMenuItem(text, effect.Image);
+                item.Click += (sender, e) => OnEffectClick(effectType);
+                menu.DropDownItems.Add(item);
+            }
+        }
+
+        private ToolStripMenuItem FindSubMenu(string name)
+        {
+            foreach (ToolStripItem item in Target.DropDownItems)
+            {
+                if (item is ToolStripMenuItem && item.Text == name)
+                {
+                    return (ToolStripMenuItem)item;
+                }
+            }
+            ToolStripMenuItem subMenu = new ToolStripMenuItem(name);
+            Target.DropDownItems.Add(subMenu);
+            return subMenu;
+        }
+
+        private void OnEffectClick(Type effectType)
+        {
+            Effect effect = (Effect)Activator.CreateInstance(effectType);
+            EffectConfigToken token = null;
+            if (Run(effect, ref token, this.workspaceHost, true) && View != null)
+            {
+                View.Touch(new ImageEntry(effect.Name, effect.Image, new RecentEffect(effectType, token)));
+            }
+        }
+
+        /// <summary>
+        /// Repeats a recently used effect (an entry of View) with the settings it was applied with.
+        /// False when there is no layer to apply it to.
+        /// </summary>
+        public static bool RunEffect(ImageEntry entry, WorkspaceHost host)
+        {
+            RecentEffect recent = (RecentEffect)entry.Tag;
+            EffectConfigToken token = recent.Token == null ? null : (EffectConfigToken)recent.Token.Clone();
+            return Run((Effect)Activator.CreateInstance(recent.EffectType), ref token, host, false);
+        }
+
+        private static bool Run(Effect effect, ref EffectConfigToken token, WorkspaceHost host, bool configure)
+        {
+            cw.ActionContext context = host.ActiveDocumentWorkspace;
+            if (context == null)
+            {
+                return false;
+            }
+            return Apply(effect, ref token, context, ColorBgra.FromColor(host.ViewModel.AppEnvironment.PrimaryColor), Form.ActiveForm, configure);
+        }
+
+        /// <summary>
+        /// Applies the effect to the context's active layer inside its selection (all of the layer
+        /// when nothing is selected) as one history step. With configure, a configurable effect
+        /// first shows its config dialog, rendering each change of its settings on the layer;
+        /// cancelling puts the layer back as it was and applies nothing. token is the settings
+        /// applied (null: the effect's defaults). False when nothing was applied.
+        /// </summary>
+        public static bool Apply(Effect effect, ref EffectConfigToken token, cw.ActionContext context, ColorBgra primaryColor, IWin32Window owner, bool configure)
+        {
+            BitmapLayer layer = context.ActiveLayer as BitmapLayer;
+            if (layer == null)
+            {
+                return false;
+            }
+            Surface surface = layer.Surface;
+            using (Surface original = surface.Clone())
+            using (PdnRegion selection = context.Selection.CreateRegion())
+            {
+                effect.EnvironmentParameters = new EffectEnvironment(selection, primaryColor);
+                Rectangle[] rois = selection.GetRegionScansReadOnlyInt();
+                Rectangle bounds = selection.GetBoundsInt();
+                Action<EffectConfigToken> render = settings =>
+                {
+                    surface.CopySurface(original);
+                    using (RenderArgs dstArgs = new RenderArgs(surface))
+                    using (RenderArgs srcArgs = new RenderArgs(original))
+                    {
+                        effect.SetRenderInfo(settings, dstArgs, srcArgs);
+                        effect.Render(settings, dstArgs, srcArgs, rois);
+                    }
+                    surface.Unlock();
+                    layer.Invalidate(bounds);
+                };
+
+                ConfigDialog dialog = configure ? effect.CreateConfigDialog() : null;
+                if (dialog != null)
+                {
+                    using (dialog)
+                    {
+                        dialog.Text = effect.Name;
+                        dialog.EffectTokenChanged += (sender, e) => render(dialog.EffectToken);
+                        render(dialog.EffectToken);
+                        if (dialog.ShowDialog(owner) != DialogResult.OK)
+                        {
+                            surface.CopySurface(original);
+                            surface.Unlock();
+                            layer.Invalidate(bounds);
+                            return false;
+                        }
+                        token = dialog.EffectToken;
+                    }
+                }
+                else
+                {
+                    render(token);
+                }
+                context.History.PushNewMemento(new BitmapHistoryMemento(effect.Name, effect.Image == null ? null : new ImageResource(effect.Image), context, context.ActiveLayerIndex, selection, original));
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// What a recently used effect's entry stands for: the effect and its settings.
+        /// </summary>
+        private sealed class RecentEffect
+        {
+            public readonly Type EffectType;
+            public readonly EffectConfigToken Token;
+
+            public RecentEffect(Type effectType, EffectConfigToken token)
+            {
+                EffectType = effectType;
+                Token = token;
+            }
+        }
+    }
+}
