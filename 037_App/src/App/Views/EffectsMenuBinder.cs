@@ -10,6 +10,7 @@ using GalroNix.WePaint;
 using GalroNix.WePaint.Effects;
 using GalroNix.WePaint.HistoryMementos;
 using GalroNix.WePaint.PresentationCore;
+using gy;
 
 namespace App.Views
 {
@@ -18,12 +19,13 @@ namespace App.Views
     /// folder beside the program, in submenus by their SubMenuName, and runs a chosen effect on the
     /// active layer of the active document: a configurable one through its config dialog, which
     /// shows the effect on the image as it is set, the rest at once. An effect applied is one undo
-    /// step and goes to the top of the recently used effects (View), which the ribbon's
-    /// recent-effects gallery repeats.
+    /// step and goes to the top of the recently used effects (View), whose entries the ribbon's
+    /// recent-effects gallery runs again with the settings last applied.
     /// </summary>
     internal class EffectsMenuBinder
     {
         private WorkspaceHost workspaceHost;
+        private readonly Dictionary<Type, ImageEntry> recentEntries = new Dictionary<Type, ImageEntry>();
 
         public ToolStripMenuItem Target { get; set; }
 
@@ -111,35 +113,43 @@ namespace App.Views
             return subMenu;
         }
 
+        /// <summary>
+        /// Runs the effect through its config dialog; once applied, its entry (one per effect) runs
+        /// it again with these settings, and goes to the top of the recent list as the item to repeat.
+        /// </summary>
         private void OnEffectClick(Type effectType)
         {
             Effect effect = (Effect)Activator.CreateInstance(effectType);
             EffectConfigToken token = null;
-            if (Run(effect, ref token, this.workspaceHost, true) && View != null)
+            if (!Run(effect, ref token, true))
             {
-                View.Touch(new ImageEntry(effect.Name, effect.Image, new RecentEffect(effectType, token)));
+                return;
             }
+            ImageEntry entry;
+            if (!this.recentEntries.TryGetValue(effectType, out entry))
+            {
+                this.recentEntries[effectType] = entry = new ImageEntry { Name = effect.Name, Image = effect.Image };
+            }
+            entry.Run = () =>
+            {
+                EffectConfigToken again = token == null ? null : (EffectConfigToken)token.Clone();
+                return Run((Effect)Activator.CreateInstance(effectType), ref again, false);
+            };
+            if (View != null)
+            {
+                View.Touch(entry);
+            }
+            this.workspaceHost.ViewModel.CommandSet.SetCurrentItem(entry);
         }
 
-        /// <summary>
-        /// Repeats a recently used effect (an entry of View) with the settings it was applied with.
-        /// False when there is no layer to apply it to.
-        /// </summary>
-        public static bool RunEffect(ImageEntry entry, WorkspaceHost host)
+        private bool Run(Effect effect, ref EffectConfigToken token, bool configure)
         {
-            RecentEffect recent = (RecentEffect)entry.Tag;
-            EffectConfigToken token = recent.Token == null ? null : (EffectConfigToken)recent.Token.Clone();
-            return Run((Effect)Activator.CreateInstance(recent.EffectType), ref token, host, false);
-        }
-
-        private static bool Run(Effect effect, ref EffectConfigToken token, WorkspaceHost host, bool configure)
-        {
-            cw.ActionContext context = host.ActiveDocumentWorkspace;
+            cw.ActionContext context = this.workspaceHost.ActiveDocumentWorkspace;
             if (context == null)
             {
                 return false;
             }
-            return Apply(effect, ref token, context, ColorBgra.FromColor(host.ViewModel.AppEnvironment.PrimaryColor), Form.ActiveForm, configure);
+            return Apply(effect, ref token, context, ColorBgra.FromColor(this.workspaceHost.ViewModel.AppEnvironment.PrimaryColor), this.workspaceHost.FindForm(), configure);
         }
 
         /// <summary>
@@ -200,21 +210,6 @@ namespace App.Views
                 }
                 context.History.PushNewMemento(new BitmapHistoryMemento(effect.Name, effect.Image == null ? null : new ImageResource(effect.Image), context, context.ActiveLayerIndex, selection, original));
                 return true;
-            }
-        }
-
-        /// <summary>
-        /// What a recently used effect's entry stands for: the effect and its settings.
-        /// </summary>
-        private sealed class RecentEffect
-        {
-            public readonly Type EffectType;
-            public readonly EffectConfigToken Token;
-
-            public RecentEffect(Type effectType, EffectConfigToken token)
-            {
-                EffectType = effectType;
-                Token = token;
             }
         }
     }
