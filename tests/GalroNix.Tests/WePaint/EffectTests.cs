@@ -1,0 +1,114 @@
+namespace GalroNix.Tests.WePaint
+{
+    using System;
+    using System.IO;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using GalroNix.WePaint.Effects;
+    using GalroNix.WePaint.PresentationCore;
+    using GalroNix.WePaint.PresentationCore.IndirectUI;
+    using GalroNix.WePaint.PropertySystem;
+    using Xunit;
+
+    /// <summary>The Water Reflection plug-in (018) on WePaint's effect contract (035).</summary>
+    public class EffectTests
+    {
+        private static PropertyBasedEffect CreateWaterReflection()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(typeof(EffectTests).Assembly.Location), "Effects", "WaterReflection.dll");
+            return (PropertyBasedEffect)Activator.CreateInstance(Assembly.LoadFrom(file).GetType("WaterReflectionEffect.WaterReflectionFx"));
+        }
+
+        /// <summary>Rows 0-49 red, rows 50-99 blue: a horizon at half height (the default distance).</summary>
+        private static Surface TwoBands()
+        {
+            var surface = new Surface(80, 100);
+            surface.Clear(new System.Drawing.Rectangle(0, 0, 80, 50), ColorBgra.FromBgra(0, 0, 255, 255));
+            surface.Clear(new System.Drawing.Rectangle(0, 50, 80, 50), ColorBgra.FromBgra(255, 0, 0, 255));
+            return surface;
+        }
+
+        private static Surface Render(PropertyBasedEffect effect, EffectConfigToken token, Surface source)
+        {
+            var destination = new Surface(source.Size);
+            effect.EnvironmentParameters = new EffectEnvironment(null, ColorBgra.FromBgra(0, 0, 0, 255));
+            using (var dstArgs = new RenderArgs(destination))
+            using (var srcArgs = new RenderArgs(source))
+            {
+                effect.SetRenderInfo(token, dstArgs, srcArgs);
+                effect.Render(token, dstArgs, srcArgs, new[] { destination.Bounds });
+            }
+            return destination;
+        }
+
+        [Fact]
+        public void WaterReflectionMirrorsTheImageBelowTheHorizonAndKeepsTheRestAbove()
+        {
+            PropertyBasedEffect effect = CreateWaterReflection();
+            Assert.Equal(EffectMenuStrings.Distort, effect.SubMenuName);
+            Assert.True(effect.CheckForEffectFlags(EffectFlags.Configurable));
+
+            Surface result = Render(effect, null, TwoBands());
+            Assert.Equal(255, result[40, 10].R);
+            Assert.Equal(0, result[40, 10].B);
+            // Below the horizon the red rows above it show, mirrored.
+            Assert.True(result[40, 55].R > 200 && result[40, 55].B < 60, result[40, 55].ToString());
+        }
+
+        [Fact]
+        public void PropertiesStartAtTheirDefaultsAndStayInTheirRanges()
+        {
+            PropertyBasedEffect effect = CreateWaterReflection();
+            var token = new PropertyBasedEffectConfigToken(effect.CreatePropertyCollection());
+            var scale = token.GetProperty<DoubleProperty>("Scale");
+            Assert.Equal(10, scale.Value);
+            scale.Value = 0;
+            Assert.Equal(0.01, scale.Value);
+            var blur = token.GetProperty<Int32Property>("Blur");
+            blur.Value = 25;
+            Assert.Equal(10, blur.Value);
+            Assert.False(token.GetProperty<BooleanProperty>("Alpha").Value);
+
+            // A copy of the settings is changed apart from them (a repeat keeps what was applied).
+            var copy = (PropertyBasedEffectConfigToken)token.Clone();
+            copy.GetProperty<Int32Property>("Blur").Value = 3;
+            Assert.Equal(10, blur.Value);
+            Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => token.GetProperty<DoubleProperty>("Depth"));
+        }
+
+        [Fact]
+        public void ConfigDialogShowsEachPropertyAsTheEffectAsksAndTellsEveryChange()
+        {
+            PropertyBasedEffect effect = CreateWaterReflection();
+            PropertyCollection props = effect.CreatePropertyCollection();
+            ControlInfo ui = effect.CreateConfigUI(props);
+            Assert.Equal(PropertyControlType.AngleChooser, ui.GetPropertyControlType("Angle"));
+            Assert.Equal(PropertyControlType.CheckBox, ui.GetPropertyControlType("Alpha"));
+            Assert.Equal(string.Empty, ui.GetPropertyControlValue("Alpha", ControlInfoPropertyNames.DisplayName));
+
+            using (ConfigDialog dialog = effect.CreateConfigDialog())
+            {
+                dialog.Show();
+                int changes = 0;
+                dialog.EffectTokenChanged += (sender, e) => changes++;
+                var token = (PropertyBasedEffectConfigToken)dialog.EffectToken;
+
+                var slider = (TrackBar)dialog.Controls["DistanceSlider"];
+                slider.Value = 8000;
+                Assert.Equal(80, token.GetProperty<DoubleProperty>("Distance").Value);
+                Assert.Equal(80m, ((NumericUpDown)dialog.Controls["DistanceUpDown"]).Value);
+
+                ((NumericUpDown)dialog.Controls["BlurUpDown"]).Value = 4;
+                Assert.Equal(4, ((TrackBar)dialog.Controls["BlurSlider"]).Value);
+                ((CheckBox)dialog.Controls["Formula"]).Checked = true;
+                Assert.True(token.GetProperty<BooleanProperty>("Formula").Value);
+                Assert.Equal(3, changes);
+
+                // The render reads the dialog's settings: with the horizon at 80 % instead of 50 %,
+                // row 60 is above it and keeps its blue.
+                Assert.Equal(255, Render(effect, token, TwoBands())[40, 60].B);
+                Assert.NotEqual(255, Render(effect, null, TwoBands())[40, 60].B);
+            }
+        }
+    }
+}
