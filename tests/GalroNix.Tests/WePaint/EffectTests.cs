@@ -2,8 +2,9 @@ namespace GalroNix.Tests.WePaint
 {
     using System;
     using System.IO;
-    using System.Reflection;
+    using System.Linq;
     using System.Windows.Forms;
+    using GalroNix.WePaint;
     using GalroNix.WePaint.Effects;
     using GalroNix.WePaint.PresentationCore;
     using GalroNix.WePaint.PresentationCore.IndirectUI;
@@ -13,10 +14,10 @@ namespace GalroNix.Tests.WePaint
     /// <summary>The Water Reflection plug-in (018) on WePaint's effect contract (035).</summary>
     public class EffectTests
     {
+        /// <summary>The effect as WePaint finds it: among the plug-ins of its Effects folder.</summary>
         private static PropertyBasedEffect CreateWaterReflection()
         {
-            string file = Path.Combine(Path.GetDirectoryName(typeof(EffectTests).Assembly.Location), "Effects", "WaterReflection.dll");
-            return (PropertyBasedEffect)Activator.CreateInstance(Assembly.LoadFrom(file).GetType("WaterReflectionEffect.WaterReflectionFx"));
+            return (PropertyBasedEffect)PluginAssemblies.CreateInstances<Effect>("Effects").Single(e => e.GetType().Name == "WaterReflectionFx");
         }
 
         /// <summary>Rows 0-49 red, rows 50-99 blue: a horizon at half height (the default distance).</summary>
@@ -109,6 +110,20 @@ namespace GalroNix.Tests.WePaint
                 Assert.Equal(255, Render(effect, token, TwoBands())[40, 60].B);
                 Assert.NotEqual(255, Render(effect, null, TwoBands())[40, 60].B);
             }
+        }
+    
+        [Fact]
+        public void XamlFileTypeIsFoundForXamlFilesAndItsWpfRendererCanNotRunHere()
+        {
+            FileType xaml = FileTypes.GetFileType("drawing.xaml");
+            Assert.Equal("GalroNix.WePaint.XamlFormatters.XamlFileType", xaml.GetType().FullName);
+            Assert.True(xaml.SupportsLoading);
+            Assert.Contains("*.xaml", xaml.GetFilter());
+
+            // XamlReader and RenderTargetBitmap are WPF's, which Mono lacks: the type answers
+            // that it read no document.
+            string drawing = "<Canvas xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation' Width='40' Height='30'/>";
+            Assert.Null(xaml.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(drawing))));
         }
     }
 }

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using GalroNix.Windows.RecentItemManagement;
 using GalroNix.WePaint;
@@ -16,7 +13,7 @@ namespace App.Views
 {
     /// <summary>
     /// Fills the Effects menu (Target) with the effects of the plug-in assemblies in the Effects
-    /// folder beside the program, in submenus by their SubMenuName, and runs a chosen effect on the
+    /// folder beside the program (PluginAssemblies), in submenus by their SubMenuName, and runs a chosen effect on the
     /// active layer of the active document: a configurable one through its config dialog, which
     /// shows the effect on the image as it is set, the rest at once. An effect applied is one undo
     /// step and goes to the top of the recently used effects (View), whose entries the ribbon's
@@ -37,48 +34,18 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The folder effect plug-ins are loaded from.
+        /// The effects of the plug-ins in the Effects folder, sorted by name.
         /// </summary>
-        public static string EffectsFolder
+        public static List<Effect> LoadEffects()
         {
-            get { return Path.Combine(Application.StartupPath, "Effects"); }
-        }
-
-        /// <summary>
-        /// The effects of the plug-in assemblies in the folder, one of each type, sorted by name; a
-        /// plug-in that can't be loaded, or an effect that can't be made, is left out.
-        /// </summary>
-        public static List<Effect> LoadEffects(string folder)
-        {
-            List<Effect> effects = new List<Effect>();
-            if (!Directory.Exists(folder))
-            {
-                return effects;
-            }
-            foreach (string file in Directory.GetFiles(folder, "*.dll"))
-            {
-                try
-                {
-                    foreach (Type type in Assembly.LoadFrom(file).GetTypes())
-                    {
-                        if (type.IsSubclassOf(typeof(Effect)) && !type.IsAbstract)
-                        {
-                            effects.Add((Effect)Activator.CreateInstance(type));
-                        }
-                    }
-                }
-                catch (Exception ex)
-                {
-                    Trace.WriteLine(string.Format(GalroNix.WePaint.Strings.DocumentWorkspace_InitializeEffects_DllLoadFailed_Format, file) + Environment.NewLine + ex);
-                }
-            }
+            List<Effect> effects = PluginAssemblies.CreateInstances<Effect>("Effects");
             effects.Sort((a, b) => string.Compare(a.Name, b.Name, StringComparison.CurrentCulture));
             return effects;
         }
 
         public void LoadMenu()
         {
-            foreach (Effect effect in LoadEffects(EffectsFolder))
+            foreach (Effect effect in LoadEffects())
             {
                 if (effect.Category == EffectCategory.DoNotDisplay)
                 {

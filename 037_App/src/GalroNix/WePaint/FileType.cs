@@ -44,7 +44,7 @@ namespace GalroNix.WePaint
         {
             this.name = name;
             this.flags = flags;
-            this.extensions = extensions;
+            this.extensions = Array.ConvertAll(extensions, e => e.TrimStart('.'));
         }
 
         public string Name
@@ -53,7 +53,7 @@ namespace GalroNix.WePaint
         }
 
         /// <summary>
-        /// The extensions without their dot, the first one being the one saved with.
+        /// The extensions without their dot (a type may give them with it), the first one being the one saved with.
         /// </summary>
         public string[] Extensions
         {

@@ -5,7 +5,8 @@ using System.IO;
 namespace GalroNix.WePaint
 {
     /// <summary>
-    /// The file types the program opens and saves.
+    /// The file types the program opens and saves: its own, then those of the plug-ins in the
+    /// FileTypes folder.
     /// </summary>
     public static class FileTypes
     {
@@ -17,6 +18,11 @@ namespace GalroNix.WePaint
             new GdiPlusFileType("GIF", ImageFormat.Gif, true, new string[] { "gif" }),
             new FileFormats.SvgFileType()
         };
+
+        static FileTypes()
+        {
+            fileTypes.AddRange(PluginAssemblies.CreateInstances<FileType>("FileTypes"));
+        }
 
         public static IList<FileType> GetFileTypes()
         {
