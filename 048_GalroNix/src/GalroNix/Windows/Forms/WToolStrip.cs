@@ -80,7 +80,28 @@ namespace GalroNix.Windows.Forms
     {
     }
 
-    public class WToolStripDropDownButton : ToolStripDropDownButton
+    /// <summary>
+    /// A tool strip drop-down button that accepts data bindings.
+    /// </summary>
+    public class WToolStripDropDownButton : ToolStripDropDownButton, IBindableComponent
     {
+        private readonly ToolStripItemBinder binder;
+
+        public WToolStripDropDownButton()
+        {
+            this.binder = new ToolStripItemBinder(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ControlBindingsCollection DataBindings
+        {
+            get { return this.binder.DataBindings; }
+        }
+
+        public BindingContext BindingContext
+        {
+            get { return this.binder.BindingContext; }
+            set { this.binder.BindingContext = value; }
+        }
     }
 }
