@@ -168,7 +168,9 @@ namespace gy
             {
                 return false;
             }
-            using (Bitmap copy = new Bitmap(bounds.Width, bounds.Height))
+            // The clipboard keeps the bitmap itself (Mono serializes it when asked), so it is not
+            // disposed here.
+            Bitmap copy = new Bitmap(bounds.Width, bounds.Height);
             using (PdnRegion region = workspace.Selection.CreateRegion())
             using (Graphics g = Graphics.FromImage(copy))
             {
@@ -177,6 +179,7 @@ namespace gy
                 g.SetClip(clip, CombineMode.Replace);
                 g.DrawImage(layer.Surface.Bitmap, new Rectangle(Point.Empty, bounds.Size), bounds, GraphicsUnit.Pixel);
                 Clipboard.SetImage(copy);
+                copiedImage = copy;
             }
             return true;
         }
@@ -205,7 +208,7 @@ namespace gy
             cx.DocumentWorkspace workspace = ActiveDocumentWorkspace;
             if (newLayer)
             {
-                workspace.PerformAction(new AddBlankLayerAction());
+                CommandLayersAddNewLayer.Execute();
             }
             Point at = workspace.Selection.IsEmpty ? Point.Empty : workspace.Selection.GetBounds().Location;
             Rectangle target = Rectangle.Intersect(new Rectangle(at, image.Size), workspace.Document.Bounds);
@@ -224,9 +227,15 @@ namespace gy
             ActiveToolType = typeof(MoveTool);
         }
 
+        /// <summary>
+        /// The image last copied here: Mono's clipboard tells that it holds an image but cannot
+        /// give it back.
+        /// </summary>
+        private static Image copiedImage;
+
         private Image GetClipboardImage()
         {
-            Image image = Clipboard.ContainsImage() ? Clipboard.GetImage() : null;
+            Image image = Clipboard.ContainsImage() ? Clipboard.GetImage() ?? copiedImage : null;
             if (image == null)
             {
                 MessageService.Error(GalroNix.WePaint.Strings.PasteAction_Error_NoImage, null, WorkspaceHost.FindForm());

@@ -139,15 +139,26 @@ namespace gy
         {
             Size old = ActiveDocumentWorkspace.Document.Size;
             bool quarter = type == RotateFlipType.Rotate90FlipNone || type == RotateFlipType.Rotate270FlipNone;
-            ChangeDocument(historyName, quarter ? new Size(old.Height, old.Width) : old, (g, layer, size) =>
-            {
-                using (Bitmap turned = new Bitmap(layer.Surface.Bitmap))
-                {
-                    turned.RotateFlip(type);
-                    g.CompositingMode = CompositingMode.SourceCopy;
-                    g.DrawImageUnscaled(turned, 0, 0);
-                }
-            });
+            ChangeDocument(historyName, quarter ? new Size(old.Height, old.Width) : old, (g, layer, size) => DrawTurned(g, layer.Surface.Bitmap, type));
+        }
+
+        /// <summary>
+        /// Draws the image turned or mirrored, pixel for pixel, at the top-left corner.
+        /// </summary>
+        internal static void DrawTurned(Graphics g, Image image, RotateFlipType type)
+        {
+            int w = image.Width, h = image.Height;
+            Matrix turn =
+                type == RotateFlipType.RotateNoneFlipX ? new Matrix(-1, 0, 0, 1, w, 0) :
+                type == RotateFlipType.RotateNoneFlipY ? new Matrix(1, 0, 0, -1, 0, h) :
+                type == RotateFlipType.Rotate90FlipNone ? new Matrix(0, 1, -1, 0, h, 0) :
+                type == RotateFlipType.Rotate270FlipNone ? new Matrix(0, -1, 1, 0, 0, w) :
+                new Matrix(-1, 0, 0, -1, w, h);
+            g.CompositingMode = CompositingMode.SourceCopy;
+            g.InterpolationMode = InterpolationMode.NearestNeighbor;
+            g.PixelOffsetMode = PixelOffsetMode.Half;
+            g.Transform = turn;
+            g.DrawImage(image, new Rectangle(0, 0, w, h));
         }
 
         public IViewCommand CommandImageFlatten
@@ -176,12 +187,24 @@ namespace gy
 
         public IViewCommand CommandLayersAddNewLayer
         {
-            get { return GetCommand("LayersAddNewLayer", () => ActiveDocumentWorkspace.PerformAction(new AddBlankLayerAction()), HasDocument); }
+            get { return GetCommand("LayersAddNewLayer", () => PerformLayerAction(new AddBlankLayerAction()), HasDocument); }
         }
 
         public IViewCommand CommandLayersDuplicateLayer
         {
-            get { return GetCommand("LayersDuplicateLayer", () => ActiveDocumentWorkspace.PerformAction(new DuplicateLayerAction(ActiveDocumentWorkspace.ActiveLayer)), HasDocument); }
+            get { return GetCommand("LayersDuplicateLayer", () => PerformLayerAction(new DuplicateLayerAction(ActiveDocumentWorkspace.ActiveLayer)), HasDocument); }
+        }
+
+        /// <summary>
+        /// Runs an action that puts a new layer above the active one, and makes the new layer the
+        /// active one.
+        /// </summary>
+        private void PerformLayerAction(cb.ActionBase action)
+        {
+            cx.DocumentWorkspace workspace = ActiveDocumentWorkspace;
+            int index = workspace.ActiveLayerIndex;
+            workspace.PerformAction(action);
+            workspace.ActiveLayer = workspace.Document.Layers[index + 1];
         }
 
         public IViewCommand CommandLayersDeleteLayer
@@ -297,7 +320,11 @@ namespace gy
             {
                 workspace.History.PushNewMemento(new BitmapHistoryMemento(historyName, null, workspace, workspace.ActiveLayerIndex, whole));
             }
-            layer.Surface.Bitmap.RotateFlip(type);
+            using (Bitmap original = new Bitmap(layer.Surface.Bitmap))
+            using (Graphics g = Graphics.FromImage(layer.Surface.Bitmap))
+            {
+                DrawTurned(g, original, type);
+            }
             layer.Invalidate();
         }
 

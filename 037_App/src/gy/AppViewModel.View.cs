@@ -126,7 +126,7 @@ namespace gy
         {
             Rectangle host = WorkspaceHost.RectangleToScreen(WorkspaceHost.ClientRectangle);
             Widgets.ToolsForm.Location = new Point(host.Left + 4, host.Top + 4);
-            Widgets.ColorsForm.Location = new Point(host.Left + 4, host.Bottom - Widgets.ColorsForm.Height - 4);
+            Widgets.ColorsForm.Location = new Point(Widgets.ToolsForm.Right + 4, host.Bottom - Widgets.ColorsForm.Height - 4);
             Widgets.LayersForm.Location = new Point(host.Right - Widgets.LayersForm.Width - 4, host.Bottom - Widgets.LayersForm.Height - 4);
             Widgets.HistoryForm.Location = new Point(host.Right - Widgets.HistoryForm.Width - 4, host.Top + 4);
         }

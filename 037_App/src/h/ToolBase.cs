@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using GalroNix.WePaint;
@@ -20,7 +21,7 @@ namespace h
         private readonly char hotKey;
         private readonly ToolBarConfigItems toolBarConfigItems;
         private Surface scratchSurface;
-        private Region savedRegion;
+        private bool[] saved;
         private Cursor cursor;
 
         protected ToolBase(cx.DocumentWorkspace documentWorkspace, ImageResource image, string name, string helpText, char hotKey, bool skipIfActiveOnHotKey, ToolBarConfigItems toolBarConfigItems)
@@ -200,6 +201,7 @@ namespace h
                     this.scratchSurface.Dispose();
                 }
                 this.scratchSurface = new Surface(size);
+                this.saved = null;
             }
             return this.scratchSurface;
         }
@@ -213,28 +215,25 @@ namespace h
         {
             Surface scratch = GetScratchSurface();
             Surface layerSurface = ((BitmapLayer)GetActiveLayer()).Surface;
-            using (Region toSave = saveMeRegion == null ? new Region(saveMeBounds) : saveMeRegion.GetRegionReadOnly().Clone())
+            if (this.saved == null)
             {
-                if (saveMeRegion != null)
+                this.saved = new bool[scratch.Width * scratch.Height];
+            }
+            Rectangle[] areas = saveMeRegion == null ? new Rectangle[0] : saveMeRegion.GetRegionScansReadOnlyInt();
+            foreach (Rectangle area in areas.Concat(new[] { saveMeBounds }))
+            {
+                Rectangle rect = Rectangle.Intersect(area, scratch.Bounds);
+                for (int y = rect.Top; y < rect.Bottom; ++y)
                 {
-                    toSave.Union(saveMeBounds);
-                }
-                if (this.savedRegion != null)
-                {
-                    toSave.Exclude(this.savedRegion);
-                }
-                using (PdnRegion newPart = new PdnRegion(toSave.Clone()))
-                {
-                    foreach (Rectangle rect in newPart.GetRegionScansReadOnlyInt())
+                    for (int x = rect.Left; x < rect.Right; ++x)
                     {
-                        scratch.CopySurface(layerSurface, rect.Location, rect);
+                        if (!this.saved[y * scratch.Width + x])
+                        {
+                            this.saved[y * scratch.Width + x] = true;
+                            scratch[x, y] = layerSurface[x, y];
+                        }
                     }
                 }
-                if (this.savedRegion == null)
-                {
-                    this.savedRegion = new Region(Rectangle.Empty);
-                }
-                this.savedRegion.Union(toSave);
             }
             scratch.Unlock();
             layerSurface.Unlock();
@@ -245,11 +244,7 @@ namespace h
         /// </summary>
         protected void ClearSavedMemory()
         {
-            if (this.savedRegion != null)
-            {
-                this.savedRegion.Dispose();
-                this.savedRegion = null;
-            }
+            this.saved = null;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace kf
         public Widgets(gy.AppViewModel viewModel, Form owner)
         {
             this.viewModel = viewModel;
-            ToolsForm = CreateForm(owner, GalroNix.WePaint.Strings.Menu_Window_Tools_Text, CreateToolButtons(), new Size(120, 280));
+            ToolsForm = CreateForm(owner, GalroNix.WePaint.Strings.Menu_Window_Tools_Text, CreateToolButtons(), new Size(130, 290));
             HistoryForm = CreateForm(owner, GalroNix.WePaint.Strings.Menu_Window_History_Text, this.historyList, new Size(180, 240));
             LayersForm = CreateForm(owner, GalroNix.WePaint.Strings.Menu_Window_Layers_Text, this.layersList, new Size(180, 200));
             ColorsForm = CreateForm(owner, GalroNix.WePaint.Strings.Menu_Window_Colors_Text, CreateColorsPanel(), new Size(420, 420));
@@ -92,10 +92,10 @@ namespace kf
 
         private Control CreateToolButtons()
         {
-            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoScroll = true };
+            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false };
             foreach (Type toolType in this.viewModel.EffectHistoryList)
             {
-                Button button = new Button { Text = cx.DocumentWorkspace.CreateTool(toolType, null).Name, Tag = toolType, Width = 100 };
+                Button button = new Button { Text = cx.DocumentWorkspace.CreateTool(toolType, null).Name, Tag = toolType, Width = 120 };
                 button.Click += (s, e) => this.viewModel.ActiveToolType = (Type)((Button)s).Tag;
                 panel.Controls.Add(button);
             }

@@ -86,9 +86,6 @@ namespace App.Ribbon
             this.fileCloseMenuItem = MenuItem(Strings.Menu_File_Close_Text, "CommandFileClose");
             this.Ribbon.ApplicationMenu.Text = Strings.Menu_File_Text;
             this.Ribbon.ApplicationMenu.DropDown.MenuItems.AddRange(new RibbonItem[] { this.fileNewMenuItem, this.fileOpenMenuItem, this.fileSaveMenuItem, this.fileSaveAsMenuItem, this.fileMenuSeparatorOne, this.filePrintMenuItem, this.fileCloseMenuItem });
-            this.exitButton = new RibbonButton(Strings.Menu_File_Exit_Text);
-            this.exitButton.Click += OnExitClick;
-            this.Ribbon.ApplicationMenu.DropDown.OptionItems.Add(this.exitButton);
 
             // Home: clipboard, editing, tools, tool options, colour.
             this.homeTab = Tab(Strings.Menu_Edit_Text);

@@ -101,11 +101,30 @@ namespace GalroNix.WePaint.PresentationCore
             return this.path == null ? null : (GraphicsPath)this.path.Clone();
         }
 
+        /// <summary>
+        /// The selected area; for an outline of several figures, a point is inside when an odd
+        /// number of them hold it, so a figure inside another is a hole.
+        /// </summary>
         public PdnRegion CreateRegion()
         {
-            PdnRegion region = this.path == null ? new PdnRegion(this.clipRectangle) : new PdnRegion(this.path);
-            region.Intersect(this.clipRectangle);
-            return region;
+            Region region = new Region(this.clipRectangle);
+            if (this.path != null)
+            {
+                Region figures = new Region(Rectangle.Empty);
+                using (GraphicsPathIterator iterator = new GraphicsPathIterator(this.path))
+                using (GraphicsPath figure = new GraphicsPath())
+                {
+                    bool closed;
+                    while (iterator.NextSubpath(figure, out closed) > 0)
+                    {
+                        figures.Xor(figure);
+                        figure.Reset();
+                    }
+                }
+                region.Intersect(figures);
+                figures.Dispose();
+            }
+            return new PdnRegion(region);
         }
 
         public Rectangle GetBounds()

@@ -8,3 +8,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyVersion("1.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
 [assembly: Guid("0f6b3c2e-8d41-4b7a-9e5f-2a6c1d9b7e34")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("GalroNix.Tests")]
