@@ -248,7 +248,11 @@ namespace gy
             };
             document.LayersChanged += OnActiveDocumentChanged;
             workspace.History.Changed += OnActiveDocumentChanged;
-            workspace.Saved += (s, e) => TouchRecent(workspace.GetFilePath());
+            workspace.Saved += (s, e) =>
+            {
+                TouchRecent(workspace.GetFilePath());
+                OnActiveDocumentChanged(s, e);
+            };
             workspace.PointerMoved += (s, e) => CursorInfoText = string.Format("{0}, {1}", e.X, e.Y);
             this.workspaceHost.AddDocumentWorkspace(workspace);
             ActiveDocumentWorkspace = workspace;

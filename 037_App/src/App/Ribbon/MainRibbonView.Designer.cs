@@ -293,6 +293,9 @@ namespace App.Ribbon
         private void InitializeBindings()
         {
             this.viewer.AddBinding("ZoomValue", () => this.zoomTrackBar.Value = Math.Max(this.zoomTrackBar.Minimum, Math.Min(this.zoomTrackBar.Maximum, ViewModel.ZoomValue)));
+            // Mono's bindings through a binding source don't follow PropertyChanged: the zoom boxes
+            // bound to ZoomValue read it again.
+            this.viewer.AddBinding("ZoomValue", () => this.viewModelBindingSource.ResetBindings(false));
         }
 
         /// <summary>
