@@ -8,6 +8,7 @@ using GalroNix.WePaint.Effects;
 using GalroNix.WePaint.HistoryMementos;
 using GalroNix.WePaint.PresentationCore;
 using gy;
+using kf;
 
 namespace App.Views
 {
