@@ -125,5 +125,52 @@ namespace GalroNix.Tests.WePaint
             string drawing = "<Canvas xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation' Width='40' Height='30'/>";
             Assert.Null(xaml.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(drawing))));
         }
+    
+        /// <summary>EffectsMenuBinder.Apply, as a click on the Effects menu runs it on the active image.</summary>
+        private static bool Apply(Effect effect, cx.DocumentWorkspace workspace, bool configure)
+        {
+            Type binder = typeof(Document).Assembly.GetType("App.Views.EffectsMenuBinder");
+            object[] args = { effect, null, workspace, ColorBgra.FromBgra(0, 0, 0, 255), null, configure };
+            return (bool)binder.GetMethod("Apply").Invoke(null, args);
+        }
+
+        [Fact]
+        public void AnAppliedEffectIsOneUndoStepAndACancelledDialogLeavesTheImageAsItWas()
+        {
+            using (Surface bands = TwoBands())
+            using (var workspace = new cx.DocumentWorkspace { Document = Document.FromImage(bands.Bitmap) })
+            {
+                var layer = (BitmapLayer)workspace.ActiveLayer;
+                Assert.Equal(255, layer.Surface[40, 60].B);
+
+                // Cancel: the dialog showed the effect on the image meanwhile, and takes it back.
+                int previewBlue = -1;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form is ConfigDialog)
+                        {
+                            timer.Stop();
+                            previewBlue = layer.Surface[40, 60].B;
+                            ((Button)form.Controls["cancelButton"]).PerformClick();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                Assert.False(Apply(CreateWaterReflection(), workspace, true));
+                timer.Dispose();
+                Assert.NotEqual(255, previewBlue);
+                Assert.Equal(255, layer.Surface[40, 60].B);
+                Assert.False(workspace.History.CanUndo);
+
+                Assert.True(Apply(CreateWaterReflection(), workspace, false));
+                Assert.NotEqual(255, layer.Surface[40, 60].B);
+                workspace.History.Undo();
+                Assert.Equal(255, layer.Surface[40, 60].B);
+            }
+        }
     }
 }
