@@ -15,6 +15,7 @@ using App.Selection;
 using App.Tools.Eraser;
 using ControlsEx;
 using GalroNix.AppFramework;
+using GalroNix.Framework;
 using GalroNix.Windows;
 using GalroNix.Windows.Input;
 using GalroNix.Windows.RecentItemManagement;
@@ -251,6 +252,7 @@ namespace gy
             workspace.PointerMoved += (s, e) => CursorInfoText = string.Format("{0}, {1}", e.X, e.Y);
             this.workspaceHost.AddDocumentWorkspace(workspace);
             ActiveDocumentWorkspace = workspace;
+            DefaultObject<SessionEvents>.Default.OnOpened(workspace);
             return workspace;
         }
 
@@ -409,6 +411,7 @@ namespace gy
             }
             this.workspaceHost.RemoveDocumentWorkspace(workspace);
             ActiveDocumentWorkspace = DocumentWorkspaces.LastOrDefault();
+            DefaultObject<SessionEvents>.Default.OnClosed(workspace);
             return true;
         }
 

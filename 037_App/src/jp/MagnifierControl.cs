@@ -13,7 +13,7 @@ namespace jp
     /// given to fav. Pressing the mouse on it opens the palette lqb over the whole screen, where a
     /// click picks the colour under the pointer.
     /// </summary>
-    internal class MagnifierControl : Control
+    internal class MagnifierControl : UserControl
     {
         public delegate void VisibilityCallback(object sender);
 

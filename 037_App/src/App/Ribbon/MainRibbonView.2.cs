@@ -6,7 +6,7 @@ namespace App.Ribbon
     using System.Media;
     using System.Windows.Forms;
     using App.Views;
-    using Strings;
+    using global::Strings;
     using GalroNix.AppFramework;
     using GalroNix.Framework;
     using GalroNix.Framework.IO;
@@ -20,6 +20,13 @@ namespace App.Ribbon
     using GalroNix.Windows.Forms.Ribbons;
     using GalroNix.Windows.Forms.Views;
     using GalroNix.Windows.RecentItemManagement;
+    using ControlsEx;
+    using cr;
+    using cx;
+    using db;
+    using gy;
+    using bm;
+    using ShapeLibraries;
 
     partial class MainRibbonView : ViewModelCommandView
     {
@@ -145,7 +152,7 @@ namespace App.Ribbon
             contextColorGallery.ButtonsSizeMode = RibbonElementSizeMode.Large;
             contextColorGallery.ItemsSizeInDropwDownMode = new Size(12, 20);
             RibbonLayoutManager.AddStyleable(this, ApplyGalleryStyle);
-            foreach (ShapeGroup group in DefaultObject<ShapeCatalog>.Default.Library.Groups)
+            foreach (ShapeGroup group in DefaultObject<ShapeCatalog>.Default.Shapes.Groups)
             {
                 var ribbonSeparator = new RibbonExpandSeparator();
                 ribbonSeparator.Text = group.Name;

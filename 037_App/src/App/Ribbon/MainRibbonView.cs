@@ -16,7 +16,9 @@ namespace App.Ribbon
     using GalroNix.AppFramework;
     using GalroNix.AppFramework.Presentation;
     using GalroNix.WeLive.Share;
-    using Strings;
+    using global::Strings;
+    using bm;
+    using gy;
 
     [GalroNix.Windows.Views.ViewSupport(typeof(DocumentViewModel), GalroNix.Windows.Views.ViewSupportType.EmbeddableViewModelCommandFactory)]
     internal partial class MainRibbonView : GalroNix.Windows.Forms.Views.ViewModelCommandView
@@ -450,7 +452,7 @@ namespace App.Ribbon
             // NotifyIcon stays in the notification area until it is hidden or disposed.
             InitializeTrayIcon();
 
-            this.trayIcon.Icon = AppContextCommonGeneric<BrandingContext>.Default.AppIcon;
+            this.trayIcon.Icon = AppContextCommonGeneric<AppContextSettings>.Default.AppIcon;
             this.trayIcon.Visible = true;
         }
 

@@ -44,6 +44,7 @@ namespace GalroNix.Windows.Forms.Ribbons
     public enum RibbonButtonStyle
     {
         Button,
+        Normal = Button,
         DropDown,
         SplitDropDown,
         Split = SplitDropDown
