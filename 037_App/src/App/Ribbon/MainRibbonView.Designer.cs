@@ -164,6 +164,10 @@ namespace App.Ribbon
             this.importLayerButton = Button(Strings.Menu_Layers_ImportFromFile_Text, "CommandLayersImportFromFile", Resources.MenuLayersImportFromFileIcon, RibbonElementSizeMode.Medium);
             this.layerPropertiesButton = Button(Strings.Menu_Layers_LayerProperties_Text, "CommandLayersLayerProperties", Resources.MenuLayersLayerPropertiesIcon, RibbonElementSizeMode.Medium);
             this.arrangeGroup.Items.AddRange(new RibbonItem[] { this.addLayerButton, this.deleteLayerButton, this.duplicateLayerButton, this.mergeLayerDownButton, this.bringForwardButton, this.sendBackwardButton, this.importLayerButton, this.layerPropertiesButton });
+            // WeClip's screen capture (OnImageCapture): the picture taken goes into the image as a new layer.
+            RibbonButton captureButton = Button("Capture", null, Resources.FullScreenCapture_Metro_48, RibbonElementSizeMode.Large);
+            captureButton.Click += OnImageCapture;
+            this.arrangeGroup.Items.Add(captureButton);
 
             // Effects: the recent effects, and the last one run.
             this.designTab = Tab(Strings.Menu_Effects_Text);
