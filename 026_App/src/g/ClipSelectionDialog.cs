@@ -91,15 +91,6 @@ namespace g
 		public DrawToolsDockStyle DrawToolsDock { get; private set; }
 
 		/// <summary>
-		/// Selects the region (in screen picture coordinates) as if it had been dragged.
-		/// </summary>
-		public void SelectRegion(Rectangle region)
-		{
-			selection.Bounds = region;
-			EndSelecting();
-		}
-
-		/// <summary>
 		/// Adds an annotation to the region: a Rectangle for rectangles and ellipses, two Points
 		/// for lines and arrows, a KeyValuePair of Point and string for text.
 		/// </summary>

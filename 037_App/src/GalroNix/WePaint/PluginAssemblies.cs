@@ -12,11 +12,6 @@ namespace GalroNix.WePaint
     /// </summary>
     public static class PluginAssemblies
     {
-        public static string GetFolder(string name)
-        {
-            return Path.Combine(Path.GetDirectoryName(typeof(PluginAssemblies).Assembly.Location), name);
-        }
-
         /// <summary>
         /// An instance of each class deriving from T in the folder's assemblies; an assembly that
         /// can't be loaded, or a class that can't be made, is left out and written to the trace.
@@ -24,7 +19,7 @@ namespace GalroNix.WePaint
         public static List<T> CreateInstances<T>(string folderName)
         {
             List<T> instances = new List<T>();
-            string folder = GetFolder(folderName);
+            string folder = Path.Combine(Path.GetDirectoryName(typeof(PluginAssemblies).Assembly.Location), folderName);
             if (!Directory.Exists(folder))
             {
                 return instances;
