@@ -135,7 +135,7 @@ namespace GalroNix.Tests.WePaint
         }
 
         [Fact]
-        public void AnAppliedEffectIsOneUndoStepAndACancelledDialogLeavesTheImageAsItWas()
+        public void ACancelledConfigDialogShowedTheEffectMeanwhileAndLeavesTheImageAsItWas()
         {
             using (Surface bands = TwoBands())
             using (var workspace = new cx.DocumentWorkspace { Document = Document.FromImage(bands.Bitmap) })
@@ -165,11 +165,53 @@ namespace GalroNix.Tests.WePaint
                 Assert.NotEqual(255, previewBlue);
                 Assert.Equal(255, layer.Surface[40, 60].B);
                 Assert.False(workspace.History.CanUndo);
+            }
+        }
+    
+        [Fact]
+        public void EffectsMenuListsWaterReflectionAndTheRecentEntryRepeatsItWithTheSettingsApplied()
+        {
+            using (var app = new WePaintApp().New(80, 100))
+            {
+                app.Layer(0).Surface.CopySurface(TwoBands());
+                Type binderType = typeof(Document).Assembly.GetType("App.Views.EffectsMenuBinder");
+                object binder = Activator.CreateInstance(binderType, true);
+                var effectsMenu = new ToolStripMenuItem();
+                binderType.GetProperty("Target").SetValue(binder, effectsMenu);
+                binderType.GetProperty("View").SetValue(binder, app.ViewModel.RecentlyUsedList);
+                binderType.GetMethod("SetWorkspaceHost").Invoke(binder, new object[] { app.Host });
+                binderType.GetMethod("LoadMenu").Invoke(binder, null);
 
-                Assert.True(Apply(CreateWaterReflection(), workspace, false));
-                Assert.NotEqual(255, layer.Surface[40, 60].B);
-                workspace.History.Undo();
-                Assert.Equal(255, layer.Surface[40, 60].B);
+                var distort = (ToolStripMenuItem)effectsMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == EffectMenuStrings.Distort);
+                ToolStripItem waterReflection = distort.DropDownItems.Cast<ToolStripItem>().Single();
+                Assert.Equal("Water Reflection...", waterReflection.Text);
+
+                // The dialog sets the horizon at 30 % (the default is 50 %) and is closed with OK:
+                // row 55 shows the red above the horizon, mirrored; row 70 wraps round to blue.
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    ConfigDialog dialog = Application.OpenForms.OfType<ConfigDialog>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    ((TrackBar)dialog.Controls["DistanceSlider"]).Value = 3000;
+                    ((Button)dialog.Controls["okButton"]).PerformClick();
+                };
+                timer.Start();
+                waterReflection.PerformClick();
+                timer.Dispose();
+                ColorBgra applied = app.Layer(0).Surface[40, 55];
+                Assert.True(applied.R > 200 && applied.B < 60, applied.ToString());
+                Assert.Equal(255, app.Layer(0).Surface[40, 70].B);
+
+                gy.ImageEntry entry = app.ViewModel.RecentlyUsedList.Items.Single();
+                Assert.Equal("Water Reflection", entry.Name);
+                Assert.Same(entry, app.ViewModel.CommandSet.GetCurrentItem());
+                app.Workspace.History.Undo();
+                Assert.Equal(255, app.Layer(0).Surface[40, 55].B);
+                Assert.True(app.ViewModel.RunEffect(entry));
+                Assert.Equal(applied.Bgra, app.Layer(0).Surface[40, 55].Bgra);
+                Assert.Equal(255, app.Layer(0).Surface[40, 70].B);
             }
         }
     }
