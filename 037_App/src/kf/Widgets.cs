@@ -136,6 +136,8 @@ namespace kf
                 }
                 this.layersList.SelectedIndex = workspace.Document.Layers.Count - 1 - workspace.ActiveLayerIndex;
                 this.historyList.SelectedIndex = this.historyList.Items.Count - 1;
+                // Mono repaints only the selected item's box after the items are put back.
+                this.layersList.Invalidate();
             }
             this.updating = false;
         }
