@@ -220,7 +220,9 @@ namespace gy
             using (Graphics g = Graphics.FromImage(layer.Surface.Bitmap))
             {
                 g.CompositingMode = CompositingMode.SourceCopy;
-                g.DrawImage(image, new Rectangle(at, image.Size));
+                // With a source rectangle: libgdiplus, copying the source, clears the rest of the
+                // layer otherwise.
+                g.DrawImage(image, new Rectangle(at, image.Size), new Rectangle(Point.Empty, image.Size), GraphicsUnit.Pixel);
             }
             layer.Invalidate(target);
             workspace.Selection.SelectExclusive(target);

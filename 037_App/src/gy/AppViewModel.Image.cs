@@ -93,7 +93,9 @@ namespace gy
                         g.Clear(fill);
                     }
                     g.CompositingMode = CompositingMode.SourceCopy;
-                    g.DrawImageUnscaled(layer.Surface.Bitmap, offset);
+                    // With a source rectangle: libgdiplus, copying the source, clears the rest of
+                    // the target otherwise.
+                    g.DrawImage(layer.Surface.Bitmap, new Rectangle(offset, old), new Rectangle(Point.Empty, old), GraphicsUnit.Pixel);
                 });
             }
         }

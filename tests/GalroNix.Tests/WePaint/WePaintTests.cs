@@ -126,7 +126,7 @@ namespace GalroNix.Tests.WePaint
         }
 
         [Fact]
-        public void CopyAndPasteIntoANewLayerKeepTheSelectedPixels()
+        public void CopyAndPasteKeepTheSelectedPixelsAndTheRestOfTheLayer()
         {
             using (var app = new WePaintApp().New(30, 30))
             {
@@ -139,6 +139,13 @@ namespace GalroNix.Tests.WePaint
                 Assert.Equal(2, app.Document.Layers.Count);
                 Assert.Equal(Red, At(app.Layer(1), 22, 22));
                 Assert.Equal(0, At(app.Layer(1), 2, 2).A);
+
+                app.Workspace.ActiveLayer = app.Layer(0);
+                app.Workspace.Selection.SelectExclusive(new Rectangle(12, 2, 5, 5));
+                app.ViewModel.CommandEditPaste.Execute();
+                Assert.Equal(Red, At(app.Layer(0), 14, 4));
+                Assert.Equal(Red, At(app.Layer(0), 2, 2));
+                Assert.Equal(Color.FromArgb(255, 255, 255, 255), At(app.Layer(0), 25, 25));
             }
         }
 
@@ -199,6 +206,24 @@ namespace GalroNix.Tests.WePaint
                 FormTester.Field<RadioButton>(dialog, "ajc").Checked = true;
                 FormTester.Field<NumericUpDown>(dialog, "aja").Value = 50;
                 Assert.Equal(new Size(50, 25), new Size(dialog.ImageWidth, dialog.ImageHeight));
+            }
+
+            using (var app = new WePaintApp().New(10, 10))
+            using (new GalroNix.Tests.Controls.User(form =>
+            {
+                var dialog = (CanvasDialogs.CanvasSizeDialog)form;
+                dialog.MaintainAspectRatio = false;
+                FormTester.Field<NumericUpDown>(dialog, "ajr").Value = 20;
+                FormTester.Field<NumericUpDown>(dialog, "ajs").Value = 30;
+                dialog.Anchor = AnchorEdge.Middle;
+                GalroNix.Tests.Controls.User.Press(dialog, DialogResult.OK);
+            }))
+            {
+                app.ViewModel.AppEnvironment.SecondaryColor = Red;
+                app.ViewModel.CommandImageCanvasSize.Execute();
+                Assert.Equal(new Size(20, 30), app.Document.Size);
+                Assert.Equal(Red, At(app.Layer(0), 1, 1));
+                Assert.Equal(Color.FromArgb(255, 255, 255, 255), At(app.Layer(0), 10, 15));
             }
         }
 
