@@ -12,6 +12,10 @@ using GalroNix.Windows.Forms.Views;
 using GalroNix.Windows.Views;
 using GalroNix.WePaint.PresentationCore;
 using GalroNix.WePaint.Properties;
+using cx;
+using gy;
+using kf;
+using GalroNix.WePaint.Tools;
 
 namespace App.Views
 {

@@ -319,6 +319,12 @@ namespace GalroNix.Windows.Forms.Ribbons
             }
         }
 
+        /// <summary>
+        /// The name the program keeps this ribbon's settings under.
+        /// </summary>
+        [DefaultValue(null)]
+        public string SettingKey { get; set; }
+
         [DefaultValue(false)]
         public bool Minimized
         {
