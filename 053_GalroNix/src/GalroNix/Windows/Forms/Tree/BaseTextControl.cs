@@ -35,6 +35,12 @@ namespace GalroNix.Windows.Forms.Tree
 		}
 
 		/// <summary>
+		/// Whether a long text breaks onto more lines of its cell; off, it stays on one line.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool WordWrap { get; set; }
+
+		/// <summary>
 		/// The text's colour; the tree's when empty.
 		/// </summary>
 		public Color ForeColor { get; set; }
@@ -116,7 +122,7 @@ namespace GalroNix.Windows.Forms.Tree
 
 		private TextFormatFlags GetFormatFlags()
 		{
-			TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix;
+			TextFormatFlags flags = TextFormatFlags.VerticalCenter | (WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine) | TextFormatFlags.NoPrefix;
 			switch (_trimming)
 			{
 				case StringTrimming.EllipsisCharacter:

@@ -745,7 +745,7 @@ namespace GalroNix.Windows.Forms.Tree
 		/// Designer settings of the views that this tree keeps without using them: whether groups
 		/// may collapse, whether the pointer moves the focus, a footer text, whether dropped rows
 		/// are reordered, the hot column's text colour, the bound focus rectangle, the column
-		/// header's visibility and a 3D look.
+		/// header's visibility, a 3D look and a virtual mode.
 		/// </summary>
 		[DefaultValue(true)]
 		public bool AllowGroupCollapse { get; set; } = true;
@@ -769,6 +769,9 @@ namespace GalroNix.Windows.Forms.Tree
 
 		[DefaultValue(false)]
 		public bool Use3DVisual { get; set; }
+
+		[DefaultValue(false)]
+		public bool VirtualMode { get; set; }
 
 		/// <summary>
 		/// The type-ahead search over the rows' text.
