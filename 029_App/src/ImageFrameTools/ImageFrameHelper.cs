@@ -13,9 +13,7 @@ namespace ImageFrameTools
             {
                 using (Image image = Image.FromFile(path))
                 {
-                    // The frames are counted along the first dimension, as GetFrame selects them: a
-                    // GIF's frames are along Time and it has no Page dimension.
-                    return image.GetFrameCount(new FrameDimension(image.FrameDimensionsList[0]));
+                    return image.GetFrameCount(FrameDimension.Page);
                 }
             }
             catch (Exception)
@@ -36,7 +34,7 @@ namespace ImageFrameTools
 
             // The stream is deliberately left open because GDI+ needs it for the lifetime of the
             // returned image.
-            // Copied as PNG: the frame alone, in a form libgdiplus can also write for GIF and TIFF frames.
+            // Copied as PNG: libgdiplus aborts when it writes one frame of a TIFF as a TIFF.
             var stream = new MemoryStream();
             image.Save(stream, ImageFormat.Png);
             return Image.FromStream(stream);

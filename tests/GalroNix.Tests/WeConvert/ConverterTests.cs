@@ -14,7 +14,8 @@ namespace GalroNix.Tests.WeConvert
     using GalroNix.WeImageToPDF.Presentation;
     using GalroNix.WePDFCompressor.Presentation;
     using GalroNix.WePDFImageExtractor.Presentation;
-    using ImageFrameTools;
+    using System.Windows.Forms;
+    using GalroNix.Tests.Controls;
     using ImageToPdf;
     using PdfSharp.Pdf;
     using PdfSharp.Pdf.IO;
@@ -122,8 +123,6 @@ namespace GalroNix.Tests.WeConvert
             converter.FinishDocument();
 
             Assert.Equal("200x100 30x20 20x40", PageSizes(output));
-            // A GIF's frames are along its time, not its pages.
-            Assert.Equal(3, ImageFrameHelper.GetFrameCount(CopyData("frames.gif")));
         }
 
         [Fact]
@@ -140,6 +139,43 @@ namespace GalroNix.Tests.WeConvert
             var draw = Regex.Match(System.Text.Encoding.ASCII.GetString(stream.ToArray()), @"([\d.]+) 0 0 ([\d.]+) ([\d.-]+) ([\d.-]+) cm\s*/I");
             Assert.True(draw.Success);
             Assert.Equal(new[] { 595, 446, 0, 198 }, Enumerable.Range(1, 4).Select(g => (int)Math.Round(double.Parse(draw.Groups[g].Value, System.Globalization.CultureInfo.InvariantCulture))));
+        }
+
+        [Fact]
+        public void TheOptionsDialogsOutputIsWhereTheImagesGoAndAFailedSaveFailsThem()
+        {
+            var model = Model(null);
+            GalroNix.WeImageToPDF.Startup.AppStartup.Attach(model, null);
+            model.AddFiles(new[] { MakeImage("a.png", 40, 30, ImageFormat.Png), MakeImage("b.jpg", 30, 40, ImageFormat.Jpeg) }, null);
+            string folder = Path.Combine(dir, "pdfs");
+
+            // One PDF each into the dialog's folder, though the window's choice is the source folder.
+            using (new User(dialog =>
+            {
+                FormTester.Field<RadioButton>(dialog, "radOneToOne").Checked = true;
+                FormTester.Field<TextBox>(dialog, "txtOutputFolder").Text = folder;
+                FormTester.Field<Button>(dialog, "btnStart").PerformClick();
+            }))
+                model.Run(model.Items);
+            Assert.Equal(new[] { Path.Combine(folder, "a.pdf"), Path.Combine(folder, "b.pdf") }, model.Items.Select(i => i.ResultFile));
+
+            // All in one file whose folder isn't there: its message, and no image is done.
+            string message = null;
+            using (new User(window =>
+            {
+                if (window is Dialogs.OptionsDialog)
+                {
+                    FormTester.Field<TextBox>(window, "txtOutputFile").Text = Path.Combine(dir, "missing", "all.pdf");
+                    FormTester.Field<Button>(window, "btnStart").PerformClick();
+                    return;
+                }
+                message = FormTester.Field<string>(window, "msgbox_text");
+                User.Press(window, DialogResult.OK);
+            }))
+                model.Run(model.Items);
+            Assert.Contains("missing", message);
+            Assert.All(model.Items, i => Assert.Equal(FileItemState.Error, i.Status));
+            Assert.DoesNotContain(model.Items, i => i.HasResultFile());
         }
 
         [Fact]

@@ -385,8 +385,10 @@ namespace GalroNix.WeConvert.Presentation
 			stopRequested = false;
 			Progress = 0;
 			foreach (var item in files)
+			{
+				item.Error = null;
 				item.Status = FileItemState.Wait;
-			int converted = 0;
+			}
 			for (int i = 0; i < files.Count; i++)
 			{
 				var item = files[i];
@@ -396,20 +398,18 @@ namespace GalroNix.WeConvert.Presentation
 					continue;
 				}
 				StatusText = item.Name;
-				item.Error = null;
 				item.Status = FileItemState.Processing;
 				ApplicationService.DoEvents();
-				if (Convert(item))
-					converted++;
+				Convert(item);
 				Progress = (i + 1) * 100 / files.Count;
 			}
 			if (Finished != null)
 				Finished(this, EventArgs.Empty);
 			IsConverting = false;
-			StatusText = string.Format("{0} of {1} file(s) converted", converted, files.Count);
+			StatusText = string.Format("{0} of {1} file(s) converted", files.Count(f => f.Status == FileItemState.OK), files.Count);
 		}
 
-		bool Convert(FileTreeItem item)
+		void Convert(FileTreeItem item)
 		{
 			try
 			{
@@ -418,7 +418,7 @@ namespace GalroNix.WeConvert.Presentation
 				{
 					item.Error = "Skipped: the output file exists";
 					item.Status = FileItemState.Idle;
-					return false;
+					return;
 				}
 				Directory.CreateDirectory(Path.GetDirectoryName(target));
 				if (string.Equals(target, item.FullName, StringComparison.OrdinalIgnoreCase))
@@ -435,13 +435,11 @@ namespace GalroNix.WeConvert.Presentation
 				}
 				item.ResultFile = target;
 				item.Status = FileItemState.OK;
-				return true;
 			}
 			catch (Exception ex)
 			{
 				item.Error = ex.Message;
 				item.Status = FileItemState.Error;
-				return false;
 			}
 		}
 		#endregion
@@ -507,7 +505,7 @@ namespace GalroNix.WeConvert.Presentation
 		IViewCommand m_CommandHelp;
 		public IViewCommand CommandHelp
 		{
-			get { return m_CommandHelp ?? (m_CommandHelp = CreateViewCommand("Help", Help)); }
+			get { return m_CommandHelp ?? (m_CommandHelp = CreateViewCommand("Help", Help, System.Windows.Forms.Keys.F1)); }
 		}
 
 		void Help()

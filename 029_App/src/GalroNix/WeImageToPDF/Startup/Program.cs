@@ -58,8 +58,12 @@ namespace GalroNix.WeImageToPDF.Startup
 						return;
 					App.Conversion.PdfConverter.Settings = dialog.BuildOptions();
 				}
+				// One PDF per image goes into the folder the dialog asks for.
 				if (App.Conversion.PdfConverter.Settings.OutputMode == PDFOutputMode.OneToOne)
+				{
 					model.OutputFolder = App.Conversion.PdfConverter.Settings.OutputFolder;
+					model.OutputLocationMode = OutputLocationMode.SpecifiedFolder;
+				}
 				converter.ClearDocument();
 			};
 			model.Finished += (sender, e) =>
@@ -67,18 +71,23 @@ namespace GalroNix.WeImageToPDF.Startup
 				ConversionSettings settings = App.Conversion.PdfConverter.Settings;
 				if (settings.OutputMode != PDFOutputMode.AllToOne)
 					return;
+				string error = null;
 				try
 				{
 					converter.FinishDocument();
 				}
 				catch (Exception ex)
 				{
-					MessageService.Error(ex.Message);
-					return;
+					error = ex.Message;
+					MessageService.Error(error);
 				}
-				// All the images went into the one file.
+				// All the images went into the one file, or, when it could not be written, none did.
 				foreach (var item in model.Items.Where(i => i.Status == FileItemState.OK && !File.Exists(i.ResultFile)))
-					item.ResultFile = Path.GetFullPath(settings.OutputFileName);
+				{
+					item.ResultFile = error == null ? Path.GetFullPath(settings.OutputFileName) : null;
+					item.Error = error;
+					item.Status = error == null ? FileItemState.OK : FileItemState.Error;
+				}
 			};
 		}
 	}
