@@ -6,7 +6,9 @@
  * linear ramp and full brightness, and answers as Windows would. For shell32's ShellExecuteEx
  * (the "properties" sheet of a file) it names the verb and the file on stderr, as the shell's
  * answer where there is no property sheet to show. The window picker's questions (which window
- * lies under a point, its class, title and bounds) are answered from the X server. Built by the project's
+ * lies under a point, its class, title and bounds) are answered from the X server. The desktop
+ * keeps a wallpaper file (user32's SystemParametersInfo), and Simple MAPI (mapi32), the mail
+ * program's door, says there is no mail program. Built by the project's
  * scripts into out/libgalronixwin32.so; each calling assembly maps the DLL names to it
  * with <dllmap> in its .dll.config / .exe.config.
  */
@@ -14,6 +16,7 @@
 #include <string.h>
 #include <stdio.h>
 #include <dlfcn.h>
+#include <unistd.h>
 
 typedef int BOOL;
 typedef uint32_t DWORD;
@@ -91,6 +94,49 @@ BOOL SetMonitorBrightness(HANDLE mon, DWORD value)
     if (mon != &physical_monitor || value > 100) return 0;
     brightness = value;
     return 1;
+}
+
+/* ---- user32: the desktop's wallpaper (SystemParametersInfo) ----
+ * The wallpaper file, kept for the life of the process (none at first) and answered back as
+ * Windows does: a file that can't be read is refused, an empty name takes the wallpaper away. */
+static char wallpaper[4096];
+
+BOOL SystemParametersInfo(DWORD action, DWORD param, void *value, DWORD winini)
+{
+    (void)winini;
+    if (action == 0x73 /* SPI_GETDESKWALLPAPER */) {
+        if (!value || param == 0) return 0;
+        snprintf((char *)value, param, "%s", wallpaper);
+        return 1;
+    }
+    if (action == 20 /* SPI_SETDESKWALLPAPER */) {
+        const char *file = value ? (const char *)value : "";
+        if (*file && access(file, R_OK) != 0) return 0;
+        snprintf(wallpaper, sizeof wallpaper, "%s", file);
+        return 1;
+    }
+    return 0;
+}
+
+/* ---- mapi32: Simple MAPI's MAPISendMail ----
+ * Windows hands the message to the user's mail program, which shows it to be addressed and sent.
+ * There is no mail program here: the stand-in names the files it was to attach on stderr and
+ * answers MAPI_E_FAILURE, as Simple MAPI does where no mail program is set up. */
+typedef struct {
+    DWORD ulReserved, flFlags, nPosition; const char *lpszPathName, *lpszFileName; void *lpFileType;
+} MapiFileDesc;
+typedef struct {
+    DWORD ulReserved; const char *lpszSubject, *lpszNoteText, *lpszMessageType, *lpszDateReceived, *lpszConversationID;
+    DWORD flFlags; void *lpOriginator; DWORD nRecipCount; void *lpRecips; DWORD nFileCount; MapiFileDesc *lpFiles;
+} MapiMessage;
+
+DWORD MAPISendMail(HANDLE session, HANDLE ui, const MapiMessage *message, DWORD flags, DWORD reserved)
+{
+    (void)session; (void)ui; (void)flags; (void)reserved;
+    fputs("mapi32 stand-in: no mail program to send", stderr);
+    for (DWORD i = 0; i < message->nFileCount; i++) fprintf(stderr, " %s", message->lpFiles[i].lpszPathName);
+    fputc('\n', stderr);
+    return 2; /* MAPI_E_FAILURE */
 }
 
 /* ---- shell32: ShellExecuteExW, reported on stderr ---- */

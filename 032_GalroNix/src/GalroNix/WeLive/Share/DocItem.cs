@@ -1,5 +1,4 @@
 using System.IO;
-using GalroNix.Framework.Text;
 using GalroNix.WeLive.PublishPlugins;
 using Mono.Addins;
 using System.Windows.Forms;
