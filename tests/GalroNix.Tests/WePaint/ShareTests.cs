@@ -189,6 +189,7 @@ namespace GalroNix.Tests.WePaint
             PublishManager.Default.PublishFile(plugin, file);
             Assert.Equal("file", ((XmlElement)plugin.SessionXml.SelectSingleNode("/doclist/doc"))["perceivedtype"].InnerText);
             Assert.Equal("holidays", plugin.SettingSeen);
+            File.Delete(settings);
         }
 
         [Fact]
