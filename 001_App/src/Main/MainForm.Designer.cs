@@ -1,3 +1,10 @@
+using GalroNix.Windows.Data;
+using GalroNix.Windows.Forms;
+using GalroNix.Windows.Forms.Data;
+using GalroNix.Windows.Forms.Ribbons;
+using GalroNix.Windows.Forms.Ribbons.Commands;
+using GalroNix.Windows.Forms.Tree;
+
 namespace Main
 {
 	partial class MainForm
@@ -15,7 +22,7 @@ namespace Main
 		{
 			this.components = new System.ComponentModel.Container();
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-			this.ribbonButtonExit = new RibbonOrbOptionButton();
+			this.ribbonButtonExit = new RibbonButton();
 			this.ribbonButtonOpenFile = new RibbonButton();
 			this.ribbonButtonSelection = new RibbonButton();
 			this.ribbonButtonSelectAll = new RibbonButton();
@@ -24,32 +31,32 @@ namespace Main
 			this.ribbonButtonHelp = new RibbonHelpButton();
 			this.ribbonButtonClearSearch = new RibbonButton();
 			this.ribbonTextBoxSearch = new RibbonTextBox();
-			this.statusBar = new StatusBar();
-			this.statusBarLabelStatus = new StatusBarLabel();
-			this.statusBarProgressBar = new StatusBarProgressBar();
-			this.statusBarLabelPermanentMessage = new StatusBarLabel();
+			this.statusBar = new WStatusStrip();
+			this.statusBarLabelStatus = new WToolStripStatusLabel();
+			this.statusBarProgressBar = new WToolStripProgressBar();
+			this.statusBarLabelPermanentMessage = new WToolStripStatusLabel();
 			this.ribbon = new GalroNix.Windows.Forms.Ribbons.Ribbon();
 			this.ribbonTabHome = new RibbonTab();
-			this.ribbonPanelMain = new RibbonPanel();
+			this.ribbonPanelMain = new RibbonGroup();
 			this.ribbonButtonClean = new RibbonButton();
 			this.ribbonButtonDelete = new RibbonButton();
 			this.ribbonButtonUninstall = new RibbonButton();
 			this.ribbonButtonClear = new RibbonButton();
 			this.ribbonButtonRefresh = new RibbonButton();
-			this.ribbonPanelFile = new RibbonPanel();
+			this.ribbonPanelFile = new RibbonGroup();
 			this.ribbonButtonProperties = new RibbonButton();
 			this.ribbonButtonVersionCheck = new RibbonButton();
 			this.ribbonButtonCopy = new RibbonButton();
 			this.ribbonButtonCopyToClipboard = new RibbonButton();
 			this.ribbonSeparatorCopy = new RibbonSeparator();
 			this.ribbonButtonChange = new RibbonButton();
-			this.ribbonButtonSupport = new RibbonMenuButton();
+			this.ribbonButtonSupport = new RibbonButton();
 			this.treeView = new GalroNix.Windows.Forms.Tree.TreeViewAdv();
 			this.treeColumnValue = new TreeColumn();
 			this.nodeTextBoxValue = new NodeTextBox();
 			this.treeColumnType = new TreeColumn();
 			this.treeColumnStatus = new TreeColumn();
-			this.contextMenu = new ContextMenuStripEx(this.components);
+			this.contextMenu = new WContextMenuStrip(this.components);
 			this.menuItemClean = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.menuItemUninstall = new System.Windows.Forms.ToolStripMenuItem();
@@ -90,7 +97,7 @@ namespace Main
 			this.ribbonButtonOpenFile.Name = "RibbonButtonOpenFile";
 			this.ribbonButtonOpenFile.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Open_16;
 			this.ribbonButtonOpenFile.Text = "Open File";
-			this.ribbonButtonOpenFile.ToolTip = "RibbonButtonOpenFileLarge";
+			this.ribbonButtonOpenFile.ToolTipDescription = "RibbonButtonOpenFileLarge";
 			// 
 			// ribbonButtonSelection
 			// 
@@ -144,7 +151,7 @@ namespace Main
 			// 
 			// ribbonTextBoxSearch
 			// 
-			this.ribbonTextBoxSearch.CueText = "Search";
+			this.ribbonTextBoxSearch.HintText = "Search";
 			this.ribbonTextBoxSearch.Key = "RibbonTextBoxSearch";
 			this.ribbonTextBoxSearch.Name = "RibbonTextBoxSearch";
 			this.ribbonTextBoxSearch.Width = 150;
@@ -174,7 +181,9 @@ namespace Main
 			// statusBarProgressBar
 			// 
 			this.statusBarProgressBar.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			this.statusBarProgressBar.DataBindings.Add(new System.Windows.Forms.Binding("[7f2324e228a7acaae4cbc4a9]", this.viewModelBindingSource, "[8b8666f24bcd7f63a4c7028f]", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+			// Out of reach: the bar's own property is named by the hidden table (a framework control,
+			// not a view model of this product), so the binding would throw.
+			// this.statusBarProgressBar.DataBindings.Add(new System.Windows.Forms.Binding("[7f2324e228a7acaae4cbc4a9]", this.viewModelBindingSource, "[8b8666f24bcd7f63a4c7028f]", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.statusBarProgressBar.Name = "flatStatusBarProgressBarProgress";
 			this.statusBarProgressBar.Size = new System.Drawing.Size(100, 17);
 			this.statusBarProgressBar.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
@@ -190,30 +199,30 @@ namespace Main
 			// 
 			// ribbon.Orb.DropDown
 			// 
-			this.ribbon.Orb.DropDown.Location = new System.Drawing.Point(0, 0);
-			this.ribbon.Orb.DropDown.Name = "";
-			this.ribbon.Orb.DropDown.OptionItems.Add(this.ribbonButtonExit);
-			this.ribbon.Orb.DropDown.Size = new System.Drawing.Size(527, 79);
-			this.ribbon.Orb.DropDown.TabIndex = 0;
-			this.ribbon.Orb.Text = "File";
+			this.ribbon.ApplicationMenu.DropDown.Location = new System.Drawing.Point(0, 0);
+			this.ribbon.ApplicationMenu.DropDown.Name = "";
+			this.ribbon.ApplicationMenu.DropDown.OptionItems.Add(this.ribbonButtonExit);
+			this.ribbon.ApplicationMenu.DropDown.Size = new System.Drawing.Size(527, 79);
+			this.ribbon.ApplicationMenu.DropDown.TabIndex = 0;
+			this.ribbon.ApplicationMenu.Text = "File";
 			// 
 			// ribbon
 			// 
-			this.ribbon.BorderMode = GalroNix.Windows.Forms.Ribbons.RibbonWindowMode.AutomaticByOS;
+			this.ribbon.BorderMode = GalroNix.Windows.Forms.Ribbons.RibbonWindowMode.InsideWindow;
 			this.ribbon.CaptionBarVisible = false;
 			this.ribbon.Cursor = System.Windows.Forms.Cursors.Default;
 			this.ribbon.Location = new System.Drawing.Point(0, 0);
 			this.ribbon.Name = "";
-			this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.BelowRibbon;
+			this.ribbon.QuickAccessToolbar.Position = GalroNix.Windows.Forms.Ribbons.RibbonQuickAccessToolbarPosition.Below;
 			this.ribbon.QuickAccessToolbar.Visible = false;
 			this.ribbon.Size = new System.Drawing.Size(800, 115);
 			this.ribbon.TabIndex = 0;
 			this.ribbon.Tabs.Add(this.ribbonTabHome);
 			this.ribbon.TabSpacing = 6;
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonButtonHelp);
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonButtonSupport);
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonButtonClearSearch);
-			this.ribbon.TabsRightBar.Items.Add(this.ribbonTextBoxSearch);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonHelp);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonSupport);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonButtonClearSearch);
+			this.ribbon.TabStripAccessToolbar.Items.Add(this.ribbonTextBoxSearch);
 			this.ribbon.Text = "";
 			// 
 			// ribbonTabHome
@@ -244,7 +253,7 @@ namespace Main
 			this.ribbonButtonClean.Name = "RibbonButtonClean";
 			this.ribbonButtonClean.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Ttrash_16;
 			this.ribbonButtonClean.Text = "Clean";
-			this.ribbonButtonClean.ToolTip = "RibbonButtonCleanLarge";
+			this.ribbonButtonClean.ToolTipDescription = "RibbonButtonCleanLarge";
 			// 
 			// ribbonButtonDelete
 			// 
@@ -267,7 +276,7 @@ namespace Main
 			this.ribbonButtonUninstall.Name = "RibbonButtonUninstall";
 			this.ribbonButtonUninstall.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_16;
 			this.ribbonButtonUninstall.Text = "Uninstall";
-			this.ribbonButtonUninstall.ToolTip = "RibbonButtonUninstallLarge";
+			this.ribbonButtonUninstall.ToolTipDescription = "RibbonButtonUninstallLarge";
 			this.ribbonButtonUninstall.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Remove_Registry_16;
 			// 
 			// ribbonButtonClear
@@ -280,7 +289,7 @@ namespace Main
 			this.ribbonButtonClear.Name = "RibbonButtonClear";
 			this.ribbonButtonClear.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Clear_16;
 			this.ribbonButtonClear.Text = "Clear";
-			this.ribbonButtonClear.ToolTip = "RibbonButtonClear";
+			this.ribbonButtonClear.ToolTipDescription = "RibbonButtonClear";
 			// 
 			// ribbonButtonRefresh
 			// 
@@ -292,7 +301,7 @@ namespace Main
 			this.ribbonButtonRefresh.Name = "RibbonButtonRefresh";
 			this.ribbonButtonRefresh.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Refresh_16;
 			this.ribbonButtonRefresh.Text = "Get the List";
-			this.ribbonButtonRefresh.ToolTip = "RibbonButtonClear";
+			this.ribbonButtonRefresh.ToolTipDescription = "RibbonButtonClear";
 			// 
 			// ribbonPanelFile
 			// 
@@ -316,7 +325,7 @@ namespace Main
 			this.ribbonButtonProperties.Name = "RibbonButtonProperties";
 			this.ribbonButtonProperties.SmallImage = global::GalroNix.PelvaRio.Presentation.Properties.Resources.Document_Properties_16;
 			this.ribbonButtonProperties.Text = "Information";
-			this.ribbonButtonProperties.ToolTip = "RibbonButtonPropertiesLarge";
+			this.ribbonButtonProperties.ToolTipDescription = "RibbonButtonPropertiesLarge";
 			this.ribbonButtonProperties.ToolTipTitle = Labels.EmptyText();
 			// 
 			// ribbonButtonVersionCheck
@@ -365,17 +374,17 @@ namespace Main
 			this.ribbonButtonSupport.Key = "RibbonButtonHelp";
 			this.ribbonButtonSupport.Name = "RibbonButtonHelp";
 			this.ribbonButtonSupport.Shortcut = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F1;
-			this.ribbonButtonSupport.ToolTip = Labels.SupportToolTip();
+			this.ribbonButtonSupport.ToolTipDescription = Labels.SupportToolTip();
 			this.ribbonButtonSupport.ToolTipTitle = Labels.SupportToolTipTitle();
 			// 
 			// treeView
 			// 
-			this.treeView.AllowColumnReorder = true;
+			this.treeView.AllowDropColumns = true;
 			this.treeView.AllowDrop = true;
 			this.treeView.AsyncExpanding = false;
 			this.treeView.BackColor = System.Drawing.SystemColors.Window;
 			this.treeView.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.treeView.ColumnHeaderHeight = 23;
+			this.treeView.SetColumnHeaderHeight(23);
 			this.treeView.Columns.Add(this.treeColumnValue);
 			this.treeView.Columns.Add(this.treeColumnType);
 			this.treeView.Columns.Add(this.treeColumnStatus);
@@ -385,12 +394,12 @@ namespace Main
 			this.treeView.DataBindings.Add(new System.Windows.Forms.Binding("StateIcons", this.viewModelBindingSource, "TreeStateImages", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.treeView.DataViewProvider = this.viewModelBindingSource;
 			this.treeView.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.treeView.DragDropMarkColor = System.Drawing.Color.Black;
+			this.treeView.DropLineColor = System.Drawing.Color.Black;
 			this.treeView.DisplayDraggingNodes = false;
 			this.treeView.ExpanderImageKey = "ControlImages";
 			this.treeView.FullRowSelect = true;
 			this.treeView.GridLineStyle = GalroNix.Windows.Forms.Tree.GridLineStyle.Horizontal;
-			this.treeView.LineColor = System.Drawing.SystemColors.ControlDark;
+			this.treeView.GridLineColor = System.Drawing.SystemColors.ControlDark;
 			this.treeView.Location = new System.Drawing.Point(0, 115);
 			this.treeView.Name = "treeViewAdv1";
 			this.treeView.NodeControls.Add(this.nodeIconState);
@@ -399,10 +408,10 @@ namespace Main
 			this.treeView.NodeControls.Add(this.nodeTextBoxType);
 			this.treeView.NodeControls.Add(this.nodeTextBoxStatus);
 			this.treeView.RowHeight = 23;
-			this.treeView.RowPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
+			this.treeView.SelectionPadding = new System.Windows.Forms.Padding(1, 0, 5, 0);
 			this.treeView.SelectionMode = GalroNix.Windows.Forms.Tree.TreeSelectionMode.Multi;
 			this.treeView.ShowLines = false;
-			this.treeView.ShowPlusMinus = false;
+			this.treeView.DrawNodeSigns = false;
 			this.treeView.Size = new System.Drawing.Size(800, 462);
 			this.treeView.TabIndex = 1;
 			this.treeView.Text = "treeViewAdv1";
@@ -416,7 +425,7 @@ namespace Main
 			// 
 			// nodeTextBoxValue
 			// 
-			this.nodeTextBoxValue.BindingInfo.ValuePath = new PropertyPath("Text");
+			this.nodeTextBoxValue.BindingInfo.GetterPath = new BindingPathInfo("Text");
 			this.nodeTextBoxValue.ParentColumn = this.treeColumnValue;
 			// 
 			// treeColumnType
@@ -495,13 +504,13 @@ namespace Main
 			// 
 			// nodeIconState
 			// 
-			this.nodeIconState.BindingInfo.ValuePath = new PropertyPath("[249a9edce28a05bd84b1ab91]");
+			this.nodeIconState.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIconState.LeftMargin = 1;
 			this.nodeIconState.ParentColumn = this.treeColumnValue;
 			// 
 			// nodeIcon
 			// 
-			this.nodeIcon.BindingInfo.ValuePath = new PropertyPath("[249a9edce28a05bd84b1ab91]");
+			this.nodeIcon.BindingInfo.GetterPath = new BindingPathInfo("[249a9edce28a05bd84b1ab91]");
 			this.nodeIcon.ImageSize = new System.Drawing.Size(16, 16);
 			this.nodeIcon.LeftMargin = 1;
 			this.nodeIcon.ParentColumn = this.treeColumnValue;
@@ -509,13 +518,13 @@ namespace Main
 			// 
 			// nodeTextBoxType
 			// 
-			this.nodeTextBoxType.BindingInfo.Path = new PropertyPath("EntryType");
+			this.nodeTextBoxType.BindingInfo.Path = new BindingPathInfo("EntryType");
 			this.nodeTextBoxType.EditEnabled = false;
 			this.nodeTextBoxType.ParentColumn = this.treeColumnType;
 			// 
 			// nodeTextBoxStatus
 			// 
-			this.nodeTextBoxStatus.BindingInfo.Path = new PropertyPath("Status");
+			this.nodeTextBoxStatus.BindingInfo.Path = new BindingPathInfo("Status");
 			this.nodeTextBoxStatus.EditEnabled = false;
 			this.nodeTextBoxStatus.ParentColumn = this.treeColumnStatus;
 			// 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GalroNix.Framework;
+using GalroNix.Windows.Forms.Ribbons;
 
 namespace Main
 {
@@ -22,7 +23,9 @@ namespace Main
 		{
 			this.ribbonButtonClearSearch.Click += new EventHandler(this.OnClearSearchClick);
 			this.ribbonTextBoxSearch.TextBoxTextChanged += new EventHandler(this.OnSearchTextChanged);
-			this.ribbonTextBoxSearch.EditEnding += new CancelEventHandler(this.OnSearchEditEnding);
+			// The box's text changes as it is typed only in its editor.
+			this.ribbonTextBoxSearch.TextBoxTextEditChanged += new EventHandler(this.OnSearchTextChanged);
+			this.ribbonTextBoxSearch.TextEnterPressed += new CancelEventHandler(this.OnSearchEditEnding);
 			// Validation reruns the same search handler, so one text can be searched twice.
 			this.ribbonTextBoxSearch.TextBoxValidated += new EventHandler(this.OnSearchTextChanged);
 			// Stays disabled until OnSearchTextChanged sees non-empty text.
@@ -37,8 +40,8 @@ namespace Main
 
 		private void OnSearchTextChanged(object sender, EventArgs e)
 		{
-			this.ViewModel.Search(this.ribbonTextBoxSearch.TextBoxText);
-			this.ribbonButtonClearSearch.Enabled = !string.IsNullOrEmpty(this.ribbonTextBoxSearch.TextBoxText);
+			this.ViewModel.Search(this.ribbonTextBoxSearch.ActiveText);
+			this.ribbonButtonClearSearch.Enabled = !string.IsNullOrEmpty(this.ribbonTextBoxSearch.ActiveText);
 		}
 
 		private void OnSearchEditEnding(object sender, CancelEventArgs e)
@@ -98,7 +101,7 @@ namespace Main
 
 		public void SetSearchText(string text)
 		{
-			this.ribbonTextBoxSearch.UpdateText(text);
+			this.ribbonTextBoxSearch.TextBoxText = text;
 		}
 
 		protected override void OnShown(EventArgs e)

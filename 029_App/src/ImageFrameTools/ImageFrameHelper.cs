@@ -34,8 +34,9 @@ namespace ImageFrameTools
 
             // The stream is deliberately left open because GDI+ needs it for the lifetime of the
             // returned image.
+            // Copied as PNG: libgdiplus aborts when it writes one frame of a TIFF as a TIFF.
             var stream = new MemoryStream();
-            image.Save(stream, ImageFormat.Tiff);
+            image.Save(stream, ImageFormat.Png);
             return Image.FromStream(stream);
         }
 

@@ -235,6 +235,7 @@ namespace GalroNix.Windows.Forms.Views
             {
                 SetDataSourceNullValues(this, this.viewModelBindingSource);
                 this.viewModelBindingSource.DataSource = this.ViewModel;
+                RebindNestedPaths(this, this.viewModelBindingSource, this.ViewModel);
                 this.ViewModel.PropertyChanged += new PropertyChangedEventHandler(ViewModel_PropertyChanged);
             }
             else
@@ -262,6 +263,27 @@ namespace GalroNix.Windows.Forms.Views
             }
         }
 
+        /// <summary>
+        /// A binding by a nested path ("Source.Items") binds under Mono only when it is made over a
+        /// view model, not over the binding source that held its type when the designer code made
+        /// it: it is made again over the view model.
+        /// </summary>
+        static void RebindNestedPaths(Control control, BindingSource source, object viewModel)
+        {
+            foreach (Binding binding in new System.Collections.ArrayList(control.DataBindings))
+            {
+                if (binding.DataSource == source && binding.BindingMemberInfo.BindingMember.Contains("."))
+                {
+                    control.DataBindings.Remove(binding);
+                    control.DataBindings.Add(new Binding(binding.PropertyName, viewModel, binding.BindingMemberInfo.BindingMember, binding.FormattingEnabled, binding.DataSourceUpdateMode));
+                }
+            }
+            foreach (Control child in control.Controls)
+            {
+                RebindNestedPaths(child, source, viewModel);
+            }
+        }
+
         public object ViewModelDataSource
         {
             // Returns the model instance when one exists, otherwise the binding source.
@@ -283,7 +305,7 @@ namespace GalroNix.Windows.Forms.Views
         /// them do for a source that raises PropertyChanged; Mono's BindingSource does not. A binding
         /// by one of the view model's BoundNames reads the member that name stands for.
         /// </summary>
-        static void ReadChangedValues(BindingSource source, Type viewModelType, string propertyName)
+        internal static void ReadChangedValues(BindingSource source, Type viewModelType, string propertyName)
         {
             foreach (Binding binding in source.CurrencyManager.Bindings)
             {

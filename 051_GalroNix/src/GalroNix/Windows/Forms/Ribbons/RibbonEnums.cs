@@ -44,6 +44,7 @@ namespace GalroNix.Windows.Forms.Ribbons
     public enum RibbonButtonStyle
     {
         Button,
+        Normal = Button,
         DropDown,
         SplitDropDown,
         Split = SplitDropDown
@@ -115,6 +116,8 @@ namespace GalroNix.Windows.Forms.Ribbons
     public enum RibbonTopMostButtonAppendStyle
     {
         No,
-        Dialog
+        Dialog,
+        // At the right corner of the window's ribbon, beside its tabs.
+        RightCorner
     }
 }

@@ -78,8 +78,7 @@ namespace GalroNix.Windows.Forms.Ribbons
             if (_ownerGroup != null)
             {
                 item.SetOwnerGroup(_ownerGroup);
-                // An item added after the group was laid out takes the group's size mode at the
-                // next layout.
+                // An item added after the group took its size mode gets that mode at the next layout.
                 _ownerGroup.InvalidateSizeMode();
             }
             if (_ownerItem != null)

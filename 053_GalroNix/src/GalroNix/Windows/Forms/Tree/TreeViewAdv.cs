@@ -709,6 +709,90 @@ namespace GalroNix.Windows.Forms.Tree
 			set { _expandWhileMoving = value; }
 		}
 
+		/// <summary>
+		/// Whether nodes load their children on the background queue, showing the expanding icon
+		/// meanwhile (the background-expand mode of ExpandWhileMoving with ExpandOnDoubleClick).
+		/// </summary>
+		[DefaultValue(false), Category("Behavior")]
+		public bool AsyncExpanding
+		{
+			get { return ExpandWhileMoving && ExpandOnDoubleClick; }
+			set { ExpandWhileMoving = ExpandOnDoubleClick = value; }
+		}
+
+		/// <summary>
+		/// Whether the node controls' editors may open; a read-only tree only shows its values.
+		/// </summary>
+		[DefaultValue(false), Category("Behavior")]
+		public bool ReadOnly { get; set; }
+
+		/// <summary>
+		/// Whether a drag without the default feedback draws the dragged nodes under the pointer.
+		/// </summary>
+		[DefaultValue(true), Category("Behavior")]
+		public bool DisplayDraggingNodes { get; set; } = true;
+
+		/// <summary>
+		/// The images a view keeps for its nodes' states, and the key of its expander images.
+		/// </summary>
+		[DefaultValue(null)]
+		public ImageList StateIcons { get; set; }
+
+		[DefaultValue(null)]
+		public string ExpanderImageKey { get; set; }
+
+		/// <summary>
+		/// Designer settings of the views that this tree keeps without using them: whether groups
+		/// may collapse, whether the pointer moves the focus, a footer text, whether dropped rows
+		/// are reordered, the hot column's text colour, the bound focus rectangle, the column
+		/// header's visibility, a 3D look and a virtual mode.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AllowGroupCollapse { get; set; } = true;
+
+		[DefaultValue(true)]
+		public bool FocusSelectionOnMouseOver { get; set; } = true;
+
+		[DefaultValue(null)]
+		public string FooterText { get; set; }
+
+		[DefaultValue(true)]
+		public bool AutoReorder { get; set; } = true;
+
+		public Color HotColumnTextColor { get; set; }
+
+		[DefaultValue(true)]
+		public bool ShowBoundKeyboardFocusRectangle { get; set; } = true;
+
+		[DefaultValue(true)]
+		public bool ColumnHeaderVisible { get; set; } = true;
+
+		[DefaultValue(false)]
+		public bool Use3DVisual { get; set; }
+
+		[DefaultValue(false)]
+		public bool VirtualMode { get; set; }
+
+		/// <summary>
+		/// The type-ahead search over the rows' text.
+		/// </summary>
+		[Browsable(false)]
+		public IncrementalSearch QuickSearch
+		{
+			get { return _search; }
+		}
+
+		/// <summary>
+		/// Raised when one of the node controls has made an editor for a node, before it is shown.
+		/// </summary>
+		public event EventHandler<EditorCreatingEventArgs> ColumnEditorShowing;
+
+		internal void RaiseColumnEditorShowing(ColumnBase control, EditorCreatingEventArgs e)
+		{
+			if (ColumnEditorShowing != null)
+				ColumnEditorShowing(control, e);
+		}
+
 		[Obsolete("No longer used")]
 		[Category("Behavior"), DefaultValue(true)]
 		public bool EnableNodeSizing
@@ -4127,9 +4211,9 @@ namespace GalroNix.Windows.Forms.Tree
 
 		private void CreateDragBitmap(IDataObject data)
 		{
-			// The drag ghost bitmap is built only without columns, with AllowDropColumns set and
-			// the default drag feedback off. Only nodes belonging to this tree are drawn.
-			if (UseColumns || !AllowDropColumns || UseDefaultDrag)
+			// The drag ghost bitmap is built only without columns, with AllowDropColumns set,
+			// DisplayDraggingNodes on and the default drag feedback off. Only nodes belonging to this tree are drawn.
+			if (UseColumns || !AllowDropColumns || UseDefaultDrag || !DisplayDraggingNodes)
 				return;
 
 			TreeNodeAdv[] nodes = data.GetData(typeof(TreeNodeAdv[])) as TreeNodeAdv[];
