@@ -6,7 +6,8 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a mono "$runner" out/GalroNix.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee out/test.log
+# Mono keeps its registry and its file dialog's last folder under $HOME/.mono: the tests start from none.
+HOME=$(mktemp -d) xvfb-run -a mono "$runner" out/GalroNix.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee out/test.log
 summary=$(grep -E "Total: [0-9]+" out/test.log | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<< "$summary")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<< "$summary")
