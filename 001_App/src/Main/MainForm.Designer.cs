@@ -181,9 +181,7 @@ namespace Main
 			// statusBarProgressBar
 			// 
 			this.statusBarProgressBar.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			// Out of reach: the bar's own property is named by the hidden table (a framework control,
-			// not a view model of this product), so the binding would throw.
-			// this.statusBarProgressBar.DataBindings.Add(new System.Windows.Forms.Binding("[7f2324e228a7acaae4cbc4a9]", this.viewModelBindingSource, "[8b8666f24bcd7f63a4c7028f]", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+			this.statusBarProgressBar.DataBindings.Add(new System.Windows.Forms.Binding("[7f2324e228a7acaae4cbc4a9]", this.viewModelBindingSource, "[8b8666f24bcd7f63a4c7028f]", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.statusBarProgressBar.Name = "flatStatusBarProgressBarProgress";
 			this.statusBarProgressBar.Size = new System.Drawing.Size(100, 17);
 			this.statusBarProgressBar.Style = System.Windows.Forms.ProgressBarStyle.Marquee;

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using GalroNix.Framework.ComponentModel;
 using GalroNix.Windows.Forms;
 using GalroNix.Windows.Forms.Ribbons;
 using GalroNix.Windows.Forms.Tree;
@@ -58,6 +59,14 @@ namespace Main
 		private NodeIcon nodeIcon;
 		private NodeTextBox nodeTextBoxType;
 		private NodeTextBox nodeTextBoxStatus;
+
+		static MainForm()
+		{
+			// The status bar's progress bar shows while a scan runs: the window binds the bar's state to
+			// the view model's by names from its string table.
+			BoundNames.Add(typeof(WToolStripProgressBar), "[7f2324e228a7acaae4cbc4a9]", "Visible");
+			BoundNames.Add(typeof(MainViewModel), "[8b8666f24bcd7f63a4c7028f]", "IsScanning");
+		}
 
 		public MainForm()
 		{

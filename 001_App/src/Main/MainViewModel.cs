@@ -110,13 +110,22 @@ namespace Main
             get { return commandRefresh ?? (commandRefresh = CreateViewCommand("Refresh", Refresh)); }
         }
 
+        private bool isScanning;
+        public bool IsScanning
+        {
+            get { return isScanning; }
+            private set { SetPropertyValue("IsScanning", ref isScanning, value); }
+        }
+
         public void Refresh()
         {
+            IsScanning = true;
             MessageStatusBarCurrentState = "Scanning";
             Items.Clear();
             foreach (var entry in Repository.Scan())
                 Items.Add(entry);
             MessageStatusBarCurrentState = Items.Count + " problems found";
+            IsScanning = false;
         }
 
         private IViewCommand commandClean;
