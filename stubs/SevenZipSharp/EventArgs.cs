@@ -18,13 +18,10 @@ namespace SevenZip
 
     public class ProgressEventArgs : PercentDoneEventArgs
     {
-        public ProgressEventArgs(byte percentDone, byte percentDelta)
+        public ProgressEventArgs(byte percentDone)
             : base(percentDone)
         {
-            PercentDelta = percentDelta;
         }
-
-        public byte PercentDelta { get; private set; }
     }
 
     /// <summary>The file that is about to be compressed.</summary>

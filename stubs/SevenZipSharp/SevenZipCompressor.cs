@@ -161,7 +161,7 @@ namespace SevenZip
             {
                 done += length;
                 FileCompressionFinished?.Invoke(this, EventArgs.Empty);
-                var args = new ProgressEventArgs((byte)(done * 100 / total), (byte)(length * 100 / total));
+                var args = new ProgressEventArgs((byte)(done * 100 / total));
                 Compressing?.Invoke(this, args);
                 return args.Cancel;
             };

@@ -68,12 +68,11 @@ namespace SevenZip
 
         public ReadOnlyCollection<ArchiveFileInfo> ArchiveFileData { get; private set; }
 
-        /// <summary>The thread that runs a Begin… job.</summary>
+        /// <summary>The thread of a background job: WeZipEasy extracts on its own threads, so it stays null.</summary>
         public Thread WorkThread { get; private set; }
 
         public event EventHandler<FileInfoEventArgs> FileExtractionStarted;
         public event EventHandler<ProgressEventArgs> Extracting;
-        public event EventHandler<EventArgs> ExtractionFinished;
 
         bool IsSingleFile
         {
@@ -124,7 +123,7 @@ namespace SevenZip
                     throw;
                 }
                 done += info.Size;
-                var progress = new ProgressEventArgs((byte)(done * 100 / total), (byte)(info.Size * 100 / total));
+                var progress = new ProgressEventArgs((byte)(done * 100 / total));
                 Extracting?.Invoke(this, progress);
                 if (progress.Cancel)
                 {
@@ -135,28 +134,6 @@ namespace SevenZip
             {
                 Directory.CreateDirectory(Path.Combine(directory, info.FileName));
             }
-        }
-
-        public void BeginExtractArchive(string directory)
-        {
-            BeginExtractFiles(directory, null);
-        }
-
-        public void BeginExtractFiles(string directory, params string[] fileNames)
-        {
-            WorkThread = new Thread(() =>
-            {
-                try
-                {
-                    ExtractFiles(directory, fileNames);
-                }
-                finally
-                {
-                    ExtractionFinished?.Invoke(this, EventArgs.Empty);
-                }
-            });
-            WorkThread.IsBackground = true;
-            WorkThread.Start();
         }
 
         /// <summary>Reads every entry through; false when one can't be read (wrong password, damaged data).</summary>
